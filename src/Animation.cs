@@ -86,7 +86,7 @@ namespace ObmeLia
             get { return Texture.Height; }
         }
 
-        public Animation(Texture2D texture, float frameTime, bool isLooping, int length)
+        public Animation(Texture2D texture, float frameTime, bool isLooping, int length = 0)
         {
             this.texture = texture;
             this.frameTime = frameTime;
@@ -154,6 +154,14 @@ namespace ObmeLia
             this.center = center;
 
 
+        }
+
+        /// <summary>
+        /// Switches to another animation and keeps the scale and centring already set.
+        /// </summary>
+        public void PlayAnimation(Animation animation)
+        {
+            PlayAnimation(animation, scale, center);
         }
 
         public Vector2 Origin

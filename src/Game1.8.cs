@@ -28,7 +28,7 @@ namespace ObmeLia
                     else
                      player1Face = Faces.Grendel;
                 }
-                else if (player1Face != Faces.Ape)
+                else if (player1Face != Faces.Grendel)
                     {
                         player1Face = player1Face - 1;
                     }
@@ -56,7 +56,7 @@ namespace ObmeLia
                             else
                                 player1Face = Faces.Grendel;
                         }
-                        else if (player1Face != Faces.Ape)
+                        else if (player1Face != Faces.Grendel)
                         {
                             player1Face = player1Face - 1;
                         }
@@ -81,7 +81,7 @@ namespace ObmeLia
                     else
                         player2Face = Faces.Grendel;
                 }
-                else if (player2Face != Faces.Ape)
+                else if (player2Face != Faces.Grendel)
                 {
                     player2Face = player2Face - 1;
                 }
@@ -103,7 +103,7 @@ namespace ObmeLia
                             else
                                 player2Face = Faces.Grendel;
                         }
-                        else if (player2Face != Faces.Ape)
+                        else if (player2Face != Faces.Grendel)
                         {
                             player2Face = player2Face - 1;
                         }
@@ -125,7 +125,7 @@ namespace ObmeLia
                     }
                     else player3Face = Faces.Grendel;
                 }
-                else if (player3Face != Faces.Ape)
+                else if (player3Face != Faces.Grendel)
                 {
                     player3Face = player3Face - 1;
                 }
@@ -146,7 +146,7 @@ namespace ObmeLia
                             else
                                 player3Face = Faces.Grendel;
                         }
-                        else if (player3Face != Faces.Ape)
+                        else if (player3Face != Faces.Grendel)
                         {
                             player3Face = player3Face - 1;
                         }
@@ -170,7 +170,7 @@ namespace ObmeLia
                         player4Face = Faces.Grendel;
 
                 }
-                else if (player4Face != Faces.Ape)
+                else if (player4Face != Faces.Grendel)
                 {
                     player4Face = player4Face - 1;
                 }
@@ -191,7 +191,7 @@ namespace ObmeLia
                             else
                                 player4Face = Faces.Grendel;
                         }
-                        else if (player4Face != Faces.Ape)
+                        else if (player4Face != Faces.Grendel)
                         {
                             player4Face = player4Face - 1;
                         }

@@ -20,7 +20,7 @@ namespace ObmeLia
 
             spriteBatch.Draw(splash1, new Vector2(0, 0), Color.White);
 
-            spriteBatch.Draw(splash2, new Vector2(0, 0), new Color(255, 255, 255, introTransparency));
+            spriteBatch.Draw(splash2, new Vector2(0, 0), Color.White * (introTransparency / 255f));
 
             
             // This is a frame counter, not a timer. splash2 fades in by 5 alpha per frame over

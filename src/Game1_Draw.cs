@@ -259,7 +259,7 @@ namespace ObmeLia
             spriteBatch.Begin();
 
             spriteBatch.Draw(mainMenu, new Vector2(0, 0), Color.White);
-            spriteBatch.Draw(mainMenu2, new Vector2(0, 0), new Color(255, 255, 255, FrontMenuVariant));
+            spriteBatch.Draw(mainMenu2, new Vector2(0, 0), Color.White * (FrontMenuVariant / 255f));
             if (Guide.IsTrialMode == true)
             {
                 spriteBatch.Draw(mainMenu3, new Vector2(0, 0), Color.White);
@@ -377,7 +377,7 @@ namespace ObmeLia
             }
 
             spriteBatch.Draw(startScreen, new Vector2(0, 0), Color.White);
-            spriteBatch.Draw(startScreen2, new Vector2(0, 0), new Color(255, 255, 255, SaveTheDay));
+            spriteBatch.Draw(startScreen2, new Vector2(0, 0), Color.White * (SaveTheDay / 255f));
 
             spriteBatch.End();
         }

@@ -896,7 +896,7 @@ namespace ObmeLia
             // The world batch is shifted by the camera plus edit offsets, so entities and tiles
             // use world coordinates while the layers and HUD stay in screen space.
             cameraTransform = Matrix.CreateTranslation(-cameraPosX-editCam2, -(cameraPosY + editCam), 0.0f);
-            spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None, cameraTransform);
+            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.AlphaBlend, null, null, null, null, cameraTransform);
 
             // Signs are drawn even while play is stopped. Balls and players are hidden whenever
             // gameOn is false.

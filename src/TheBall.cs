@@ -264,14 +264,14 @@ namespace ObmeLia
                             vallarioVelocity.X = 0;
 
                             vallarioVelocity.X += (otherPlayer.position.X - position.X) * vallarioBallDragFactor * otherPlayer.Power;
-                            vallarioVelocity.X += otherPlayer.vallarioVelocity.X / 2f * otherPlayer.BallControl;
+                            vallarioVelocity.X += otherPlayer.brentVelocity.X / 2f * otherPlayer.BallControl;
                             // The divisor has 0.1 added so a BallControl of zero does not divide
                             // by zero.
-                            vallarioVelocity.Y -= otherPlayer.vallarioVelocity.Y / vallarioBallDragFactor * ((otherPlayer.BallControl + otherPlayer.Jump) / 2f) / ((otherPlayer.BallControl / 2f) + 0.1f);
+                            vallarioVelocity.Y -= otherPlayer.brentVelocity.Y / vallarioBallDragFactor * ((otherPlayer.BallControl + otherPlayer.Jump) / 2f) / ((otherPlayer.BallControl / 2f) + 0.1f);
                             
-                            if (vallarioVelocity.X >= otherPlayer.vallarioVelocity.X)
+                            if (vallarioVelocity.X >= otherPlayer.brentVelocity.X)
                             {
-                                vallarioVelocity.Y += (100 * (otherPlayer.Power * (otherPlayer.Kick * vallarioBallDragFactor)) + (-otherPlayer.vallarioVelocity.X / 2f)) / ((otherPlayer.BallControl / 2f) + 0.1f);
+                                vallarioVelocity.Y += (100 * (otherPlayer.Power * (otherPlayer.Kick * vallarioBallDragFactor)) + (-otherPlayer.brentVelocity.X / 2f)) / ((otherPlayer.BallControl / 2f) + 0.1f);
                             }
                         }
                         
@@ -283,12 +283,12 @@ namespace ObmeLia
                             vallarioVelocity.X = 0;
                                                         
                             vallarioVelocity.X += (otherPlayer.position.X - position.X) * vallarioBallDragFactor * otherPlayer.Power;
-                            vallarioVelocity.X += otherPlayer.vallarioVelocity.X / 2f * otherPlayer.BallControl;
-                            vallarioVelocity.Y -= otherPlayer.vallarioVelocity.Y / vallarioBallDragFactor * ((otherPlayer.BallControl + otherPlayer.Jump) / 2f) / ((otherPlayer.BallControl / 2f) + 0.1f);
+                            vallarioVelocity.X += otherPlayer.brentVelocity.X / 2f * otherPlayer.BallControl;
+                            vallarioVelocity.Y -= otherPlayer.brentVelocity.Y / vallarioBallDragFactor * ((otherPlayer.BallControl + otherPlayer.Jump) / 2f) / ((otherPlayer.BallControl / 2f) + 0.1f);
 
-                            if (vallarioVelocity.X <= otherPlayer.vallarioVelocity.X)
+                            if (vallarioVelocity.X <= otherPlayer.brentVelocity.X)
                             {
-                                vallarioVelocity.Y += (100 * (otherPlayer.Power * (otherPlayer.Kick * vallarioBallDragFactor)) + (otherPlayer.vallarioVelocity.X / 2f)) / ((otherPlayer.BallControl / 2f) + 0.1f);
+                                vallarioVelocity.Y += (100 * (otherPlayer.Power * (otherPlayer.Kick * vallarioBallDragFactor)) + (otherPlayer.brentVelocity.X / 2f)) / ((otherPlayer.BallControl / 2f) + 0.1f);
                             }                                
                         }
                     }     
@@ -301,15 +301,15 @@ namespace ObmeLia
 
                         position.X = otherPlayer.position.X + 23;
 
-                        vallarioVelocity.X += (192*(otherPlayer.Power + (otherPlayer.Kick * vallarioBallDragFactor)) - -otherPlayer.vallarioVelocity.X - (otherPlayer.position.X + position.X) * vallarioBallDragFactor);
-                        vallarioVelocity.X += ((otherPlayer.position.X + position.X) * vallarioBallDragFactor + (-otherPlayer.vallarioVelocity.X / 2f));
+                        vallarioVelocity.X += (192*(otherPlayer.Power + (otherPlayer.Kick * vallarioBallDragFactor)) - -otherPlayer.brentVelocity.X - (otherPlayer.position.X + position.X) * vallarioBallDragFactor);
+                        vallarioVelocity.X += ((otherPlayer.position.X + position.X) * vallarioBallDragFactor + (-otherPlayer.brentVelocity.X / 2f));
 
-                        if (vallarioVelocity.X >= otherPlayer.vallarioVelocity.X)
+                        if (vallarioVelocity.X >= otherPlayer.brentVelocity.X)
                         {
                             // Unlike the dribble branch, this divides by BallControl / 2 with no
                             // offset, so a player with zero BallControl yields an infinite or NaN
                             // change here.
-                            vallarioVelocity.Y += (100 * (otherPlayer.Power * (-otherPlayer.Kick * vallarioBallDragFactor)) + (-otherPlayer.vallarioVelocity.X / 2f)) / (otherPlayer.BallControl / 2f);
+                            vallarioVelocity.Y += (100 * (otherPlayer.Power * (-otherPlayer.Kick * vallarioBallDragFactor)) + (-otherPlayer.brentVelocity.X / 2f)) / (otherPlayer.BallControl / 2f);
                         }
                     }
 
@@ -319,12 +319,12 @@ namespace ObmeLia
 
                         position.X = otherPlayer.position.X - 23;
 
-                        vallarioVelocity.X -= (192 * (otherPlayer.Power + (otherPlayer.Kick * vallarioBallDragFactor)) - otherPlayer.vallarioVelocity.X - (otherPlayer.position.X - position.X) * vallarioBallDragFactor);
-                        vallarioVelocity.X -= ((otherPlayer.position.X - position.X) * vallarioBallDragFactor + (otherPlayer.vallarioVelocity.X/2f));
+                        vallarioVelocity.X -= (192 * (otherPlayer.Power + (otherPlayer.Kick * vallarioBallDragFactor)) - otherPlayer.brentVelocity.X - (otherPlayer.position.X - position.X) * vallarioBallDragFactor);
+                        vallarioVelocity.X -= ((otherPlayer.position.X - position.X) * vallarioBallDragFactor + (otherPlayer.brentVelocity.X/2f));
 
-                        if (vallarioVelocity.X <= otherPlayer.vallarioVelocity.X)
+                        if (vallarioVelocity.X <= otherPlayer.brentVelocity.X)
                         {                            
-                            vallarioVelocity.Y += (100 * (otherPlayer.Power * (-otherPlayer.Kick * vallarioBallDragFactor)) + (otherPlayer.vallarioVelocity.X / 2f)) / (otherPlayer.BallControl / 2f);
+                            vallarioVelocity.Y += (100 * (otherPlayer.Power * (-otherPlayer.Kick * vallarioBallDragFactor)) + (otherPlayer.brentVelocity.X / 2f)) / (otherPlayer.BallControl / 2f);
                         }
                     }
                 
