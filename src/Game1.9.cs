@@ -720,7 +720,7 @@ namespace ObmeLia
                 }
                 // Paths are resolved under the title's Content folder. The loop repeats while the
                 // file at that path does not exist.
-                levelFilePath = Path.Combine(StorageContainer.TitleLocation, "Content\\" + levelFilePath);
+                levelFilePath = Path.Combine(StorageContainer.TitleLocation, "Content\\" + levelFilePath).Replace('\\', Path.DirectorySeparatorChar);
             } while (!File.Exists(levelFilePath));
             if ((levelID != "Hub" && !Reload) || (!firstTime))
             {
