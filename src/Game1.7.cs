@@ -337,7 +337,7 @@ namespace ObmeLia
             // frame's input is read.
             if (Slot4Ready && Slot3Ready && Slot2Ready && Slot1Ready)
             {
-                newGame();
+                triggerNewGame();
             }
             bool check = false;
             KeyboardState keyboardState = Keyboard.GetState();

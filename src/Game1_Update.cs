@@ -86,6 +86,9 @@ namespace ObmeLia
                     Y4Option = 6;
                     Y6Option = 6;
                     Y7Option = 6;
+                    // The main menu skips its first frame's input, so a held A or Enter does not
+                    // reopen the tournament.
+                    notJustBack = false;
 
                     // A loss in either match of a series adds one loss to that tournament and ends
                     // the series. Pairs 1–2, 3–4, 5–6, 7–8 and 9–10 map to one tournament each.

@@ -10,7 +10,7 @@ namespace ObmeLia
     {
         /// <summary>
         /// Runs once per frame while the tournament menu is active. It seats only the controlling
-        /// pad, loads a fixed pair of team line-ups, and on a fresh Enter or Start press starts the
+        /// pad, loads a fixed pair of team line-ups, and on a fresh Enter, Start or A press starts the
         /// match picked by MatchSetting.
         /// </summary>
         public void TournamentMatch()
@@ -97,8 +97,9 @@ namespace ObmeLia
             Y8Option = 2;
             Y9Option = 2;
 
-            // Marks team setup as done, so no per-player selection is expected before the match.
-            menuDone = true;
+            // Clears the main menu's chosen-item flag, so backing out to the main menu does not
+            // open the tournament again.
+            menuDone = false;
             ExhibitionMenuPos = new Vector2(1, 1);
 
             // The Next targets are copied over the coordinates set just above. Only the
@@ -152,7 +153,7 @@ namespace ObmeLia
             GamePadState gamePadState = GamePad.GetState(controllingPlayer);
             // Input is edge-triggered: the key or button must be down now and up in the previous
             // frame, so holding it starts only one match.
-            if (((keyboardState.IsKeyDown(Keys.Enter) && previouseKeyboardState1.IsKeyUp(Keys.Enter)) || (gamePadState.IsButtonDown(Buttons.Start) && prevgamePadState1.IsButtonUp(Buttons.Start))))
+            if (((keyboardState.IsKeyDown(Keys.Enter) && previouseKeyboardState1.IsKeyUp(Keys.Enter)) || (gamePadState.IsButtonDown(Buttons.Start) && prevgamePadState1.IsButtonUp(Buttons.Start)) || (gamePadState.IsButtonDown(Buttons.A) && prevgamePadState1.IsButtonUp(Buttons.A))))
             {
                 // Converts PlayerIndex to a 1-based player number, for example PlayerIndex.Three
                 // gives 3.
