@@ -19,7 +19,9 @@ namespace ObmeLia.Tests
     {
         const string Lib = "libSDL2-2.0.so.0";
         [DllImport(Lib)] public static extern int SDL_JoystickAttachVirtual(int type, int naxes, int nbuttons, int nhats);
+        [DllImport(Lib)] public static extern int SDL_JoystickDetachVirtual(int index);
         [DllImport(Lib)] public static extern IntPtr SDL_JoystickOpen(int index);
+        [DllImport(Lib)] public static extern void SDL_JoystickClose(IntPtr joy);
         [DllImport(Lib)] public static extern int SDL_JoystickSetVirtualButton(IntPtr joy, int button, byte value);
         [DllImport(Lib)] public static extern int SDL_JoystickSetVirtualAxis(IntPtr joy, int axis, short value);
     }
@@ -39,6 +41,7 @@ namespace ObmeLia.Tests
         private int wait = 1;
         private Exception failure;
         private IntPtr joy;
+        private int joyIndex;
         private readonly Dictionary<int, int> release = new Dictionary<int, int>();
 
         public int Frame;
@@ -79,8 +82,11 @@ namespace ObmeLia.Tests
             }
             finally
             {
+                // The game is not disposed: MonoGame shuts its sound system down for good when a
+                // game is, and the next test's game needs it.
                 Console.SetOut(console);
-                game.Dispose();
+                Sdl.SDL_JoystickClose(game.joy);
+                Sdl.SDL_JoystickDetachVirtual(game.joyIndex);
             }
             if (game.failure != null)
             {
@@ -104,7 +110,8 @@ namespace ObmeLia.Tests
 
         protected override void Initialize()
         {
-            joy = Sdl.SDL_JoystickOpen(Sdl.SDL_JoystickAttachVirtual(1, 6, 15, 0));
+            joyIndex = Sdl.SDL_JoystickAttachVirtual(1, 6, 15, 0);
+            joy = Sdl.SDL_JoystickOpen(joyIndex);
             base.Initialize();
         }
 
@@ -159,6 +166,10 @@ namespace ObmeLia.Tests
 
         private static object Member(object target, string name, object value, bool write)
         {
+            if (target is System.Collections.IList list && int.TryParse(name, out int index))
+            {
+                return list[index];
+            }
             for (Type type = target.GetType(); type != null; type = type.BaseType)
             {
                 FieldInfo field = type.GetField(name, All | BindingFlags.DeclaredOnly);
