@@ -44,6 +44,12 @@ namespace ObmeLia.Tests
         private int joyIndex;
         private readonly Dictionary<int, int> release = new Dictionary<int, int>();
 
+        /// <summary>
+        /// Every game a test made stays referenced: a finalized graphics device of an earlier
+        /// game would tear down GL state under the running one.
+        /// </summary>
+        public static readonly List<Game1> Games = new List<Game1>();
+
         public int Frame;
         public bool ScriptFinished;
         public double Warp;
@@ -74,6 +80,7 @@ namespace ObmeLia.Tests
             typeof(Guide).GetField("purchasedForTest", All).SetValue(null, false);
             TextWriter console = Console.Out;
             GameDriver game = new GameDriver();
+            Games.Add(game);
             Console.SetOut(game.Output);
             try
             {

@@ -41,6 +41,7 @@ namespace ObmeLia.Tests
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
             Save given;
             Game1 first = new Game1();
+            GameDriver.Games.Add(first);
             {
                 given = (Save)typeof(Game1).GetField("save", GameDriver.All).GetValue(first);
                 int value = 1;
@@ -52,6 +53,7 @@ namespace ObmeLia.Tests
             }
             Assert.Contains("<natureWins>1</natureWins>", File.ReadAllText(GameDriver.SaveFile(dataHome)));
             Game1 second = new Game1();
+            GameDriver.Games.Add(second);
             {
                 typeof(Game1).GetMethod("DoLoadGame", GameDriver.All).Invoke(second, new object[] { new StorageDevice() });
                 Save loaded = (Save)typeof(Game1).GetField("save", GameDriver.All).GetValue(second);
