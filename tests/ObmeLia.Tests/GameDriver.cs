@@ -65,9 +65,12 @@ namespace ObmeLia.Tests
             return path;
         }
 
+        /// <summary>
+        /// The one save file that the game wrote under the data folder's saved games.
+        /// </summary>
         public static string SaveFile(string dataHome)
         {
-            return Path.Combine(dataHome, "SavedGames", "Melon Madness - Save Game", "MelonMadness.sav");
+            return Assert.Single(Directory.GetFiles(Path.Combine(dataHome, "SavedGames"), "*.sav", SearchOption.AllDirectories));
         }
 
         /// <summary>

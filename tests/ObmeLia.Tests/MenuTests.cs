@@ -16,14 +16,16 @@ namespace ObmeLia.Tests
     /// </summary>
     public class MenuTests
     {
+        /// <summary>
+        /// Gives the game earlier progress, written by the game's own DoSaveGame.
+        /// </summary>
         private static void WriteSave(string dataHome, Save save)
         {
-            string file = GameDriver.SaveFile(dataHome);
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            using (Stream stream = File.Create(file))
-            {
-                new XmlSerializer(typeof(Save)).Serialize(stream, save);
-            }
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
+            Game1 game = new Game1();
+            GameDriver.Games.Add(game);
+            typeof(Game1).GetField("save", GameDriver.All).SetValue(game, save);
+            typeof(Game1).GetMethod("DoSaveGame", GameDriver.All).Invoke(game, new object[] { new StorageDevice() });
         }
 
         private static Save ReadSave(string dataHome)
@@ -38,19 +40,13 @@ namespace ObmeLia.Tests
         public void SaveWrittenByOneGameIsReadBackByTheNext()
         {
             string dataHome = GameDriver.NewDataHome();
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
-            Save given;
-            Game1 first = new Game1();
-            GameDriver.Games.Add(first);
+            Save given = new Save();
+            int value = 1;
+            foreach (FieldInfo field in typeof(Save).GetFields())
             {
-                given = (Save)typeof(Game1).GetField("save", GameDriver.All).GetValue(first);
-                int value = 1;
-                foreach (FieldInfo field in typeof(Save).GetFields())
-                {
-                    field.SetValue(given, field.FieldType == typeof(bool) ? (object)false : value++);
-                }
-                typeof(Game1).GetMethod("DoSaveGame", GameDriver.All).Invoke(first, new object[] { new StorageDevice() });
+                field.SetValue(given, field.FieldType == typeof(bool) ? (object)false : value++);
             }
+            WriteSave(dataHome, given);
             Assert.Contains("<natureWins>1</natureWins>", File.ReadAllText(GameDriver.SaveFile(dataHome)));
             Game1 second = new Game1();
             GameDriver.Games.Add(second);
