@@ -150,6 +150,7 @@ namespace ObmeLia
             this.animation = animation;
             this.frameIndex = 0;
             this.Time = 0.0f;
+            this.isFinished = false;
             this.scale = scale;
             this.center = center;
 
@@ -202,7 +203,7 @@ namespace ObmeLia
                 else
                 {
                     
-                    if (frameIndex == animation.FrameCount)
+                    if (frameIndex == Animation.FrameCount - 1)
                         IsFinished = true;
                     // A non-looping animation holds on its last frame.
                     frameIndex = Math.Min(frameIndex + 1, Animation.FrameCount - 1);

@@ -30,9 +30,9 @@ namespace ObmeLia
             // Calculate distance between circle and rectangle
             Vector2 difference = Center - closestPoint;
             // Compared squared against Radius * Radius to avoid a square root. A distance equal to
-            // the radius counts as apart.
+            // the radius counts as apart; a centre inside the rectangle has distance 0 and overlaps.
             float distance = difference.LengthSquared();
-            return distance > 0 && distance < Radius * Radius;
+            return distance < Radius * Radius;
         }
 
     }

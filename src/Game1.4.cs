@@ -104,7 +104,7 @@ namespace ObmeLia
             }
 
             // difficulty selector
-            if (Y3Option > 4)
+            if (Y3Option > 4 || Y4Option > 4 || Y6Option > 4 || Y7Option > 4)
             {
                 // Values 5, 6 and 7 map to Easy, Normal and Hard. Each label goes where the player
                 // tag would otherwise go, with "CPU:" on the first line and the difficulty 30

@@ -319,7 +319,7 @@ namespace ObmeLia
                 // the pause menu.
                 if (level.gameFinished)
                 {
-                    if (!levelTourneyType)
+                    if (!level.levelTourneyType)
                     {
                         // The panel is 500 wide starting at x 390, so its centre is 640. Every
                         // menu label is centred on that same x.

@@ -477,13 +477,12 @@ namespace ObmeLia
                     {
                         if (player == PlayerIndex.One)
                         {
-                            // A pad that already holds a slot returns here and does not start
-                            // joining again. The return skips the end-of-frame state saves, so its
-                            // A press stays an edge on the next frame too.
+                            // A pad that already holds a slot is skipped and does not start
+                            // joining again; the scan goes on to the next pad.
                             prevgamePadState1 = prevgamePadState5;
                             if (Y3Option == 1 || Y4Option == 1 || Y6Option == 1 || Y7Option == 1)
                             {
-                                return;
+                                continue;
                             }
                         }
                         else if (player == PlayerIndex.Two)
@@ -491,7 +490,7 @@ namespace ObmeLia
                             prevgamePadState2 = prevgamePadState5;
                             if (Y3Option == 2 || Y4Option == 2 || Y6Option == 2 || Y7Option == 2)
                             {
-                                return;
+                                continue;
                             }
                         }
                         else if (player == PlayerIndex.Three)
@@ -499,7 +498,7 @@ namespace ObmeLia
                             prevgamePadState3 = prevgamePadState5;
                             if (Y3Option == 3 || Y4Option == 3 || Y6Option == 3 || Y7Option == 3)
                             {
-                                return;
+                                continue;
                             }
                         }
                         else if (player == PlayerIndex.Four)
@@ -507,7 +506,7 @@ namespace ObmeLia
                             prevgamePadState4 = prevgamePadState5;
                             if (Y3Option == 4 || Y4Option == 4 || Y6Option == 4 || Y7Option == 4)
                             {
-                                return;
+                                continue;
                             }
                         }
                         // The first unassigned pad to press A moves the screen to stage 1 and
@@ -655,21 +654,21 @@ namespace ObmeLia
                     }
 
                     // Stores the pad as indexToEdit + 1, so values 1 to 4 name pads and values
-                    // above 4 mean the slot is free. Any other column returns and leaves the pad
-                    // in stage 1.
+                    // above 4 mean the slot is free. A column another pad holds, or any other
+                    // column, returns and leaves the pad in stage 1.
                     if (column == 1 && Y3Option > 4)
                     {
                         Y3Option = indexToEdit + 1;
                     }
-                    else if (column == 2)
+                    else if (column == 2 && Y4Option > 4)
                     {
                         Y4Option = indexToEdit + 1;
                     }
-                    else if (column == 3)
+                    else if (column == 3 && Y6Option > 4)
                     {
                         Y6Option = indexToEdit + 1;
                     }
-                    else if (column == 4)
+                    else if (column == 4 && Y7Option > 4)
                     {
                         Y7Option = indexToEdit + 1;
                     }

@@ -686,7 +686,7 @@ Fire, EnvironmentThumb;
             {
                 // The container is opened on the device passed in, which can differ from the
                 // device field.
-                StorageContainer container = device.OpenContainer("Melon Madness - Save Game");
+                using StorageContainer container = device.OpenContainer("Melon Madness - Save Game");
 
                 // The file always sits inside the container's own folder. The container title and
                 // this file name must match whatever the loading code opens, or the save file will
@@ -695,7 +695,7 @@ Fire, EnvironmentThumb;
 
                 // FileMode.Create overwrites an existing save file. Each call replaces the whole
                 // file and never adds to it.
-                FileStream stream = File.Open(filename, FileMode.Create);
+                using FileStream stream = File.Open(filename, FileMode.Create);
                 // XmlSerializer writes only public fields and properties of Save, and Save needs a
                 // public parameterless constructor.
                 XmlSerializer serializer = new XmlSerializer(typeof(Save));

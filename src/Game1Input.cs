@@ -88,126 +88,126 @@ namespace ObmeLia
         }
 
         /// <summary>
-        /// Copies the menu selections into controls and starts the match. Selector values 0-3 mean
-        /// the four pads and 4-6 mean the three CPU controllers. A value outside the handled range
+        /// Copies the menu selections into controls and starts the match. Selector values 1-4 mean
+        /// the four pads and 5-7 mean the three CPU controllers. A value outside the handled range
         /// leaves that slot's previous occupier in place.
         /// </summary>
         public void newGame() 
         {
 
             //Set player Panel Controls//
-            if (Y3Option == 0)
+            if (Y3Option == 1)
             {
                 controls.PlayerSlot1Occupier = "P1Control";
             }
-            else if (Y3Option == 1)
+            else if (Y3Option == 2)
             {
                 controls.PlayerSlot1Occupier = "P2Control";
             }
-            else if (Y3Option == 2)
+            else if (Y3Option == 3)
             {
                 controls.PlayerSlot1Occupier = "P3Control";
             }
-            else if (Y3Option == 3)
+            else if (Y3Option == 4)
             {
                 controls.PlayerSlot1Occupier = "P4Control";
             }
-            else if (Y3Option == 4)
+            else if (Y3Option == 5)
             {
                 controls.PlayerSlot1Occupier = "C1Control";
             }
-            else if (Y3Option == 5)
+            else if (Y3Option == 6)
             {
                 controls.PlayerSlot1Occupier = "C2Control";
             }
-            else if (Y3Option == 6)
+            else if (Y3Option == 7)
             {
                 controls.PlayerSlot1Occupier = "C3Control";
             }
 
-            if (Y4Option == 0)
+            if (Y4Option == 1)
             {
                 controls.PlayerSlot2Occupier = "P1Control";
             }
-            else if (Y4Option == 1)
+            else if (Y4Option == 2)
             {
                 controls.PlayerSlot2Occupier = "P2Control";
             }
-            else if (Y4Option == 2)
+            else if (Y4Option == 3)
             {
                 controls.PlayerSlot2Occupier = "P3Control";
             }
-            else if (Y4Option == 3)
+            else if (Y4Option == 4)
             {
                 controls.PlayerSlot2Occupier = "P4Control";
             }
-            else if (Y4Option == 4)
+            else if (Y4Option == 5)
             {
                 controls.PlayerSlot2Occupier = "C1Control";
             }
-            else if (Y4Option == 5)
+            else if (Y4Option == 6)
             {
                 controls.PlayerSlot2Occupier = "C2Control";
             }
-            else if (Y4Option == 6)
+            else if (Y4Option == 7)
             {
                 controls.PlayerSlot2Occupier = "C3Control";
             }
 
-            if (Y6Option == 0)
+            if (Y6Option == 1)
             {
                 controls.PlayerSlot3Occupier = "P1Control";
             }
-            else if (Y6Option == 1)
+            else if (Y6Option == 2)
             {
                 controls.PlayerSlot3Occupier = "P2Control";
             }
-            else if (Y6Option == 2)
+            else if (Y6Option == 3)
             {
                 controls.PlayerSlot3Occupier = "P3Control";
             }
-            else if (Y6Option == 3)
+            else if (Y6Option == 4)
             {
                 controls.PlayerSlot3Occupier = "P4Control";
             }
-            else if (Y6Option == 4)
+            else if (Y6Option == 5)
             {
                 controls.PlayerSlot3Occupier = "C1Control";
             }
-            else if (Y6Option == 5)
+            else if (Y6Option == 6)
             {
                 controls.PlayerSlot3Occupier = "C2Control";
             }
-            else if (Y6Option == 6)
+            else if (Y6Option == 7)
             {
                 controls.PlayerSlot3Occupier = "C3Control";
             }
 
-            if (Y7Option == 0)
+            if (Y7Option == 1)
             {
                 controls.PlayerSlot4Occupier = "P1Control";
             }
-            else if (Y7Option == 1)
+            else if (Y7Option == 2)
             {
                 controls.PlayerSlot4Occupier = "P2Control";
             }
-            else if (Y7Option == 2)
+            else if (Y7Option == 3)
             {
                 controls.PlayerSlot4Occupier = "P3Control";
             }
-            else if (Y7Option == 3)
+            else if (Y7Option == 4)
             {
                 controls.PlayerSlot4Occupier = "P4Control";
             }
-            else if (Y7Option == 4)
+            else if (Y7Option == 5)
             {
                 controls.PlayerSlot4Occupier = "C1Control";
             }
-            else if (Y7Option == 5)
+            else if (Y7Option == 6)
             {
                 controls.PlayerSlot4Occupier = "C2Control";
             }
-            else if (Y7Option == 6)
+            else if (Y7Option == 7)
             {
                 controls.PlayerSlot4Occupier = "C3Control";
             }
@@ -871,8 +871,8 @@ namespace ObmeLia
 
         /// <summary>
         /// Copies the stored progress field by field into the existing save object. If the file is
-        /// missing, save is left unchanged. Any exception is swallowed, and in that case the stream
-        /// and container are not closed.
+        /// missing, save is left unchanged. Any exception is swallowed; the stream and container
+        /// are closed either way.
         /// </summary>
         private void DoLoadGame(StorageDevice device)
         {
@@ -882,13 +882,13 @@ namespace ObmeLia
 
                 // The container and file names must match what DoSaveGame writes, or the progress
                 // will not be found.
-                StorageContainer Container = device.OpenContainer("Melon Madness - Save Game");
+                using StorageContainer Container = device.OpenContainer("Melon Madness - Save Game");
                 string File = System.IO.Path.Combine(Container.Path, "MelonMadness.sav");
 
                 if (System.IO.File.Exists(File))
                 {
 
-                    Stream stream = System.IO.File.Open(File, FileMode.Open, FileAccess.Read);
+                    using Stream stream = System.IO.File.Open(File, FileMode.Open, FileAccess.Read);
                     var serializer = new System.Xml.Serialization.XmlSerializer(typeof(Save));
                     loaded = (Save)serializer.Deserialize(stream);
 

@@ -72,6 +72,7 @@ namespace ObmeLia
 
                 // The bottom-center origin makes position the point where the goal's base sits.
                 origin = new Vector2(texture.Width / 2f, (float)(texture.Height));
+                localBounds = new Rectangle(0, 0, texture.Width, texture.Height);
             }
             else if (!level.GoalSlot2)
             {
@@ -80,6 +81,7 @@ namespace ObmeLia
                 texture = Level.Content.Load<Texture2D>("Sprites//goalA");
 
                 origin = new Vector2(texture.Width / 2f, (float)(texture.Height));
+                localBounds = new Rectangle(0, 0, texture.Width, texture.Height);
             }
         }
 

@@ -340,7 +340,7 @@ namespace ObmeLia
                 {
                     vallarioVelocity.Y -= vallarioMinimumFriction;
                 }
-                if (vallarioVelocity.Y < 0)
+                else if (vallarioVelocity.Y < 0)
                 {
                     vallarioVelocity.Y += vallarioMinimumFriction;
                 }
@@ -349,7 +349,7 @@ namespace ObmeLia
                 {
                     vallarioVelocity.X -= vallarioMinimumFriction;
                 }
-                if (vallarioVelocity.X < 0)
+                else if (vallarioVelocity.X < 0)
                 {
                     vallarioVelocity.X += vallarioMinimumFriction;
                 }

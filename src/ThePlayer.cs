@@ -669,16 +669,16 @@ namespace ObmeLia
             // -800) moves the player 3 px right and 8 px up.
             position += brentVelocity / 100;
 
-            // Every ordered pair is visited, so each overlapping pair is handled twice per tick,
-            // once from each side. Both visits push the two players apart in the same directions,
-            // so the total push is doubled.
+            // Each player visits the pairs it leads, so every ordered pair is visited once per tick
+            // and each overlapping pair is handled twice, once from each side. Both visits push the
+            // two players apart in the same directions, so the total push is doubled.
             foreach (ThePlayer One in level.BallPlayer)
             {
                 foreach (ThePlayer Two in level.BallPlayer)
                 {
                     // Players overlap when their positions are within 25 px on both axes. The push
                     // below uses only the X distance.
-                    if (One != Two && One.position.X < (Two.position.X + 25) && One.position.X > (Two.position.X - 25) && One.position.Y < (Two.position.Y + 25) && One.position.Y > (Two.position.Y - 25))
+                    if (One == this && One != Two && One.position.X < (Two.position.X + 25) && One.position.X > (Two.position.X - 25) && One.position.Y < (Two.position.Y + 25) && One.position.Y > (Two.position.Y - 25))
                     {
                         // Dist is positive in the "Run Right" branch and zero or negative in the
                         // other branch. Each band test checks both signs, so the same thresholds
@@ -1284,7 +1284,7 @@ namespace ObmeLia
                     }
                 }
             }
-            if (!gamePadState.IsButtonDown(Buttons.LeftThumbstickLeft) || gamePadState.IsButtonDown(Buttons.LeftThumbstickRight))
+            if (!gamePadState.IsButtonDown(Buttons.LeftThumbstickLeft) || !gamePadState.IsButtonDown(Buttons.LeftThumbstickRight))
             {
                 // Small X accelerations under 1.5 in magnitude are snapped to zero.
                 if (brentAcceleration.X > -1.5f && brentAcceleration.X < 1.5f)

@@ -87,7 +87,16 @@ namespace ObmeLia.Tests
 
                 foreach (int f in g.Tap(Buttons.A)) yield return f;
                 Assert.Equal(GameState.teamSelect, g.currentState);
+                g.Set("Y3Option", 1);
+                int purple = 0;
+                foreach (int f in g.CountPixels(new Rectangle(395, 300, 150, 40), Color.Purple, n => purple = n)) yield return f;
+                Assert.True(purple > 0, "column 2's computer level is not drawn while a pad holds column 1");
+                g.Set("Y3Option", 7);
                 foreach (int f in g.Tap(Buttons.A)) yield return f;
+                g.Set("Y4Option", 2);
+                foreach (int f in g.Tap(Buttons.A)) yield return f;
+                Assert.Equal(2, g.Get<int>("Y4Option"));
+                g.Set("Y4Option", 6);
                 foreach (int f in g.Tap(Buttons.A)) yield return f;
                 Assert.Equal(1, g.Get<int>("Y4Option"));
                 Assert.Equal("Vamp", g.Get<object>("player2Face").ToString());
@@ -106,6 +115,8 @@ namespace ObmeLia.Tests
                 Assert.Equal(5, g.Get<int>("level.Ball.0.goalsToWin"));
                 Assert.Equal(7, g.Get<int>("controls.Y3Option"));
                 Assert.Equal(1, g.Get<int>("controls.Y4Option"));
+                Assert.Equal("C3Control", g.Get<string>("controls.PlayerSlot1Occupier"));
+                Assert.Equal("P1Control", g.Get<string>("controls.PlayerSlot2Occupier"));
                 int player = 0;
                 while (g.Get<int>("level.BallPlayer." + player + ".PlayerSlotOccupied") != 2)
                 {

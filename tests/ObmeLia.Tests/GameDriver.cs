@@ -53,6 +53,7 @@ namespace ObmeLia.Tests
         public int Frame;
         public bool ScriptFinished;
         public double Warp;
+        public Color[] Screen;
         public readonly StringWriter Output = new StringWriter();
 
         /// <summary>
@@ -213,6 +214,25 @@ namespace ObmeLia.Tests
         }
 
         /// <summary>
+        /// How many pixels of a colour the last drawn frame shows inside a rectangle.
+        /// </summary>
+        public IEnumerable<int> CountPixels(Rectangle area, Color color, Action<int> count)
+        {
+            Screen = new Color[GraphicsDevice.PresentationParameters.BackBufferWidth * GraphicsDevice.PresentationParameters.BackBufferHeight];
+            yield return 2;
+            int found = 0;
+            for (int y = area.Top; y < area.Bottom; y++)
+            {
+                for (int x = area.Left; x < area.Right; x++)
+                {
+                    found += Screen[y * GraphicsDevice.PresentationParameters.BackBufferWidth + x] == color ? 1 : 0;
+                }
+            }
+            Screen = null;
+            count(found);
+        }
+
+        /// <summary>
         /// Presses a button and waits for the game to take it in.
         /// </summary>
         public IEnumerable<int> Tap(Buttons button)
@@ -282,6 +302,15 @@ namespace ObmeLia.Tests
                 gameTime = new GameTime(gameTime.TotalGameTime, TimeSpan.FromSeconds(Warp));
             }
             base.Update(gameTime);
+        }
+
+        protected override void Draw(GameTime gameTime)
+        {
+            base.Draw(gameTime);
+            if (Screen != null)
+            {
+                GraphicsDevice.GetBackBufferData(Screen);
+            }
         }
     }
 }
