@@ -646,8 +646,9 @@ namespace ObmeLia
                 checkEdges(spriteBatch);
             }
 
-            // Layers 0..2 are drawn back to front with parallax factors 0.2, 0.4 and 0.8 (a GameOver
-            // level has none). The HUD is drawn after each layer in the same batch, so it ends up on top.
+            // Layers 0..2 are drawn back to front with parallax factors 0.2, 0.4 and 0.8; a GameOver
+            // level has none. The HUD is drawn after each layer in the same batch, so it ends up on
+            // top.
             for (int layer2 = 0; layer2 <= 2; ++layer2)
             {
                 if (layers != null)

@@ -218,14 +218,15 @@ namespace ObmeLia.Tests
         /// </summary>
         public IEnumerable<int> CountPixels(Rectangle area, Color color, Action<int> count)
         {
-            Screen = new Color[GraphicsDevice.PresentationParameters.BackBufferWidth * GraphicsDevice.PresentationParameters.BackBufferHeight];
+            int width = GraphicsDevice.PresentationParameters.BackBufferWidth;
+            Screen = new Color[width * GraphicsDevice.PresentationParameters.BackBufferHeight];
             yield return 2;
             int found = 0;
             for (int y = area.Top; y < area.Bottom; y++)
             {
                 for (int x = area.Left; x < area.Right; x++)
                 {
-                    found += Screen[y * GraphicsDevice.PresentationParameters.BackBufferWidth + x] == color ? 1 : 0;
+                    found += Screen[y * width + x] == color ? 1 : 0;
                 }
             }
             Screen = null;
