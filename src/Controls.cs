@@ -21,15 +21,16 @@ namespace ObmeLia
         public string levelEnvironment = "Hub";
 
         /// <summary>
-        /// Y3/Y4/Y6/Y7Option are the player numbers owning slots 1-4, copied in by triggerNewGame.
+        /// The keeper and striker options are the player numbers owning slots 1-4, copied in by
+        /// triggerNewGame.
         /// </summary>
-        public int Y2Option = 1;
-        public int Y3Option = 1;
-        public int Y4Option = 1;
-        public int Y5Option = 1;
-        public int Y6Option = 1;
-        public int Y7Option = 1;
-        public int Y8Option = 1;
-        public int Y9Option = 1;
+        public int Team1Option = 1;
+        public int Team1KeeperOption = 1;
+        public int Team1StrikerOption = 1;
+        public int Team2Option = 1;
+        public int Team2KeeperOption = 1;
+        public int Team2StrikerOption = 1;
+        public int GameTimeOption = 1;
+        public int ToScoreOption = 1;
     }
 }

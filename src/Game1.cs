@@ -148,12 +148,12 @@ SelectBox2E, SelectBox3B, SelectBox3C, SelectBox3E, SelectBox4B, SelectBox4C, Se
         /// <summary>
         /// Determines next level configuration in exhibition
         /// </summary>
-        public int Y1Option = 1;
+        public int EnvironmentOption = 1;
         /// <summary>
-        /// The ending digit of each option name matches the order of the exhibition settings. The
-        /// start values are the defaults shown before the player changes anything.
+        /// The exhibition settings below the environment. The start values are the defaults shown
+        /// before the player changes anything.
         /// </summary>
-        private int Y2Option = 1, Y3Option = 6, Y4Option = 6, Y5Option = 2, Y6Option = 6, Y7Option = 6, Y8Option = 2, Y9Option = 2;
+        private int Team1Option = 1, Team1KeeperOption = 6, Team1StrikerOption = 6, Team2Option = 2, Team2KeeperOption = 6, Team2StrikerOption = 6, GameTimeOption = 2, ToScoreOption = 2;
 
         /// <summary>
         /// Answer given to the level script asking.

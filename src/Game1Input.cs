@@ -96,160 +96,160 @@ namespace ObmeLia
         {
 
             //Set player Panel Controls//
-            if (Y3Option == 1)
+            if (Team1KeeperOption == 1)
             {
                 controls.PlayerSlot1Occupier = "P1Control";
             }
-            else if (Y3Option == 2)
+            else if (Team1KeeperOption == 2)
             {
                 controls.PlayerSlot1Occupier = "P2Control";
             }
-            else if (Y3Option == 3)
+            else if (Team1KeeperOption == 3)
             {
                 controls.PlayerSlot1Occupier = "P3Control";
             }
-            else if (Y3Option == 4)
+            else if (Team1KeeperOption == 4)
             {
                 controls.PlayerSlot1Occupier = "P4Control";
             }
-            else if (Y3Option == 5)
+            else if (Team1KeeperOption == 5)
             {
                 controls.PlayerSlot1Occupier = "C1Control";
             }
-            else if (Y3Option == 6)
+            else if (Team1KeeperOption == 6)
             {
                 controls.PlayerSlot1Occupier = "C2Control";
             }
-            else if (Y3Option == 7)
+            else if (Team1KeeperOption == 7)
             {
                 controls.PlayerSlot1Occupier = "C3Control";
             }
 
-            if (Y4Option == 1)
+            if (Team1StrikerOption == 1)
             {
                 controls.PlayerSlot2Occupier = "P1Control";
             }
-            else if (Y4Option == 2)
+            else if (Team1StrikerOption == 2)
             {
                 controls.PlayerSlot2Occupier = "P2Control";
             }
-            else if (Y4Option == 3)
+            else if (Team1StrikerOption == 3)
             {
                 controls.PlayerSlot2Occupier = "P3Control";
             }
-            else if (Y4Option == 4)
+            else if (Team1StrikerOption == 4)
             {
                 controls.PlayerSlot2Occupier = "P4Control";
             }
-            else if (Y4Option == 5)
+            else if (Team1StrikerOption == 5)
             {
                 controls.PlayerSlot2Occupier = "C1Control";
             }
-            else if (Y4Option == 6)
+            else if (Team1StrikerOption == 6)
             {
                 controls.PlayerSlot2Occupier = "C2Control";
             }
-            else if (Y4Option == 7)
+            else if (Team1StrikerOption == 7)
             {
                 controls.PlayerSlot2Occupier = "C3Control";
             }
 
-            if (Y6Option == 1)
+            if (Team2KeeperOption == 1)
             {
                 controls.PlayerSlot3Occupier = "P1Control";
             }
-            else if (Y6Option == 2)
+            else if (Team2KeeperOption == 2)
             {
                 controls.PlayerSlot3Occupier = "P2Control";
             }
-            else if (Y6Option == 3)
+            else if (Team2KeeperOption == 3)
             {
                 controls.PlayerSlot3Occupier = "P3Control";
             }
-            else if (Y6Option == 4)
+            else if (Team2KeeperOption == 4)
             {
                 controls.PlayerSlot3Occupier = "P4Control";
             }
-            else if (Y6Option == 5)
+            else if (Team2KeeperOption == 5)
             {
                 controls.PlayerSlot3Occupier = "C1Control";
             }
-            else if (Y6Option == 6)
+            else if (Team2KeeperOption == 6)
             {
                 controls.PlayerSlot3Occupier = "C2Control";
             }
-            else if (Y6Option == 7)
+            else if (Team2KeeperOption == 7)
             {
                 controls.PlayerSlot3Occupier = "C3Control";
             }
 
-            if (Y7Option == 1)
+            if (Team2StrikerOption == 1)
             {
                 controls.PlayerSlot4Occupier = "P1Control";
             }
-            else if (Y7Option == 2)
+            else if (Team2StrikerOption == 2)
             {
                 controls.PlayerSlot4Occupier = "P2Control";
             }
-            else if (Y7Option == 3)
+            else if (Team2StrikerOption == 3)
             {
                 controls.PlayerSlot4Occupier = "P3Control";
             }
-            else if (Y7Option == 4)
+            else if (Team2StrikerOption == 4)
             {
                 controls.PlayerSlot4Occupier = "P4Control";
             }
-            else if (Y7Option == 5)
+            else if (Team2StrikerOption == 5)
             {
                 controls.PlayerSlot4Occupier = "C1Control";
             }
-            else if (Y7Option == 6)
+            else if (Team2StrikerOption == 6)
             {
                 controls.PlayerSlot4Occupier = "C2Control";
             }
-            else if (Y7Option == 7)
+            else if (Team2StrikerOption == 7)
             {
                 controls.PlayerSlot4Occupier = "C3Control";
             }
 
             //Set Match Rules//
-            if (Y1Option == 1)
+            if (EnvironmentOption == 1)
             {
                 controls.levelEnvironment = "Wood";
             }
-            else if (Y1Option == 2)
+            else if (EnvironmentOption == 2)
             {
                 controls.levelEnvironment = "Light";
             }
-            else if (Y1Option == 3)
+            else if (EnvironmentOption == 3)
             {
                 controls.levelEnvironment = "Fire";
             }
-            else if (Y1Option == 4)
+            else if (EnvironmentOption == 4)
             {
                 controls.levelEnvironment = "Water";
             }
-            else if (Y1Option == 5)
+            else if (EnvironmentOption == 5)
             {
                 controls.levelEnvironment = "Thunder";
             }
-            else if (Y1Option == 6)
+            else if (EnvironmentOption == 6)
             {
                 controls.levelEnvironment = "Wind";
             }
-            else if (Y1Option == 7)
+            else if (EnvironmentOption == 7)
             {
                 controls.levelEnvironment = "Earth";
             }
-            else if (Y1Option == 8)
+            else if (EnvironmentOption == 8)
             {
                 controls.levelEnvironment = "Ice";
             }
-            else if (Y1Option == 9)
+            else if (EnvironmentOption == 9)
             {
                 controls.levelEnvironment = "Darkness";
             }
-            else if (Y1Option == 10)
+            else if (EnvironmentOption == 10)
             {
                 controls.levelEnvironment = "Blood";
             }
@@ -258,24 +258,24 @@ namespace ObmeLia
                 controls.levelEnvironment = "Hub";
             }
 
-            // Any Y8Option other than 1..4 leaves isTimed and startTime as they were before.
+            // Any GameTimeOption other than 1..4 leaves isTimed and startTime as they were before.
             // Option 4 switches the timer off; startTime is still set to 1.
-            if (Y8Option == 1) 
+            if (GameTimeOption == 1) 
             {
                 controls.isTimed = true;
                 controls.startTime = 120.00;
             }
-            else if(Y8Option == 2)
+            else if(GameTimeOption == 2)
             {
                 controls.isTimed = true;
                 controls.startTime = 300.00;
             }
-            else if (Y8Option == 3)
+            else if (GameTimeOption == 3)
             {
                 controls.isTimed = true;
                 controls.startTime = 599.00;
             }
-            else if (Y8Option == 4)
+            else if (GameTimeOption == 4)
             {
                 controls.isTimed = false;
                 controls.startTime = 1.00;
@@ -956,44 +956,44 @@ namespace ObmeLia
             {
                 if (up)
                 {
-                    Y3Option++;
+                    Team1KeeperOption++;
                 }
                 else
                 {
-                    Y3Option--;
+                    Team1KeeperOption--;
                 }
             }
             else if(num == 4)
             {
                 if (up)
                 {
-                    Y4Option++;
+                    Team1StrikerOption++;
                 }
                 else
                 {
-                    Y4Option--;
+                    Team1StrikerOption--;
                 }
             }
             else if (num == 6)
             {
                 if (up)
                 {
-                    Y6Option++;
+                    Team2KeeperOption++;
                 }
                 else
                 {
-                    Y6Option--;
+                    Team2KeeperOption--;
                 }
             }
             else if (num == 7)
             {
                 if (up)
                 {
-                    Y7Option++;
+                    Team2StrikerOption++;
                 }
                 else
                 {
-                    Y7Option--;
+                    Team2StrikerOption--;
                 }
             }
         }
@@ -1013,23 +1013,23 @@ namespace ObmeLia
             {
                 if (num == 3)
                 {
-                    if (Y3Option == Y4Option)
+                    if (Team1KeeperOption == Team1StrikerOption)
                     {
-                        if (Y3Option == 1 || Y3Option == 2 || Y3Option == 3 || Y3Option == 4)
+                        if (Team1KeeperOption == 1 || Team1KeeperOption == 2 || Team1KeeperOption == 3 || Team1KeeperOption == 4)
                         {
                             incrememntNumber(up, num);
                         }
                     }
-                    if (Y3Option == Y6Option)
+                    if (Team1KeeperOption == Team2KeeperOption)
                     {
-                        if (Y3Option == 1 || Y3Option == 2 || Y3Option == 3 || Y3Option == 4)
+                        if (Team1KeeperOption == 1 || Team1KeeperOption == 2 || Team1KeeperOption == 3 || Team1KeeperOption == 4)
                         {
                             incrememntNumber(up, num);
                         }
                     }
-                    if (Y3Option == Y7Option)
+                    if (Team1KeeperOption == Team2StrikerOption)
                     {
-                        if (Y3Option == 1 || Y3Option == 2 || Y3Option == 3 || Y3Option == 4)
+                        if (Team1KeeperOption == 1 || Team1KeeperOption == 2 || Team1KeeperOption == 3 || Team1KeeperOption == 4)
                         {
                             incrememntNumber(up, num);
                             // Only a bump caused by the third comparison restarts the checks; the
@@ -1041,23 +1041,23 @@ namespace ObmeLia
                 }
                 else if (num == 4)
                 {
-                    if (Y4Option == Y3Option)
+                    if (Team1StrikerOption == Team1KeeperOption)
                     {
-                        if (Y4Option == 1 || Y4Option == 2 || Y4Option == 3 || Y4Option == 4)
+                        if (Team1StrikerOption == 1 || Team1StrikerOption == 2 || Team1StrikerOption == 3 || Team1StrikerOption == 4)
                         {
                             incrememntNumber(up, num);
                         }
                     }
-                    if (Y4Option == Y6Option)
+                    if (Team1StrikerOption == Team2KeeperOption)
                     {
-                        if (Y4Option == 1 || Y4Option == 2 || Y4Option == 3 || Y4Option == 4)
+                        if (Team1StrikerOption == 1 || Team1StrikerOption == 2 || Team1StrikerOption == 3 || Team1StrikerOption == 4)
                         {
                             incrememntNumber(up, num);
                         }
                     }
-                    if (Y4Option == Y7Option)
+                    if (Team1StrikerOption == Team2StrikerOption)
                     {
-                        if (Y4Option == 1 || Y4Option == 2 || Y4Option == 3 || Y4Option == 4)
+                        if (Team1StrikerOption == 1 || Team1StrikerOption == 2 || Team1StrikerOption == 3 || Team1StrikerOption == 4)
                         {
                             incrememntNumber(up, num);
                             continue;
@@ -1067,23 +1067,23 @@ namespace ObmeLia
                 }
                 else if (num == 6)
                 {
-                    if (Y6Option == Y3Option)
+                    if (Team2KeeperOption == Team1KeeperOption)
                     {
-                        if (Y6Option == 1 || Y6Option == 2 || Y6Option == 3 || Y6Option == 4)
+                        if (Team2KeeperOption == 1 || Team2KeeperOption == 2 || Team2KeeperOption == 3 || Team2KeeperOption == 4)
                         {
                             incrememntNumber(up, num);
                         }
                     }
-                    if (Y6Option == Y4Option)
+                    if (Team2KeeperOption == Team1StrikerOption)
                     {
-                        if (Y6Option == 1 || Y6Option == 2 || Y6Option == 3 || Y6Option == 4)
+                        if (Team2KeeperOption == 1 || Team2KeeperOption == 2 || Team2KeeperOption == 3 || Team2KeeperOption == 4)
                         {
                             incrememntNumber(up, num);
                         }
                     }
-                    if (Y6Option == Y7Option)
+                    if (Team2KeeperOption == Team2StrikerOption)
                     {
-                        if (Y6Option == 1 || Y6Option == 2 || Y6Option == 3 || Y6Option == 4)
+                        if (Team2KeeperOption == 1 || Team2KeeperOption == 2 || Team2KeeperOption == 3 || Team2KeeperOption == 4)
                         {
                             incrememntNumber(up, num);
                             continue;
@@ -1093,23 +1093,23 @@ namespace ObmeLia
                 }
                 else if (num == 7)
                 {
-                    if (Y7Option == Y3Option)
+                    if (Team2StrikerOption == Team1KeeperOption)
                     {
-                        if (Y7Option == 1 || Y7Option == 2 || Y7Option == 3 || Y7Option == 4)
+                        if (Team2StrikerOption == 1 || Team2StrikerOption == 2 || Team2StrikerOption == 3 || Team2StrikerOption == 4)
                         {
                             incrememntNumber(up, num);
                         }
                     }
-                    if (Y7Option == Y4Option)
+                    if (Team2StrikerOption == Team1StrikerOption)
                     {
-                        if (Y7Option == 1 || Y7Option == 2 || Y7Option == 3 || Y7Option == 4)
+                        if (Team2StrikerOption == 1 || Team2StrikerOption == 2 || Team2StrikerOption == 3 || Team2StrikerOption == 4)
                         {
                             incrememntNumber(up, num);
                         }
                     }
-                    if (Y7Option == Y6Option)
+                    if (Team2StrikerOption == Team2KeeperOption)
                     {
-                        if (Y7Option == 1 || Y7Option == 2 || Y7Option == 3 || Y7Option == 4)
+                        if (Team2StrikerOption == 1 || Team2StrikerOption == 2 || Team2StrikerOption == 3 || Team2StrikerOption == 4)
                         {
                             incrememntNumber(up, num);
                             continue;

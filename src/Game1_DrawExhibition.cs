@@ -14,7 +14,7 @@ namespace ObmeLia
     public partial class Game1 : Microsoft.Xna.Framework.Game
     {
         /// <summary>
-        /// Draws the exhibition setup screen for one frame. It maps each Y*Option setting to the
+        /// Draws the exhibition setup screen for one frame. It maps each option setting to the
         /// text or thumbnail shown, then draws ten rows whose vertical offset depends on which row
         /// is highlighted.
         /// </summary>
@@ -29,23 +29,23 @@ namespace ObmeLia
             firstPlayer = 20;
 
             //Team 1
-            if (Y2Option == 1)
+            if (Team1Option == 1)
             {
                 Team1Answer = "The Redmona Goers";
             }
-            else if (Y2Option == 2)
+            else if (Team1Option == 2)
             {
                 Team1Answer = "The Back-Yard Yell";
             }
-            else if (Y2Option == 3)
+            else if (Team1Option == 3)
             {
                 Team1Answer = "The Aqua Kids";
             }
-            else if (Y2Option == 4)
+            else if (Team1Option == 4)
             {
                 Team1Answer = "The Breath Fangs";
             }
-            else if (Y2Option == 5)
+            else if (Team1Option == 5)
             {
                 Team1Answer = "The Psyches";
             }
@@ -54,23 +54,23 @@ namespace ObmeLia
                 Team1Answer = "Invalid";
             }
             //Team 2
-            if (Y5Option == 1)
+            if (Team2Option == 1)
             {
                 Team2Answer = "The Redmona Goers";
             }
-            else if (Y5Option == 2)
+            else if (Team2Option == 2)
             {
                 Team2Answer = "The Back-Yard Yell";
             }
-            else if (Y5Option == 3)
+            else if (Team2Option == 3)
             {
                 Team2Answer = "The Aqua Kids";
             }
-            else if (Y5Option == 4)
+            else if (Team2Option == 4)
             {
                 Team2Answer = "The Breath Fangs";
             }
-            else if (Y5Option == 5)
+            else if (Team2Option == 5)
             {
                 Team2Answer = "The Psyches";
             }
@@ -79,31 +79,31 @@ namespace ObmeLia
                 Team2Answer = "Invalid";
             }
             //Team 1 Keeper
-            if (Y3Option == 1 && Y3Option != Y4Option && Y3Option != Y6Option && Y3Option != Y7Option)
+            if (Team1KeeperOption == 1 && Team1KeeperOption != Team1StrikerOption && Team1KeeperOption != Team2KeeperOption && Team1KeeperOption != Team2StrikerOption)
             {
                 Team1KeeperAnswer = "Player 1";
             }
-            else if (Y3Option == 2 && Y3Option != Y4Option && Y3Option != Y6Option && Y3Option != Y7Option)
+            else if (Team1KeeperOption == 2 && Team1KeeperOption != Team1StrikerOption && Team1KeeperOption != Team2KeeperOption && Team1KeeperOption != Team2StrikerOption)
             {
                 Team1KeeperAnswer = "Player 2";
             }
-            else if (Y3Option == 3 && Y3Option != Y4Option && Y3Option != Y6Option && Y3Option != Y7Option)
+            else if (Team1KeeperOption == 3 && Team1KeeperOption != Team1StrikerOption && Team1KeeperOption != Team2KeeperOption && Team1KeeperOption != Team2StrikerOption)
             {
                 Team1KeeperAnswer = "Player 3";
             }
-            else if (Y3Option == 4 && Y3Option != Y4Option && Y3Option != Y6Option && Y3Option != Y7Option)
+            else if (Team1KeeperOption == 4 && Team1KeeperOption != Team1StrikerOption && Team1KeeperOption != Team2KeeperOption && Team1KeeperOption != Team2StrikerOption)
             {
                 Team1KeeperAnswer = "Player 4";
             }
-            else if (Y3Option == 5)
+            else if (Team1KeeperOption == 5)
             {
                 Team1KeeperAnswer = "Computer ''Level 1''";
             }
-            else if (Y3Option == 6)
+            else if (Team1KeeperOption == 6)
             {
                 Team1KeeperAnswer = "Computer ''Level 2''";
             }
-            else if (Y3Option == 7)
+            else if (Team1KeeperOption == 7)
             {
                 Team1KeeperAnswer = "Computer ''Level 3''";
             }
@@ -112,31 +112,31 @@ namespace ObmeLia
                 Team1KeeperAnswer = "Invalid";
             }
             //Team 1 Striker
-            if (Y4Option == 1 && Y4Option != Y3Option && Y4Option != Y6Option && Y4Option != Y7Option)
+            if (Team1StrikerOption == 1 && Team1StrikerOption != Team1KeeperOption && Team1StrikerOption != Team2KeeperOption && Team1StrikerOption != Team2StrikerOption)
             {
                 Team1StrikerAnswer = "Player 1";
             }
-            else if (Y4Option == 2 && Y4Option != Y3Option && Y4Option != Y6Option && Y4Option != Y7Option)
+            else if (Team1StrikerOption == 2 && Team1StrikerOption != Team1KeeperOption && Team1StrikerOption != Team2KeeperOption && Team1StrikerOption != Team2StrikerOption)
             {
                 Team1StrikerAnswer = "Player 2";
             }
-            else if (Y4Option == 3 && Y4Option != Y3Option && Y4Option != Y6Option && Y4Option != Y7Option)
+            else if (Team1StrikerOption == 3 && Team1StrikerOption != Team1KeeperOption && Team1StrikerOption != Team2KeeperOption && Team1StrikerOption != Team2StrikerOption)
             {
                 Team1StrikerAnswer = "Player 3";
             }
-            else if (Y4Option == 4 && Y4Option != Y3Option && Y4Option != Y6Option && Y4Option != Y7Option)
+            else if (Team1StrikerOption == 4 && Team1StrikerOption != Team1KeeperOption && Team1StrikerOption != Team2KeeperOption && Team1StrikerOption != Team2StrikerOption)
             {
                 Team1StrikerAnswer = "Player 4";
             }
-            else if (Y4Option == 5)
+            else if (Team1StrikerOption == 5)
             {
                 Team1StrikerAnswer = "Computer ''Level 1''";
             }
-            else if (Y4Option == 6)
+            else if (Team1StrikerOption == 6)
             {
                 Team1StrikerAnswer = "Computer ''Level 2''";
             }
-            else if (Y4Option == 7)
+            else if (Team1StrikerOption == 7)
             {
                 Team1StrikerAnswer = "Computer ''Level 3''";
             }
@@ -145,31 +145,31 @@ namespace ObmeLia
                 Team1StrikerAnswer = "Invalid";
             }
             //Team 2 Keeper
-            if (Y6Option == 1 && Y6Option != Y3Option && Y6Option != Y4Option && Y6Option != Y7Option)
+            if (Team2KeeperOption == 1 && Team2KeeperOption != Team1KeeperOption && Team2KeeperOption != Team1StrikerOption && Team2KeeperOption != Team2StrikerOption)
             {
                 Team2KeeperAnswer = "Player 1";
             }
-            else if (Y6Option == 2 && Y6Option != Y3Option && Y6Option != Y4Option && Y6Option != Y7Option)
+            else if (Team2KeeperOption == 2 && Team2KeeperOption != Team1KeeperOption && Team2KeeperOption != Team1StrikerOption && Team2KeeperOption != Team2StrikerOption)
             {
                 Team2KeeperAnswer = "Player 2";
             }
-            else if (Y6Option == 3 && Y6Option != Y3Option && Y6Option != Y4Option && Y6Option != Y7Option)
+            else if (Team2KeeperOption == 3 && Team2KeeperOption != Team1KeeperOption && Team2KeeperOption != Team1StrikerOption && Team2KeeperOption != Team2StrikerOption)
             {
                 Team2KeeperAnswer = "Player 3";
             }
-            else if (Y6Option == 4 && Y6Option != Y3Option && Y6Option != Y4Option && Y6Option != Y7Option)
+            else if (Team2KeeperOption == 4 && Team2KeeperOption != Team1KeeperOption && Team2KeeperOption != Team1StrikerOption && Team2KeeperOption != Team2StrikerOption)
             {
                 Team2KeeperAnswer = "Player 4";
             }
-            else if (Y6Option == 5)
+            else if (Team2KeeperOption == 5)
             {
                 Team2KeeperAnswer = "Computer ''Level 1''";
             }
-            else if (Y6Option == 6)
+            else if (Team2KeeperOption == 6)
             {
                 Team2KeeperAnswer = "Computer ''Level 2''";
             }
-            else if (Y6Option == 7)
+            else if (Team2KeeperOption == 7)
             {
                 Team2KeeperAnswer = "Computer ''Level 3''";
             }
@@ -178,31 +178,31 @@ namespace ObmeLia
                 Team2KeeperAnswer = "Invalid";
             }
             //Team 2 Striker
-            if (Y7Option == 1 && Y7Option != Y3Option && Y7Option != Y6Option && Y4Option != Y7Option)
+            if (Team2StrikerOption == 1 && Team2StrikerOption != Team1KeeperOption && Team2StrikerOption != Team2KeeperOption && Team1StrikerOption != Team2StrikerOption)
             {
                 Team2StrikerAnswer = "Player 1";
             }
-            else if (Y7Option == 2 && Y7Option != Y3Option && Y7Option != Y6Option && Y4Option != Y7Option)
+            else if (Team2StrikerOption == 2 && Team2StrikerOption != Team1KeeperOption && Team2StrikerOption != Team2KeeperOption && Team1StrikerOption != Team2StrikerOption)
             {
                 Team2StrikerAnswer = "Player 2";
             }
-            else if (Y7Option == 3 && Y7Option != Y3Option && Y7Option != Y6Option && Y4Option != Y7Option)
+            else if (Team2StrikerOption == 3 && Team2StrikerOption != Team1KeeperOption && Team2StrikerOption != Team2KeeperOption && Team1StrikerOption != Team2StrikerOption)
             {
                 Team2StrikerAnswer = "Player 3";
             }
-            else if (Y7Option == 4 && Y7Option != Y3Option && Y7Option != Y6Option && Y4Option != Y7Option)
+            else if (Team2StrikerOption == 4 && Team2StrikerOption != Team1KeeperOption && Team2StrikerOption != Team2KeeperOption && Team1StrikerOption != Team2StrikerOption)
             {
                 Team2StrikerAnswer = "Player 4";
             }
-            else if (Y7Option == 5)
+            else if (Team2StrikerOption == 5)
             {
                 Team2StrikerAnswer = "Computer ''Level 1''";
             }
-            else if (Y7Option == 6)
+            else if (Team2StrikerOption == 6)
             {
                 Team2StrikerAnswer = "Computer ''Level 2''";
             }
-            else if (Y7Option == 7)
+            else if (Team2StrikerOption == 7)
             {
                 Team2StrikerAnswer = "Computer ''Level 3''";
             }
@@ -211,77 +211,77 @@ namespace ObmeLia
                 Team2StrikerAnswer = "Invalid";
             }
             //Game Time
-            if (Y8Option == 1)
+            if (GameTimeOption == 1)
             {
                 GameTimeAnswer = "2:00";
             }
-            if (Y8Option == 2)
+            if (GameTimeOption == 2)
             {
                 GameTimeAnswer = "5:00";
             }
-            if (Y8Option == 3)
+            if (GameTimeOption == 3)
             {
                 GameTimeAnswer = "10:00";
             }
-            if (Y8Option == 4)
+            if (GameTimeOption == 4)
             {
                 GameTimeAnswer = "Unlimited";
             }
             //Score to Win
-            if (Y9Option == 1)
+            if (ToScoreOption == 1)
             {
                 ToScoreAnswer = "5";
             }
-            if (Y9Option == 2)
+            if (ToScoreOption == 2)
             {
                 ToScoreAnswer = "10";
             }
-            if (Y9Option == 3)
+            if (ToScoreOption == 3)
             {
                 ToScoreAnswer = "15";
             }
-            if (Y9Option == 4)
+            if (ToScoreOption == 4)
             {
                 ToScoreAnswer = "Unlimited";
             }
             //Environment Thumbnail
-            if (Y1Option == 1)
+            if (EnvironmentOption == 1)
             {
                 EnvironmentThumb = Wood;
             }
-            if (Y1Option == 2)
+            if (EnvironmentOption == 2)
             {
                 EnvironmentThumb = Light;
             }
-            if (Y1Option == 3)
+            if (EnvironmentOption == 3)
             {
                 EnvironmentThumb = Fire;
             }
-            if (Y1Option == 4)
+            if (EnvironmentOption == 4)
             {
                 EnvironmentThumb = Water;
             }
-            if (Y1Option == 5)
+            if (EnvironmentOption == 5)
             {
                 EnvironmentThumb = Thunder;
             }
-            if (Y1Option == 6)
+            if (EnvironmentOption == 6)
             {
                 EnvironmentThumb = Wind;
             }
-            if (Y1Option == 7)
+            if (EnvironmentOption == 7)
             {
                 EnvironmentThumb = Earth;
             }
-            if (Y1Option == 8)
+            if (EnvironmentOption == 8)
             {
                 EnvironmentThumb = Ice;
             }
-            if (Y1Option == 9)
+            if (EnvironmentOption == 9)
             {
                 EnvironmentThumb = Darkness;
             }
-            if (Y1Option == 10)
+            if (EnvironmentOption == 10)
             {
                 EnvironmentThumb = Blood;
             }

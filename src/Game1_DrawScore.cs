@@ -30,9 +30,9 @@ namespace ObmeLia
 		    // header and then adds a menu.
 		    if (level.gameOn)
 		    {
-                // Y2Option picks the left team's name and colour: 1 red, 2 lawn green, 3 aqua, 4
+                // Team1Option picks the left team's name and colour: 1 red, 2 lawn green, 3 aqua, 4
                 // gray, 5 purple. Any other value draws no left name.
-                if (Y2Option == 1)
+                if (Team1Option == 1)
                 {
                     // Left names are centred on x 320, a quarter of the way across from the 640
                     // centre used by the menu. For example, a name measuring 200 wide starts at
@@ -47,7 +47,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(ingame, "The Redmona Goers", new Vector2(320 - stringCenter.X / 2 -1, 99), Color.Black);
                     spriteBatch.DrawString(ingame, "The Redmona Goers", new Vector2(320 - stringCenter.X / 2, 100), Color.Red);
                 }
-                else if (Y2Option == 2)
+                else if (Team1Option == 2)
                 {
                     stringCenter = ingame.MeasureString("The Back-Yard Yell");
                     spriteBatch.DrawString(ingame, "The Back-Yard Yell", new Vector2(320 - stringCenter.X / 2 +1, 101), Color.Black);
@@ -56,7 +56,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(ingame, "The Back-Yard Yell", new Vector2(320 - stringCenter.X / 2 -1, 99), Color.Black);
                     spriteBatch.DrawString(ingame, "The Back-Yard Yell", new Vector2(320 - stringCenter.X / 2, 100), Color.LawnGreen);
                 }
-                else if (Y2Option == 3)
+                else if (Team1Option == 3)
                 {
                     stringCenter = ingame.MeasureString("The Aqua Kids");
                     spriteBatch.DrawString(ingame, "The Aqua Kids", new Vector2(320 - stringCenter.X / 2 +1, 101), Color.Black);
@@ -65,7 +65,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(ingame, "The Aqua Kids", new Vector2(320 - stringCenter.X / 2 -1, 99), Color.Black);
                     spriteBatch.DrawString(ingame, "The Aqua Kids", new Vector2(320 - stringCenter.X / 2, 100), Color.Aqua);
                 }
-                else if (Y2Option == 4)
+                else if (Team1Option == 4)
                 {
                     stringCenter = ingame.MeasureString("The Breath Fangs");
                     spriteBatch.DrawString(ingame, "The Breath Fangs", new Vector2(320 - stringCenter.X / 2 +1, 101), Color.Black);
@@ -74,7 +74,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(ingame, "The Breath Fangs", new Vector2(320 - stringCenter.X / 2 -1, 99), Color.Black);
                     spriteBatch.DrawString(ingame, "The Breath Fangs", new Vector2(320 - stringCenter.X / 2, 100), Color.Gray);
                 }
-                else if (Y2Option == 5)
+                else if (Team1Option == 5)
                 {
                     stringCenter = ingame.MeasureString("The Psyches");
                     spriteBatch.DrawString(ingame, "The Psyches", new Vector2(320 - stringCenter.X / 2 +1, 101), Color.Black);
@@ -86,9 +86,9 @@ namespace ObmeLia
 
                 stringCenter.X = 0;
 
-                // Y5Option picks the right team's name with the same number-to-colour mapping,
+                // Team2Option picks the right team's name with the same number-to-colour mapping,
                 // centred on x 960. Any value outside 1–5 draws no right name.
-                if (Y5Option == 1)
+                if (Team2Option == 1)
                 {
                     stringCenter = ingame.MeasureString("The Redmona Goers");
                     spriteBatch.DrawString(ingame, "The Redmona Goers", new Vector2(960 - stringCenter.X / 2 +1, 101), Color.Black);
@@ -97,7 +97,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(ingame, "The Redmona Goers", new Vector2(960 - stringCenter.X / 2 -1, 99), Color.Black);
                     spriteBatch.DrawString(ingame, "The Redmona Goers", new Vector2(960 - stringCenter.X / 2, 100), Color.Red);
                 }
-                else if (Y5Option == 2)
+                else if (Team2Option == 2)
                 {
                     stringCenter = ingame.MeasureString("The Back-Yard Yell");
                     spriteBatch.DrawString(ingame, "The Back-Yard Yell", new Vector2(960 - stringCenter.X / 2 +1, 101), Color.Black);
@@ -106,7 +106,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(ingame, "The Back-Yard Yell", new Vector2(960 - stringCenter.X / 2 -1, 99), Color.Black);
                     spriteBatch.DrawString(ingame, "The Back-Yard Yell", new Vector2(960 - stringCenter.X / 2, 100), Color.LawnGreen);
                 }
-                else if (Y5Option == 3)
+                else if (Team2Option == 3)
                 {
                     stringCenter = ingame.MeasureString("The Aqua Kids");
                     spriteBatch.DrawString(ingame, "The Aqua Kids", new Vector2(960 - stringCenter.X / 2 +1, 101), Color.Black);
@@ -115,7 +115,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(ingame, "The Aqua Kids", new Vector2(960 - stringCenter.X / 2 -1, 99), Color.Black);
                     spriteBatch.DrawString(ingame, "The Aqua Kids", new Vector2(960 - stringCenter.X / 2, 100), Color.Aqua);
                 }
-                else if (Y5Option == 4)
+                else if (Team2Option == 4)
                 {
                     stringCenter = ingame.MeasureString("The Breath Fangs");
                     spriteBatch.DrawString(ingame, "The Breath Fangs", new Vector2(960 - stringCenter.X / 2 +1, 101), Color.Black);
@@ -124,7 +124,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(ingame, "The Breath Fangs", new Vector2(960 - stringCenter.X / 2 -1, 99), Color.Black);
                     spriteBatch.DrawString(ingame, "The Breath Fangs", new Vector2(960 - stringCenter.X / 2, 100), Color.Gray);
                 }
-                else if (Y5Option == 5)
+                else if (Team2Option == 5)
                 {
                     stringCenter = ingame.MeasureString("The Psyches");
                     spriteBatch.DrawString(ingame, "The Psyches", new Vector2(960 - stringCenter.X / 2 +1, 101), Color.Black);
@@ -183,7 +183,7 @@ namespace ObmeLia
 		    {
                 // The header sits at y 100, above the menu panel, which starts at y 150. The
                 // scores therefore stay readable while a menu is open.
-                if (Y2Option == 1)
+                if (Team1Option == 1)
                 {
                     stringCenter = ingame.MeasureString("The Redmona Goers");
                     spriteBatch.DrawString(ingame, "The Redmona Goers", new Vector2(320 - stringCenter.X / 2 + 1, 101), Color.Black);
@@ -192,7 +192,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(ingame, "The Redmona Goers", new Vector2(320 - stringCenter.X / 2 -1, 99), Color.Black);
                     spriteBatch.DrawString(ingame, "The Redmona Goers", new Vector2(320 - stringCenter.X / 2, 100), Color.Red);
                 }
-                else if (Y2Option == 2)
+                else if (Team1Option == 2)
                 {
                     stringCenter = ingame.MeasureString("The Back-Yard Yell");
                     spriteBatch.DrawString(ingame, "The Back-Yard Yell", new Vector2(320 - stringCenter.X / 2 +1, 101), Color.Black);
@@ -201,7 +201,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(ingame, "The Back-Yard Yell", new Vector2(320 - stringCenter.X / 2 -1, 99), Color.Black);
                     spriteBatch.DrawString(ingame, "The Back-Yard Yell", new Vector2(320 - stringCenter.X / 2, 100), Color.LawnGreen);
                 }
-                else if (Y2Option == 3)
+                else if (Team1Option == 3)
                 {
                     stringCenter = ingame.MeasureString("The Aqua Kids");
                     spriteBatch.DrawString(ingame, "The Aqua Kids", new Vector2(320 - stringCenter.X / 2 +1, 101), Color.Black);
@@ -210,7 +210,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(ingame, "The Aqua Kids", new Vector2(320 - stringCenter.X / 2 -1, 99), Color.Black);
                     spriteBatch.DrawString(ingame, "The Aqua Kids", new Vector2(320 - stringCenter.X / 2, 100), Color.Aqua);
                 }
-                else if (Y2Option == 4)
+                else if (Team1Option == 4)
                 {
                     stringCenter = ingame.MeasureString("The Breath Fangs");
                     spriteBatch.DrawString(ingame, "The Breath Fangs", new Vector2(320 - stringCenter.X / 2 +1, 101), Color.Black);
@@ -219,7 +219,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(ingame, "The Breath Fangs", new Vector2(320 - stringCenter.X / 2 -1, 99), Color.Black);
                     spriteBatch.DrawString(ingame, "The Breath Fangs", new Vector2(320 - stringCenter.X / 2, 100), Color.Gray);
                 }
-                else if (Y2Option == 5)
+                else if (Team1Option == 5)
                 {
                     stringCenter = ingame.MeasureString("The Psyches");
                     spriteBatch.DrawString(ingame, "The Psyches", new Vector2(320 - stringCenter.X / 2 +1, 101), Color.Black);
@@ -231,7 +231,7 @@ namespace ObmeLia
 
                 stringCenter.X = 0;
 
-                if (Y5Option == 1)
+                if (Team2Option == 1)
                 {
                     stringCenter = ingame.MeasureString("The Redmona Goers");
                     spriteBatch.DrawString(ingame, "The Redmona Goers", new Vector2(960 - stringCenter.X / 2 +1, 101), Color.Black);
@@ -240,7 +240,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(ingame, "The Redmona Goers", new Vector2(960 - stringCenter.X / 2 -1, 99), Color.Black);
                     spriteBatch.DrawString(ingame, "The Redmona Goers", new Vector2(960 - stringCenter.X / 2, 100), Color.Red);
                 }
-                else if (Y5Option == 2)
+                else if (Team2Option == 2)
                 {
                     stringCenter = ingame.MeasureString("The Back-Yard Yell");
                     spriteBatch.DrawString(ingame, "The Back-Yard Yell", new Vector2(960 - stringCenter.X / 2 +1, 101), Color.Black);
@@ -249,7 +249,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(ingame, "The Back-Yard Yell", new Vector2(960 - stringCenter.X / 2 -1, 99), Color.Black);
                     spriteBatch.DrawString(ingame, "The Back-Yard Yell", new Vector2(960 - stringCenter.X / 2, 100), Color.LawnGreen);
                 }
-                else if (Y5Option == 3)
+                else if (Team2Option == 3)
                 {
                     stringCenter = ingame.MeasureString("The Aqua Kids");
                     spriteBatch.DrawString(ingame, "The Aqua Kids", new Vector2(960 - stringCenter.X / 2 +1, 101), Color.Black);
@@ -258,7 +258,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(ingame, "The Aqua Kids", new Vector2(960 - stringCenter.X / 2 -1, 99), Color.Black);
                     spriteBatch.DrawString(ingame, "The Aqua Kids", new Vector2(960 - stringCenter.X / 2, 100), Color.Aqua);
                 }
-                else if (Y5Option == 4)
+                else if (Team2Option == 4)
                 {
                     stringCenter = ingame.MeasureString("The Breath Fangs");
                     spriteBatch.DrawString(ingame, "The Breath Fangs", new Vector2(960 - stringCenter.X / 2 +1, 101), Color.Black);
@@ -267,7 +267,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(ingame, "The Breath Fangs", new Vector2(960 - stringCenter.X / 2 -1, 99), Color.Black);
                     spriteBatch.DrawString(ingame, "The Breath Fangs", new Vector2(960 - stringCenter.X / 2, 100), Color.Gray);
                 }
-                else if (Y5Option == 5)
+                else if (Team2Option == 5)
                 {
                     stringCenter = ingame.MeasureString("The Psyches");
                     spriteBatch.DrawString(ingame, "The Psyches", new Vector2(960 - stringCenter.X / 2 +1, 101), Color.Black);

@@ -28,75 +28,76 @@ namespace ObmeLia
 
             // This updates the MenuCoordinates of each player from the slot they occupy
             if (stage == 2 || levelTourneyType) {
-                // The slot fields Y3Option, Y4Option, Y6Option and Y7Option stand for columns 1 to
-                // 4, left to right. In each one, values 1 to 4 name the player in that slot and 5
-                // to 7 name a computer difficulty. Each block moves that player's cursor column to
-                // match the slot. If two slots hold the same player, the last block run wins. A
-                // player found in no slot keeps its previous column.
-                if (Y3Option == 1)
+                // The slot fields Team1KeeperOption, Team1StrikerOption, Team2KeeperOption and
+                // Team2StrikerOption stand for columns 1 to 4, left to right. In each one, values 1
+                // to 4 name the player in that slot and 5 to 7 name a computer difficulty. Each
+                // block moves that player's cursor column to match the slot. If two slots hold the
+                // same player, the last block run wins. A player found in no slot keeps its
+                // previous column.
+                if (Team1KeeperOption == 1)
                 {
                     P1MenuCoordinates.X = 1;
                 }
-                else if (Y3Option == 2)
+                else if (Team1KeeperOption == 2)
                 {
                     P2MenuCoordinates.X = 1;
                 }
-                else if (Y3Option == 3)
+                else if (Team1KeeperOption == 3)
                 {
                     P3MenuCoordinates.X = 1;
                 }
-                else if (Y3Option == 4)
+                else if (Team1KeeperOption == 4)
                 {
                     P4MenuCoordinates.X = 1;
                 }
                 // Column 2, at text x 400. The mapping works the same way as in column 1.
-                if (Y4Option == 1)
+                if (Team1StrikerOption == 1)
                 {
                     P1MenuCoordinates.X = 2;
                 }
-                else if (Y4Option == 2)
+                else if (Team1StrikerOption == 2)
                 {
                     P2MenuCoordinates.X = 2;
                 }
-                else if (Y4Option == 3)
+                else if (Team1StrikerOption == 3)
                 {
                     P3MenuCoordinates.X = 2;
                 }
-                else if (Y4Option == 4)
+                else if (Team1StrikerOption == 4)
                 {
                     P4MenuCoordinates.X = 2;
                 }
                 // Column 3, at text x 656.
-                if (Y6Option == 1)
+                if (Team2KeeperOption == 1)
                 {
                     P1MenuCoordinates.X = 3;
                 }
-                else if (Y6Option == 2)
+                else if (Team2KeeperOption == 2)
                 {
                     P2MenuCoordinates.X = 3;
                 }
-                else if (Y6Option == 3)
+                else if (Team2KeeperOption == 3)
                 {
                     P3MenuCoordinates.X = 3;
                 }
-                else if (Y6Option == 4)
+                else if (Team2KeeperOption == 4)
                 {
                     P4MenuCoordinates.X = 3;
                 }
                 // Column 4, at text x 912.
-                if (Y7Option == 1)
+                if (Team2StrikerOption == 1)
                 {
                     P1MenuCoordinates.X = 4;
                 }
-                else if (Y7Option == 2)
+                else if (Team2StrikerOption == 2)
                 {
                     P2MenuCoordinates.X = 4;
                 }
-                else if (Y7Option == 3)
+                else if (Team2StrikerOption == 3)
                 {
                     P3MenuCoordinates.X = 4;
                 }
-                else if (Y7Option == 4)
+                else if (Team2StrikerOption == 4)
                 {
                     P4MenuCoordinates.X = 4;
                 }
@@ -104,67 +105,67 @@ namespace ObmeLia
             }
 
             // difficulty selector
-            if (Y3Option > 4 || Y4Option > 4 || Y6Option > 4 || Y7Option > 4)
+            if (Team1KeeperOption > 4 || Team1StrikerOption > 4 || Team2KeeperOption > 4 || Team2StrikerOption > 4)
             {
                 // Values 5, 6 and 7 map to Easy, Normal and Hard. Each label goes where the player
                 // tag would otherwise go, with "CPU:" on the first line and the difficulty 30
                 // pixels below.
-                if (Y3Option == 5)
+                if (Team1KeeperOption == 5)
                 {
                     spriteBatch.DrawString(Arial3, "CPU:", new Vector2(144, 274), Color.Purple);
                     spriteBatch.DrawString(Arial3, "Easy", new Vector2(144, 304), Color.Purple);
                 }
-                if (Y3Option == 6)
+                if (Team1KeeperOption == 6)
                 {
                     spriteBatch.DrawString(Arial3, "CPU:", new Vector2(144, 274), Color.Purple);
                     spriteBatch.DrawString(Arial3, "Normal", new Vector2(144, 304), Color.Purple);
                 }
-                if (Y3Option == 7)
+                if (Team1KeeperOption == 7)
                 {
                     spriteBatch.DrawString(Arial3, "CPU:", new Vector2(144, 274), Color.Purple);
                     spriteBatch.DrawString(Arial3, "Hard", new Vector2(144, 304), Color.Purple);
                 }
-                if (Y4Option == 5)
+                if (Team1StrikerOption == 5)
                 {
                     spriteBatch.DrawString(Arial3, "CPU:", new Vector2(400, 274), Color.Purple);
                     spriteBatch.DrawString(Arial3, "Easy", new Vector2(400, 304), Color.Purple);
                 }
-                if (Y4Option == 6)
+                if (Team1StrikerOption == 6)
                 {
                     spriteBatch.DrawString(Arial3, "CPU:", new Vector2(401, 274), Color.Purple);
                     spriteBatch.DrawString(Arial3, "Normal", new Vector2(401, 304), Color.Purple);
                 }
-                if (Y4Option == 7)
+                if (Team1StrikerOption == 7)
                 {
                     spriteBatch.DrawString(Arial3, "CPU:", new Vector2(401, 274), Color.Purple);
                     spriteBatch.DrawString(Arial3, "Hard", new Vector2(401, 304), Color.Purple);
                 }
-                if (Y6Option == 5)
+                if (Team2KeeperOption == 5)
                 {
                     spriteBatch.DrawString(Arial3, "CPU:", new Vector2(656, 274), Color.Purple);
                     spriteBatch.DrawString(Arial3, "Easy", new Vector2(656, 304), Color.Purple);
                 }
-                if (Y6Option == 6)
+                if (Team2KeeperOption == 6)
                 {
                     spriteBatch.DrawString(Arial3, "CPU:", new Vector2(657, 274), Color.Purple);
                     spriteBatch.DrawString(Arial3, "Normal", new Vector2(657, 304), Color.Purple);
                 }
-                if (Y6Option == 7)
+                if (Team2KeeperOption == 7)
                 {
                     spriteBatch.DrawString(Arial3, "CPU:", new Vector2(657, 274), Color.Purple);
                     spriteBatch.DrawString(Arial3, "Hard", new Vector2(657, 304), Color.Purple);
                 }
-                if (Y7Option == 5)
+                if (Team2StrikerOption == 5)
                 {
                     spriteBatch.DrawString(Arial3, "CPU:", new Vector2(912, 274), Color.Purple);
                     spriteBatch.DrawString(Arial3, "Easy", new Vector2(912, 304), Color.Purple);
                 }
-                if (Y7Option == 6)
+                if (Team2StrikerOption == 6)
                 {
                     spriteBatch.DrawString(Arial3, "CPU:", new Vector2(913, 274), Color.Purple);
                     spriteBatch.DrawString(Arial3, "Normal", new Vector2(913, 304), Color.Purple);
                 }
-                if (Y7Option == 7)
+                if (Team2StrikerOption == 7)
                 {
                     spriteBatch.DrawString(Arial3, "CPU:", new Vector2(913, 274), Color.Purple);
                     spriteBatch.DrawString(Arial3, "Hard", new Vector2(913, 304), Color.Purple);
@@ -176,7 +177,7 @@ namespace ObmeLia
                 // Each tag is drawn eight times in black, one pixel off in every direction, then
                 // once in the player colour on the centre point. This gives a one-pixel outline.
                 // The coloured copy has to be drawn last, or the black copies would cover it.
-                if (Y3Option == 4)
+                if (Team1KeeperOption == 4)
                 {
                     spriteBatch.DrawString(Arial3, "P4", new Vector2(144, 274), Color.Black);
                     spriteBatch.DrawString(Arial3, "P4", new Vector2(146, 274), Color.Black);
@@ -188,7 +189,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(Arial3, "P4", new Vector2(144, 273), Color.Black);
                     spriteBatch.DrawString(Arial3, "P4", new Vector2(145, 274), Color.Purple);
                 }
-                if (Y4Option == 4)
+                if (Team1StrikerOption == 4)
                 {
                     spriteBatch.DrawString(Arial3, "P4", new Vector2(400, 274), Color.Black);
                     spriteBatch.DrawString(Arial3, "P4", new Vector2(402, 274), Color.Black);
@@ -200,7 +201,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(Arial3, "P4", new Vector2(400, 273), Color.Black);
                     spriteBatch.DrawString(Arial3, "P4", new Vector2(401, 274), Color.Purple);
                 }
-                if (Y6Option == 4)
+                if (Team2KeeperOption == 4)
                 {
                     spriteBatch.DrawString(Arial3, "P4", new Vector2(656, 274), Color.Black);
                     spriteBatch.DrawString(Arial3, "P4", new Vector2(658, 274), Color.Black);
@@ -212,7 +213,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(Arial3, "P4", new Vector2(656, 273), Color.Black);
                     spriteBatch.DrawString(Arial3, "P4", new Vector2(657, 274), Color.Purple);
                 }
-                if (Y7Option == 4)
+                if (Team2StrikerOption == 4)
                 {
                     spriteBatch.DrawString(Arial3, "P4", new Vector2(912, 274), Color.Black);
                     spriteBatch.DrawString(Arial3, "P4", new Vector2(914, 274), Color.Black);
@@ -246,7 +247,7 @@ namespace ObmeLia
             // is the index being edited in stage 1, or no player exists yet and player three has
             // control. Drawing it after player 4 puts its box on top where the two overlap.
             if (P3Exists || (stage == 1 && indexToEdit == 2) || (!P1Exists && !P2Exists && !P3Exists && !P4Exists && controllingPlayer == PlayerIndex.Three)) {
-                if (Y3Option == 3)
+                if (Team1KeeperOption == 3)
                 {
                     spriteBatch.DrawString(Arial3, "P3", new Vector2(144, 274), Color.Black);
                     spriteBatch.DrawString(Arial3, "P3", new Vector2(146, 274), Color.Black);
@@ -258,7 +259,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(Arial3, "P3", new Vector2(144, 273), Color.Black);
                     spriteBatch.DrawString(Arial3, "P3", new Vector2(145, 274), Color.Green);
                 }
-                if (Y4Option == 3)
+                if (Team1StrikerOption == 3)
                 {
                     spriteBatch.DrawString(Arial3, "P3", new Vector2(400, 274), Color.Black);
                     spriteBatch.DrawString(Arial3, "P3", new Vector2(402, 274), Color.Black);
@@ -270,7 +271,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(Arial3, "P3", new Vector2(400, 273), Color.Black);
                     spriteBatch.DrawString(Arial3, "P3", new Vector2(401, 274), Color.Green);
                 }
-                if (Y6Option == 3)
+                if (Team2KeeperOption == 3)
                 {
                     spriteBatch.DrawString(Arial3, "P3", new Vector2(656, 274), Color.Black);
                     spriteBatch.DrawString(Arial3, "P3", new Vector2(658, 274), Color.Black);
@@ -282,7 +283,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(Arial3, "P3", new Vector2(656, 273), Color.Black);
                     spriteBatch.DrawString(Arial3, "P3", new Vector2(657, 274), Color.Green);
                 }
-                if (Y7Option == 3)
+                if (Team2StrikerOption == 3)
                 {
                     spriteBatch.DrawString(Arial3, "P3", new Vector2(912, 274), Color.Black);
                     spriteBatch.DrawString(Arial3, "P3", new Vector2(914, 274), Color.Black);
@@ -312,7 +313,7 @@ namespace ObmeLia
             // Player 2 is shown under the same rules, and its box is drawn above player 3's and
             // player 4's.
             if (P2Exists || (stage == 1 && indexToEdit == 1) || (!P1Exists && !P2Exists && !P3Exists && !P4Exists && controllingPlayer == PlayerIndex.Two)) {
-                if (Y3Option == 2)
+                if (Team1KeeperOption == 2)
                 {
                     spriteBatch.DrawString(Arial3, "P2", new Vector2(144, 274), Color.Black);
                     spriteBatch.DrawString(Arial3, "P2", new Vector2(146, 274), Color.Black);
@@ -324,7 +325,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(Arial3, "P2", new Vector2(144, 273), Color.Black);
                     spriteBatch.DrawString(Arial3, "P2", new Vector2(145, 274), Color.Blue);
                 }
-                if (Y4Option == 2)
+                if (Team1StrikerOption == 2)
                 {
                     spriteBatch.DrawString(Arial3, "P2", new Vector2(400, 274), Color.Black);
                     spriteBatch.DrawString(Arial3, "P2", new Vector2(402, 274), Color.Black);
@@ -336,7 +337,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(Arial3, "P2", new Vector2(400, 273), Color.Black);
                     spriteBatch.DrawString(Arial3, "P2", new Vector2(401, 274), Color.Blue);
                 }
-                if (Y6Option == 2)
+                if (Team2KeeperOption == 2)
                 {
                     spriteBatch.DrawString(Arial3, "P2", new Vector2(656, 274), Color.Black);
                     spriteBatch.DrawString(Arial3, "P2", new Vector2(658, 274), Color.Black);
@@ -348,7 +349,7 @@ namespace ObmeLia
                     spriteBatch.DrawString(Arial3, "P2", new Vector2(656, 273), Color.Black);
                     spriteBatch.DrawString(Arial3, "P2", new Vector2(657, 274), Color.Blue);
                 }
-                if (Y7Option == 2)
+                if (Team2StrikerOption == 2)
                 {
                     spriteBatch.DrawString(Arial3, "P2", new Vector2(912, 274), Color.Black);
                     spriteBatch.DrawString(Arial3, "P2", new Vector2(914, 274), Color.Black);
@@ -376,7 +377,7 @@ namespace ObmeLia
             }
             // Player 1 needs no existence check, so its tag and box are always drawn. They come
             // last among the players so player 1's box sits on top.
-            if (Y3Option == 1)
+            if (Team1KeeperOption == 1)
             {
                 spriteBatch.DrawString(Arial3, "P1", new Vector2(144, 274), Color.Black);
                 spriteBatch.DrawString(Arial3, "P1", new Vector2(146, 274), Color.Black);
@@ -388,7 +389,7 @@ namespace ObmeLia
                 spriteBatch.DrawString(Arial3, "P1", new Vector2(144, 273), Color.Black);
                 spriteBatch.DrawString(Arial3, "P1", new Vector2(145, 274), Color.Red); 
             }
-            if (Y4Option == 1)
+            if (Team1StrikerOption == 1)
             {
                 spriteBatch.DrawString(Arial3, "P1", new Vector2(400, 274), Color.Black);
                 spriteBatch.DrawString(Arial3, "P1", new Vector2(402, 274), Color.Black);
@@ -400,7 +401,7 @@ namespace ObmeLia
                 spriteBatch.DrawString(Arial3, "P1", new Vector2(400, 273), Color.Black);
                 spriteBatch.DrawString(Arial3, "P1", new Vector2(401, 274), Color.Red); 
             }
-            if (Y6Option == 1)
+            if (Team2KeeperOption == 1)
             {
                 spriteBatch.DrawString(Arial3, "P1", new Vector2(656, 274), Color.Black);
                 spriteBatch.DrawString(Arial3, "P1", new Vector2(658, 274), Color.Black);
@@ -412,7 +413,7 @@ namespace ObmeLia
                 spriteBatch.DrawString(Arial3, "P1", new Vector2(656, 273), Color.Black);
                 spriteBatch.DrawString(Arial3, "P1", new Vector2(657, 274), Color.Red);
             }
-            if (Y7Option == 1)
+            if (Team2StrikerOption == 1)
             {
                 spriteBatch.DrawString(Arial3, "P1", new Vector2(912, 274), Color.Black);
                 spriteBatch.DrawString(Arial3, "P1", new Vector2(914, 274), Color.Black);
@@ -438,19 +439,19 @@ namespace ObmeLia
                 spriteBatch.Draw(SelectBox1B, new Vector2(256 * P1MenuCoordinates.X - 128, 38 * P1MenuCoordinates.Y + 304), Color.White);
             }
             // displays the team names here
-            if (Y2Option == 1)
+            if (Team1Option == 1)
             {
                 spriteBatch.DrawString(Arial3, "The Redmona Goers", new Vector2(225, 169), Color.Black);
             }
-            else if (Y2Option == 2)
+            else if (Team1Option == 2)
             {
                 spriteBatch.DrawString(Arial3, "The Back-Yard Yell", new Vector2(225, 169), Color.Black);
             }
-            else if (Y2Option == 3)
+            else if (Team1Option == 3)
             {
                 spriteBatch.DrawString(Arial3, "The Aqua Kids", new Vector2(225, 169), Color.Black);
             }
-            else if (Y2Option == 4)
+            else if (Team1Option == 4)
             {
                 spriteBatch.DrawString(Arial3, "The Breath Fangs", new Vector2(225, 169), Color.Black);
             }
@@ -458,21 +459,21 @@ namespace ObmeLia
             {
                 spriteBatch.DrawString(Arial3, "The Psyches", new Vector2(225, 169), Color.Black);
             }
-            // These are the right team's name, chosen by Y5Option and drawn at x 730 with the same
-            // fallback.
-            if (Y5Option == 1)
+            // These are the right team's name, chosen by Team2Option and drawn at x 730 with the
+            // same fallback.
+            if (Team2Option == 1)
             {
                 spriteBatch.DrawString(Arial3, "The Redmona Goers", new Vector2(730, 169), Color.Black);
             }
-            else if (Y5Option == 2)
+            else if (Team2Option == 2)
             {
                 spriteBatch.DrawString(Arial3, "The Back-Yard Yell", new Vector2(730, 169), Color.Black);
             }
-            else if (Y5Option == 3)
+            else if (Team2Option == 3)
             {
                 spriteBatch.DrawString(Arial3, "The Aqua Kids", new Vector2(730, 169), Color.Black);
             }
-            else if (Y5Option == 4)
+            else if (Team2Option == 4)
             {
                 spriteBatch.DrawString(Arial3, "The Breath Fangs", new Vector2(730, 169), Color.Black);
             }
@@ -482,7 +483,7 @@ namespace ObmeLia
             }
 
             // ready text
-            if (Y3Option <= 4)
+            if (Team1KeeperOption <= 4)
             {
                 // A human slot (1 to 4) shows "Confirm" until the slot is ready. After that it
                 // shows "Ready!". The one exception is the slot holding firstPlayer, which shows
@@ -491,7 +492,7 @@ namespace ObmeLia
                 {
                     // PlayerIndex.One has the value 0, so adding 1 puts firstPlayer on the same
                     // 1-to-4 scale as the slot values. For example, PlayerIndex.Three gives 3.
-                    if (Y3Option != (int)firstPlayer + 1)
+                    if (Team1KeeperOption != (int)firstPlayer + 1)
                     {
                         spriteBatch.DrawString(Arial3, "Ready!", new Vector2(210, 592), Color.Black);
                     }
@@ -521,13 +522,13 @@ namespace ObmeLia
             }
 
             // On to slot 2
-            if (Y4Option <= 4)
+            if (Team1StrikerOption <= 4)
             {
                 // Slot 2 follows the same prompt rules. Every x position is 256 to the right of
                 // slot 1's.
                 if (Slot2Ready)
                 {
-                    if (Y4Option != (int)firstPlayer + 1)
+                    if (Team1StrikerOption != (int)firstPlayer + 1)
                     {
                         spriteBatch.DrawString(Arial3, "Ready!", new Vector2(466, 592), Color.Black);
                     }
@@ -554,12 +555,12 @@ namespace ObmeLia
                 spriteBatch.DrawString(Arial3, "Waiting...", new Vector2(454, 592), Color.Black);
             }
             // On to slot 3
-            if (Y6Option <= 4)
+            if (Team2KeeperOption <= 4)
             {
                 // Slot 3 follows the same rules, offset by 512 from slot 1.
                 if (Slot3Ready)
                 {
-                    if (Y6Option != (int)firstPlayer + 1)
+                    if (Team2KeeperOption != (int)firstPlayer + 1)
                     {
                         spriteBatch.DrawString(Arial3, "Ready!", new Vector2(722, 592), Color.Black);
                     }
@@ -586,12 +587,12 @@ namespace ObmeLia
                 spriteBatch.DrawString(Arial3, "Waiting...", new Vector2(710, 592), Color.Black);
             }
             // On to slot 4
-            if (Y7Option <= 4)
+            if (Team2StrikerOption <= 4)
             {
                 // Slot 4 follows the same rules, offset by 768 from slot 1.
                 if (Slot4Ready)
                 {
-                    if (Y7Option != (int)firstPlayer + 1)
+                    if (Team2StrikerOption != (int)firstPlayer + 1)
                     {
                         spriteBatch.DrawString(Arial3, "Ready!", new Vector2(978, 592), Color.Black);
                     }

@@ -76,12 +76,12 @@ namespace ObmeLia
                 // Each row has its own upper bound. Row 1 goes up to 10, rows 3, 4, 6 and 7 up to
                 // 7, and rows 8 and 9 up to 4. A press at the bound does nothing and plays no
                 // sound.
-                if (ExhibitionMenuPos.Y == 1 && Y1Option < 10)
+                if (ExhibitionMenuPos.Y == 1 && EnvironmentOption < 10)
                 {
-                    Y1Option++;
+                    EnvironmentOption++;
                     PlayShiftSound();
                 }
-                else if (ExhibitionMenuPos.Y == 2 && Y2Option < 5)
+                else if (ExhibitionMenuPos.Y == 2 && Team1Option < 5)
                 {
                     // Team rows do not just increment. switchTeamNames also skips the team already
                     // held by the other row, so the two teams stay distinct.
@@ -90,41 +90,41 @@ namespace ObmeLia
 
                     PlayShiftSound();
                 }
-                else if (ExhibitionMenuPos.Y == 3 && Y3Option < 7)
+                else if (ExhibitionMenuPos.Y == 3 && Team1KeeperOption < 7)
                 {
-                    Y3Option++;
+                    Team1KeeperOption++;
                     PlayShiftSound();
                 }
-                else if (ExhibitionMenuPos.Y == 4 && Y4Option < 7)
+                else if (ExhibitionMenuPos.Y == 4 && Team1StrikerOption < 7)
                 {
-                    Y4Option++;
+                    Team1StrikerOption++;
                     PlayShiftSound();
                 }
-                else if (ExhibitionMenuPos.Y == 5 && Y5Option < 5)
+                else if (ExhibitionMenuPos.Y == 5 && Team2Option < 5)
                 {
                     switchTeamNames(true, 2);
                     
 
                     PlayShiftSound();
                 }
-                else if (ExhibitionMenuPos.Y == 6 && Y6Option < 7)
+                else if (ExhibitionMenuPos.Y == 6 && Team2KeeperOption < 7)
                 {
-                    Y6Option++;
+                    Team2KeeperOption++;
                     PlayShiftSound();
                 }
-                else if (ExhibitionMenuPos.Y == 7 && Y7Option < 7)
+                else if (ExhibitionMenuPos.Y == 7 && Team2StrikerOption < 7)
                 {
-                    Y7Option++;
+                    Team2StrikerOption++;
                     PlayShiftSound();
                 }
-                else if (ExhibitionMenuPos.Y == 8 && Y8Option < 4)
+                else if (ExhibitionMenuPos.Y == 8 && GameTimeOption < 4)
                 {
-                    Y8Option++;
+                    GameTimeOption++;
                     PlayShiftSound();
                 }
-                else if (ExhibitionMenuPos.Y == 9 && Y9Option < 4)
+                else if (ExhibitionMenuPos.Y == 9 && ToScoreOption < 4)
                 {
-                    Y9Option++;
+                    ToScoreOption++;
                     PlayShiftSound();
                 }
             }
@@ -133,53 +133,53 @@ namespace ObmeLia
             {
                 // Decreasing stops at 1 for rows 1, 2, 5, 8 and 9, but at 5 for rows 3, 4, 6 and
                 // 7. Left arrow therefore never sets those four rows below 5 here.
-                if (ExhibitionMenuPos.Y == 1 && Y1Option > 1)
+                if (ExhibitionMenuPos.Y == 1 && EnvironmentOption > 1)
                 {
-                    Y1Option--;
+                    EnvironmentOption--;
                     PlayShiftSound();
                 }
-                else if (ExhibitionMenuPos.Y == 2 && Y2Option > 1)
+                else if (ExhibitionMenuPos.Y == 2 && Team1Option > 1)
                 {
                     switchTeamNames(false, 1);
                     
 
                     PlayShiftSound();
                 }
-                else if (ExhibitionMenuPos.Y == 3 && Y3Option > 5)
+                else if (ExhibitionMenuPos.Y == 3 && Team1KeeperOption > 5)
                 {
-                    Y3Option--;
+                    Team1KeeperOption--;
                     PlayShiftSound();
                 }
-                else if (ExhibitionMenuPos.Y == 4 && Y4Option > 5)
+                else if (ExhibitionMenuPos.Y == 4 && Team1StrikerOption > 5)
                 {
-                    Y4Option--;
+                    Team1StrikerOption--;
                     PlayShiftSound();
                 }
-                else if (ExhibitionMenuPos.Y == 5 && Y5Option > 1)
+                else if (ExhibitionMenuPos.Y == 5 && Team2Option > 1)
                 {
                     switchTeamNames(false, 2);
                     
 
                     PlayShiftSound();
                 }
-                else if (ExhibitionMenuPos.Y == 6 && Y6Option > 5)
+                else if (ExhibitionMenuPos.Y == 6 && Team2KeeperOption > 5)
                 {
-                    Y6Option--;
+                    Team2KeeperOption--;
                     PlayShiftSound();
                 }
-                else if (ExhibitionMenuPos.Y == 7 && Y7Option > 5)
+                else if (ExhibitionMenuPos.Y == 7 && Team2StrikerOption > 5)
                 {
-                    Y7Option--;
+                    Team2StrikerOption--;
                     PlayShiftSound();
                 }
-                else if (ExhibitionMenuPos.Y == 8 && Y8Option > 1)
+                else if (ExhibitionMenuPos.Y == 8 && GameTimeOption > 1)
                 {
-                    Y8Option--;
+                    GameTimeOption--;
                     PlayShiftSound();
                 }
-                else if (ExhibitionMenuPos.Y == 9 && Y9Option > 1)
+                else if (ExhibitionMenuPos.Y == 9 && ToScoreOption > 1)
                 {
-                    Y9Option--;
+                    ToScoreOption--;
                     PlayShiftSound();
                 }
             }
@@ -190,7 +190,7 @@ namespace ObmeLia
                 {
                     // Every value in the four controller rows must pass checkPlayer before the
                     // match can start. Values above 4 always pass.
-                    if (!checkPlayer(Y3Option) || !checkPlayer(Y4Option) || !checkPlayer(Y6Option) || !checkPlayer(Y7Option))
+                    if (!checkPlayer(Team1KeeperOption) || !checkPlayer(Team1StrikerOption) || !checkPlayer(Team2KeeperOption) || !checkPlayer(Team2StrikerOption))
                     {
                         // The message box is opened only when the Guide is not already up, so
                         // holding A cannot stack a second request while one is open.
@@ -204,14 +204,14 @@ namespace ObmeLia
                     {
                         // Copies the chosen options into controls so later screens read the same
                         // settings. Row 1 is not copied here.
-                        controls.Y2Option = Y2Option;
-                        controls.Y3Option = Y3Option;
-                        controls.Y4Option = Y4Option;
-                        controls.Y5Option = Y5Option;
-                        controls.Y6Option = Y6Option;
-                        controls.Y7Option = Y7Option;
-                        controls.Y8Option = Y8Option;
-                        controls.Y9Option = Y9Option;
+                        controls.Team1Option = Team1Option;
+                        controls.Team1KeeperOption = Team1KeeperOption;
+                        controls.Team1StrikerOption = Team1StrikerOption;
+                        controls.Team2Option = Team2Option;
+                        controls.Team2KeeperOption = Team2KeeperOption;
+                        controls.Team2StrikerOption = Team2StrikerOption;
+                        controls.GameTimeOption = GameTimeOption;
+                        controls.ToScoreOption = ToScoreOption;
                         // Each player's starting column on the team-select screen is the slot that
                         // player holds. P1 also gets its current position set, not just its next
                         // one.
@@ -271,22 +271,23 @@ namespace ObmeLia
         }
 
         /// <summary>
-        /// Maps controller i to the column of the first slot holding it, checking in the order Y3,
-        /// Y4, Y6, Y7, which are columns 1 to 4. When no slot holds i, it falls back to column 2.
-        /// For example, with Y3Option = 5 and Y4Option = 1, findColumn(1) returns 2.
+        /// Maps controller i to the column of the first slot holding it, checking the team 1
+        /// keeper, team 1 striker, team 2 keeper and team 2 striker options, which are columns 1 to
+        /// 4. When no slot holds i, it falls back to column 2. For example, with Team1KeeperOption
+        /// = 5 and Team1StrikerOption = 1, findColumn(1) returns 2.
         /// </summary>
         public int findColumn(int i)
         {
-            if (Y3Option == i)
+            if (Team1KeeperOption == i)
                 return 1;
 
-            if (Y4Option == i)
+            if (Team1StrikerOption == i)
                 return 2;
 
-            if (Y6Option == i)
+            if (Team2KeeperOption == i)
                 return 3;
 
-            if (Y7Option == i)
+            if (Team2StrikerOption == i)
                 return 4;
 
             return 2;
@@ -300,8 +301,8 @@ namespace ObmeLia
         {
           
             // A pad exists when any of the four slots holds its number. These flags are recomputed
-            // each frame from the Y options, so any change to a slot shows up on the next frame.
-            if (Y3Option == 1 || Y4Option == 1 || Y6Option == 1 || Y7Option == 1)
+            // each frame from the slot options, so any change to a slot shows up on the next frame.
+            if (Team1KeeperOption == 1 || Team1StrikerOption == 1 || Team2KeeperOption == 1 || Team2StrikerOption == 1)
             {
                 P1Exists = true;
             }
@@ -309,7 +310,7 @@ namespace ObmeLia
             {
                 P1Exists = false;
             }
-            if (Y3Option == 2 || Y4Option == 2 || Y6Option == 2 || Y7Option == 2)
+            if (Team1KeeperOption == 2 || Team1StrikerOption == 2 || Team2KeeperOption == 2 || Team2StrikerOption == 2)
             {
                 P2Exists = true;
             }
@@ -317,7 +318,7 @@ namespace ObmeLia
             {
                 P2Exists = false;
             }
-            if (Y3Option == 3 || Y4Option == 3 || Y6Option == 3 || Y7Option == 3)
+            if (Team1KeeperOption == 3 || Team1StrikerOption == 3 || Team2KeeperOption == 3 || Team2StrikerOption == 3)
             {
                 P3Exists = true;
             }
@@ -325,7 +326,7 @@ namespace ObmeLia
             {
                 P3Exists = false;
             }
-            if (Y3Option == 4 || Y4Option == 4 || Y6Option == 4 || Y7Option == 4)
+            if (Team1KeeperOption == 4 || Team1StrikerOption == 4 || Team2KeeperOption == 4 || Team2StrikerOption == 4)
             {
                 P4Exists = true;
             }
@@ -355,9 +356,9 @@ namespace ObmeLia
                     moveStuff(1, ref prevgamePadState1, false);
                     // A pad may edit the column it stands on only if that column's slot is
                     // unassigned (above 4) or already holds this pad. For example, P1 standing on
-                    // column 2 with Y4Option = 3 is blocked.
-                    if ((P1MenuCoordinates.X == 1 && Y3Option > 4) || (P1MenuCoordinates.X == 2 && Y4Option > 4) || (P1MenuCoordinates.X == 3 && Y6Option > 4) || (P1MenuCoordinates.X == 4 && Y7Option > 4)
-                        || (P1MenuCoordinates.X == 1 && Y3Option == 1) || (P1MenuCoordinates.X == 2 && Y4Option == 1) || (P1MenuCoordinates.X == 3 && Y6Option == 1) || (P1MenuCoordinates.X == 4 && Y7Option == 1))
+                    // column 2 with Team1StrikerOption = 3 is blocked.
+                    if ((P1MenuCoordinates.X == 1 && Team1KeeperOption > 4) || (P1MenuCoordinates.X == 2 && Team1StrikerOption > 4) || (P1MenuCoordinates.X == 3 && Team2KeeperOption > 4) || (P1MenuCoordinates.X == 4 && Team2StrikerOption > 4)
+                        || (P1MenuCoordinates.X == 1 && Team1KeeperOption == 1) || (P1MenuCoordinates.X == 2 && Team1StrikerOption == 1) || (P1MenuCoordinates.X == 3 && Team2KeeperOption == 1) || (P1MenuCoordinates.X == 4 && Team2StrikerOption == 1))
                     {
                         P1TeamSelect(PlayerIndex.One, P1MenuCoordinates, prevgamePadState1);
                     }
@@ -366,8 +367,8 @@ namespace ObmeLia
                 {
 
                     moveStuff(2, ref prevgamePadState2, false);
-                    if ((P2MenuCoordinates.X == 1 && Y3Option > 4) || (P2MenuCoordinates.X == 2 && Y4Option > 4) || (P2MenuCoordinates.X == 3 && Y6Option > 4) || (P2MenuCoordinates.X == 4 && Y7Option > 4)
-                        || (P2MenuCoordinates.X == 1 && Y3Option == 2) || (P2MenuCoordinates.X == 2 && Y4Option == 2) || (P2MenuCoordinates.X == 3 && Y6Option == 2) || (P2MenuCoordinates.X == 4 && Y7Option == 2))
+                    if ((P2MenuCoordinates.X == 1 && Team1KeeperOption > 4) || (P2MenuCoordinates.X == 2 && Team1StrikerOption > 4) || (P2MenuCoordinates.X == 3 && Team2KeeperOption > 4) || (P2MenuCoordinates.X == 4 && Team2StrikerOption > 4)
+                        || (P2MenuCoordinates.X == 1 && Team1KeeperOption == 2) || (P2MenuCoordinates.X == 2 && Team1StrikerOption == 2) || (P2MenuCoordinates.X == 3 && Team2KeeperOption == 2) || (P2MenuCoordinates.X == 4 && Team2StrikerOption == 2))
                     {
                         P1TeamSelect(PlayerIndex.Two, P2MenuCoordinates, prevgamePadState2);
                     }
@@ -376,8 +377,8 @@ namespace ObmeLia
                 {
 
                     moveStuff(3, ref prevgamePadState3, false);
-                    if ((P3MenuCoordinates.X == 1 && Y3Option > 4) || (P3MenuCoordinates.X == 2 && Y4Option > 4) || (P3MenuCoordinates.X == 3 && Y6Option > 4) || (P3MenuCoordinates.X == 4 && Y7Option > 4)
-                        || (P3MenuCoordinates.X == 1 && Y3Option == 3) || (P3MenuCoordinates.X == 2 && Y4Option == 3) || (P3MenuCoordinates.X == 3 && Y6Option == 3) || (P3MenuCoordinates.X == 4 && Y7Option == 3))
+                    if ((P3MenuCoordinates.X == 1 && Team1KeeperOption > 4) || (P3MenuCoordinates.X == 2 && Team1StrikerOption > 4) || (P3MenuCoordinates.X == 3 && Team2KeeperOption > 4) || (P3MenuCoordinates.X == 4 && Team2StrikerOption > 4)
+                        || (P3MenuCoordinates.X == 1 && Team1KeeperOption == 3) || (P3MenuCoordinates.X == 2 && Team1StrikerOption == 3) || (P3MenuCoordinates.X == 3 && Team2KeeperOption == 3) || (P3MenuCoordinates.X == 4 && Team2StrikerOption == 3))
                     {
                         P1TeamSelect(PlayerIndex.Three, P3MenuCoordinates, prevgamePadState3);
                     }
@@ -386,8 +387,8 @@ namespace ObmeLia
                 {
 
                     moveStuff(4, ref prevgamePadState4, false);
-                    if ((P4MenuCoordinates.X == 1 && Y3Option > 4) || (P4MenuCoordinates.X == 2 && Y4Option > 4) || (P4MenuCoordinates.X == 3 && Y6Option > 4) || (P4MenuCoordinates.X == 4 && Y7Option > 4)
-                        || (P4MenuCoordinates.X == 1 && Y3Option == 4) || (P4MenuCoordinates.X == 2 && Y4Option == 4) || (P4MenuCoordinates.X == 3 && Y6Option == 4) || (P4MenuCoordinates.X == 4 && Y7Option == 4))
+                    if ((P4MenuCoordinates.X == 1 && Team1KeeperOption > 4) || (P4MenuCoordinates.X == 2 && Team1StrikerOption > 4) || (P4MenuCoordinates.X == 3 && Team2KeeperOption > 4) || (P4MenuCoordinates.X == 4 && Team2StrikerOption > 4)
+                        || (P4MenuCoordinates.X == 1 && Team1KeeperOption == 4) || (P4MenuCoordinates.X == 2 && Team1StrikerOption == 4) || (P4MenuCoordinates.X == 3 && Team2KeeperOption == 4) || (P4MenuCoordinates.X == 4 && Team2StrikerOption == 4))
                     {
                         P1TeamSelect(PlayerIndex.Four, P4MenuCoordinates, prevgamePadState4);
                     }
@@ -480,7 +481,7 @@ namespace ObmeLia
                             // A pad that already holds a slot is skipped and does not start
                             // joining again; the scan goes on to the next pad.
                             prevgamePadState1 = prevgamePadState5;
-                            if (Y3Option == 1 || Y4Option == 1 || Y6Option == 1 || Y7Option == 1)
+                            if (Team1KeeperOption == 1 || Team1StrikerOption == 1 || Team2KeeperOption == 1 || Team2StrikerOption == 1)
                             {
                                 continue;
                             }
@@ -488,7 +489,7 @@ namespace ObmeLia
                         else if (player == PlayerIndex.Two)
                         {
                             prevgamePadState2 = prevgamePadState5;
-                            if (Y3Option == 2 || Y4Option == 2 || Y6Option == 2 || Y7Option == 2)
+                            if (Team1KeeperOption == 2 || Team1StrikerOption == 2 || Team2KeeperOption == 2 || Team2StrikerOption == 2)
                             {
                                 continue;
                             }
@@ -496,7 +497,7 @@ namespace ObmeLia
                         else if (player == PlayerIndex.Three)
                         {
                             prevgamePadState3 = prevgamePadState5;
-                            if (Y3Option == 3 || Y4Option == 3 || Y6Option == 3 || Y7Option == 3)
+                            if (Team1KeeperOption == 3 || Team1StrikerOption == 3 || Team2KeeperOption == 3 || Team2StrikerOption == 3)
                             {
                                 continue;
                             }
@@ -504,7 +505,7 @@ namespace ObmeLia
                         else if (player == PlayerIndex.Four)
                         {
                             prevgamePadState4 = prevgamePadState5;
-                            if (Y3Option == 4 || Y4Option == 4 || Y6Option == 4 || Y7Option == 4)
+                            if (Team1KeeperOption == 4 || Team1StrikerOption == 4 || Team2KeeperOption == 4 || Team2StrikerOption == 4)
                             {
                                 continue;
                             }
@@ -656,21 +657,21 @@ namespace ObmeLia
                     // Stores the pad as indexToEdit + 1, so values 1 to 4 name pads and values
                     // above 4 mean the slot is free. A column another pad holds, or any other
                     // column, returns and leaves the pad in stage 1.
-                    if (column == 1 && Y3Option > 4)
+                    if (column == 1 && Team1KeeperOption > 4)
                     {
-                        Y3Option = indexToEdit + 1;
+                        Team1KeeperOption = indexToEdit + 1;
                     }
-                    else if (column == 2 && Y4Option > 4)
+                    else if (column == 2 && Team1StrikerOption > 4)
                     {
-                        Y4Option = indexToEdit + 1;
+                        Team1StrikerOption = indexToEdit + 1;
                     }
-                    else if (column == 3 && Y6Option > 4)
+                    else if (column == 3 && Team2KeeperOption > 4)
                     {
-                        Y6Option = indexToEdit + 1;
+                        Team2KeeperOption = indexToEdit + 1;
                     }
-                    else if (column == 4 && Y7Option > 4)
+                    else if (column == 4 && Team2StrikerOption > 4)
                     {
-                        Y7Option = indexToEdit + 1;
+                        Team2StrikerOption = indexToEdit + 1;
                     }
                     else
                     {
@@ -700,14 +701,14 @@ namespace ObmeLia
                 indexToEdit = 0;
                 columnToEdit = 0;
                 check = false;
-                Y3Option = 6;
-                Y4Option = 6;
-                Y6Option = 6;
-                Y7Option = 6;
-                controls.Y3Option = 6;
-                controls.Y4Option = 6;
-                controls.Y6Option = 6;
-                controls.Y7Option = 6;
+                Team1KeeperOption = 6;
+                Team1StrikerOption = 6;
+                Team2KeeperOption = 6;
+                Team2StrikerOption = 6;
+                controls.Team1KeeperOption = 6;
+                controls.Team1StrikerOption = 6;
+                controls.Team2KeeperOption = 6;
+                controls.Team2StrikerOption = 6;
                 // The reset returns to whichever menu led here. Only the exhibition path also
                 // restores the other defaults.
                 if (!levelTourneyType)
@@ -759,8 +760,8 @@ namespace ObmeLia
 
         /// <summary>
         /// Moves the chosen team in one row to the next or previous value, then keeps stepping the
-        /// same way while it equals the other row's team. For example, with Y2Option = 3 and
-        /// Y5Option = 2, stepping team 2 forward gives 3, which clashes, so it ends at 4.
+        /// same way while it equals the other row's team. For example, with Team1Option = 3 and
+        /// Team2Option = 2, stepping team 2 forward gives 3, which clashes, so it ends at 4.
         /// </summary>
         private void switchTeamNames(bool next, int team)
         {
@@ -768,38 +769,38 @@ namespace ObmeLia
             {
                 if (next)
                 {
-                    if (Y5Option < 5)
-                        Y5Option++;
+                    if (Team2Option < 5)
+                        Team2Option++;
                     else
-                        Y5Option = 0;
+                        Team2Option = 0;
                 }
                 else
                 {
-                    if (Y5Option > 1)
-                        Y5Option--;
+                    if (Team2Option > 1)
+                        Team2Option--;
                     else
-                        Y5Option = 6;
+                        Team2Option = 6;
                 }
                 bool athing = false;
                 // The loop ends once the two rows differ. Inside the loop, values wrap within
                 // 1..5.
                 while (!athing)
                 {
-                    if (Y5Option == Y2Option)
+                    if (Team2Option == Team1Option)
                     {
                         if (next)
                         {
-                            if (Y5Option < 5)
-                                Y5Option++;
+                            if (Team2Option < 5)
+                                Team2Option++;
                             else
-                                Y5Option = 1;
+                                Team2Option = 1;
                         }
                         else
                         {
-                            if (Y5Option > 1)
-                                Y5Option--;
+                            if (Team2Option > 1)
+                                Team2Option--;
                             else
-                                Y5Option = 5;
+                                Team2Option = 5;
                         }
                     }
                     else
@@ -812,36 +813,36 @@ namespace ObmeLia
             {
                 if (next)
                 {
-                    if (Y2Option < 5)
-                        Y2Option++;
+                    if (Team1Option < 5)
+                        Team1Option++;
                     else
-                        Y2Option = 1;
+                        Team1Option = 1;
                 }
                 else
                 {
-                    if (Y2Option > 1)
-                        Y2Option--;
+                    if (Team1Option > 1)
+                        Team1Option--;
                     else
-                        Y2Option = 6;
+                        Team1Option = 6;
                 }
                 bool athing = false;
                 while (!athing)
                 {
-                    if (Y5Option == Y2Option)
+                    if (Team2Option == Team1Option)
                     {
                         if (next)
                         {
-                            if (Y2Option < 5)
-                                Y2Option++;
+                            if (Team1Option < 5)
+                                Team1Option++;
                             else
-                                Y2Option = 1;
+                                Team1Option = 1;
                         }
                         else
                         {
-                            if (Y2Option > 1)
-                                Y2Option--;
+                            if (Team1Option > 1)
+                                Team1Option--;
                             else
-                                Y2Option = 5;
+                                Team1Option = 5;
                         }
                     }
                     else

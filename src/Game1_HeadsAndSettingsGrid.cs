@@ -227,8 +227,8 @@ namespace ObmeLia
                 if (curButtons.IsButtonDown(Buttons.Back) && prevKey.IsButtonUp(Buttons.Back))
                 {
                     // Only player 1's Back clears the setup state: stage, slot assignments, ready
-                    // flags, edit position and the four Y options, in the game and in controls.
-                    // Back from players 2 to 4 only switches the menu.
+                    // flags, edit position and the four keeper and striker options, in the game
+                    // and in controls. Back from players 2 to 4 only switches the menu.
                     stage = 0;
                     // 20 is outside the range of real player numbers, which appears to leave no
                     // first player chosen.
@@ -244,14 +244,14 @@ namespace ObmeLia
                     completedStartup = false;
                     indexToEdit = 0;
                     columnToEdit = 0;
-                    Y3Option = 6;
-                    Y4Option = 6;
-                    Y6Option = 6;
-                    Y7Option = 6;
-                    controls.Y3Option = 6;
-                    controls.Y4Option = 6;
-                    controls.Y6Option = 6;
-                    controls.Y7Option = 6;
+                    Team1KeeperOption = 6;
+                    Team1StrikerOption = 6;
+                    Team2KeeperOption = 6;
+                    Team2StrikerOption = 6;
+                    controls.Team1KeeperOption = 6;
+                    controls.Team1StrikerOption = 6;
+                    controls.Team2KeeperOption = 6;
+                    controls.Team2StrikerOption = 6;
                     // defaultEverything runs only when returning to the exhibition menu; going
                     // back to the tournament menu keeps the current settings.
                     if (levelTourneyType == false)

@@ -229,10 +229,10 @@ namespace ObmeLia {
             NextP4MenuCoordinates = new Vector2(4, 1);
 
             // menuOptions for player 1 reset 
-            Y2Option = 1;
-            Y5Option = 2;
-            Y8Option = 2;
-            Y9Option = 2;
+            Team1Option = 1;
+            Team2Option = 2;
+            GameTimeOption = 2;
+            ToScoreOption = 2;
 
             // Send to ingame stage reset
             menuDone = false;
@@ -318,7 +318,7 @@ namespace ObmeLia {
             // level label; they are not an escaped double quote.
             Team1KeeperAnswer = "Computer ''Level 3''";
             // player is joined as a number, so passing 2 gives "Player 2". The same value goes
-            // into Y4Option below, so both must name the same player.
+            // into Team1StrikerOption below, so both must name the same player.
             Team1StrikerAnswer = "Player " + player;
 
             Team2KeeperAnswer = "Computer ''Level 1''";
@@ -327,18 +327,19 @@ namespace ObmeLia {
             GameTimeAnswer = "5:00";
             ToScoreAnswer = "10";
 
-            Y1Option = 1;
-            // Y2, Y8 and Y9 are set only on controls. Y5 is set on controls and directly on this
-            // class. Y3, Y4, Y6 and Y7 are copied back from controls at the end.
-            controls.Y2Option = 1;
-            controls.Y3Option = 7;
-            controls.Y4Option = player;
-            controls.Y5Option = 2;
-            Y5Option = 2;
-            controls.Y6Option = 5;
-            controls.Y7Option = 5;
-            controls.Y8Option = 2;
-            controls.Y9Option = 2;
+            EnvironmentOption = 1;
+            // The team 1, game time and score options are set only on controls. The team 2 option
+            // is set on controls and directly on this class. The keeper and striker options are
+            // copied back from controls at the end.
+            controls.Team1Option = 1;
+            controls.Team1KeeperOption = 7;
+            controls.Team1StrikerOption = player;
+            controls.Team2Option = 2;
+            Team2Option = 2;
+            controls.Team2KeeperOption = 5;
+            controls.Team2StrikerOption = 5;
+            controls.GameTimeOption = 2;
+            controls.ToScoreOption = 2;
 
             // Faces are set by position for all four players; the other match methods assign a
             // different set.
@@ -348,12 +349,12 @@ namespace ObmeLia {
             player4Face = Faces.Vamp;
 
             // These copies come after the controls assignments, so both objects end up holding the
-            // same Y3, Y4, Y6 and Y7 values. Moving them above the controls lines would copy the
+            // same keeper and striker values. Moving them above the controls lines would copy the
             // previous match's values instead.
-            Y3Option = controls.Y3Option;
-            Y6Option = controls.Y6Option;
-            Y7Option = controls.Y7Option;
-            Y4Option = controls.Y4Option;
+            Team1KeeperOption = controls.Team1KeeperOption;
+            Team2KeeperOption = controls.Team2KeeperOption;
+            Team2StrikerOption = controls.Team2StrikerOption;
+            Team1StrikerOption = controls.Team1StrikerOption;
         }
 
         /// <summary>
@@ -373,26 +374,26 @@ namespace ObmeLia {
             GameTimeAnswer = "5:00";
             ToScoreAnswer = "10";
 
-            Y1Option = 7;
-            controls.Y2Option = 1;
-            controls.Y3Option = 7;
-            controls.Y4Option = player;
-            controls.Y5Option = 3;
-            Y5Option = 3;
-            controls.Y6Option = 6;
-            controls.Y7Option = 5;
-            controls.Y8Option = 2;
-            controls.Y9Option = 2;
+            EnvironmentOption = 7;
+            controls.Team1Option = 1;
+            controls.Team1KeeperOption = 7;
+            controls.Team1StrikerOption = player;
+            controls.Team2Option = 3;
+            Team2Option = 3;
+            controls.Team2KeeperOption = 6;
+            controls.Team2StrikerOption = 5;
+            controls.GameTimeOption = 2;
+            controls.ToScoreOption = 2;
 
             player1Face = Faces.Jack;
             player2Face = Faces.Grendel;
             player3Face = Faces.Skull;
             player4Face = Faces.ShopKeeper;
 
-            Y3Option = controls.Y3Option;
-            Y6Option = controls.Y6Option;
-            Y7Option = controls.Y7Option;
-            Y4Option = controls.Y4Option;
+            Team1KeeperOption = controls.Team1KeeperOption;
+            Team2KeeperOption = controls.Team2KeeperOption;
+            Team2StrikerOption = controls.Team2StrikerOption;
+            Team1StrikerOption = controls.Team1StrikerOption;
         }
 
         /// <summary>
@@ -411,26 +412,26 @@ namespace ObmeLia {
             GameTimeAnswer = "5:00";
             ToScoreAnswer = "10";
 
-            Y1Option = 4;
-            controls.Y2Option = 1;
-            controls.Y3Option = 7;
-            controls.Y4Option = player;
-            controls.Y5Option = 3;
-            Y5Option = 3;
-            controls.Y6Option = 6;
-            controls.Y7Option = 6;
-            controls.Y8Option = 2;
-            controls.Y9Option = 2;
+            EnvironmentOption = 4;
+            controls.Team1Option = 1;
+            controls.Team1KeeperOption = 7;
+            controls.Team1StrikerOption = player;
+            controls.Team2Option = 3;
+            Team2Option = 3;
+            controls.Team2KeeperOption = 6;
+            controls.Team2StrikerOption = 6;
+            controls.GameTimeOption = 2;
+            controls.ToScoreOption = 2;
 
             player1Face = Faces.Jack;
             player2Face = Faces.Grendel;
             player3Face = Faces.Ninja;
             player4Face = Faces.Dead;
 
-            Y3Option = controls.Y3Option;
-            Y6Option = controls.Y6Option;
-            Y7Option = controls.Y7Option;
-            Y4Option = controls.Y4Option;
+            Team1KeeperOption = controls.Team1KeeperOption;
+            Team2KeeperOption = controls.Team2KeeperOption;
+            Team2StrikerOption = controls.Team2StrikerOption;
+            Team1StrikerOption = controls.Team1StrikerOption;
 
         }
 
@@ -450,26 +451,26 @@ namespace ObmeLia {
             GameTimeAnswer = "5:00";
             ToScoreAnswer = "10";
 
-            Y1Option = 8;
-            controls.Y2Option = 1;
-            controls.Y3Option = 6;
-            controls.Y4Option = player;
-            controls.Y5Option = 4;
-            Y5Option = 4;
-            controls.Y6Option = 5;
-            controls.Y7Option = 6;
-            controls.Y8Option = 2;
-            controls.Y9Option = 2;
+            EnvironmentOption = 8;
+            controls.Team1Option = 1;
+            controls.Team1KeeperOption = 6;
+            controls.Team1StrikerOption = player;
+            controls.Team2Option = 4;
+            Team2Option = 4;
+            controls.Team2KeeperOption = 5;
+            controls.Team2StrikerOption = 6;
+            controls.GameTimeOption = 2;
+            controls.ToScoreOption = 2;
 
             player1Face = Faces.Wolf;
             player2Face = Faces.Grendel;
             player3Face = Faces.Skull;
             player4Face = Faces.Dead;
 
-            Y3Option = controls.Y3Option;
-            Y6Option = controls.Y6Option;
-            Y7Option = controls.Y7Option;
-            Y4Option = controls.Y4Option;
+            Team1KeeperOption = controls.Team1KeeperOption;
+            Team2KeeperOption = controls.Team2KeeperOption;
+            Team2StrikerOption = controls.Team2StrikerOption;
+            Team1StrikerOption = controls.Team1StrikerOption;
 
         }
 
@@ -486,26 +487,26 @@ namespace ObmeLia {
             GameTimeAnswer = "5:00";
             ToScoreAnswer = "10";
 
-            Y1Option = 5;
-            controls.Y2Option = 1;
-            controls.Y3Option = 6;
-            controls.Y4Option = player;
-            controls.Y5Option = 3;
-            Y5Option = 3;
-            controls.Y6Option = 6;
-            controls.Y7Option = 6;
-            controls.Y8Option = 2;
-            controls.Y9Option = 2;
+            EnvironmentOption = 5;
+            controls.Team1Option = 1;
+            controls.Team1KeeperOption = 6;
+            controls.Team1StrikerOption = player;
+            controls.Team2Option = 3;
+            Team2Option = 3;
+            controls.Team2KeeperOption = 6;
+            controls.Team2StrikerOption = 6;
+            controls.GameTimeOption = 2;
+            controls.ToScoreOption = 2;
 
             player1Face = Faces.Wolf;
             player2Face = Faces.Grendel;
             player3Face = Faces.Ninja;
             player4Face = Faces.Dead;
 
-            Y3Option = controls.Y3Option;
-            Y6Option = controls.Y6Option;
-            Y7Option = controls.Y7Option;
-            Y4Option = controls.Y4Option;
+            Team1KeeperOption = controls.Team1KeeperOption;
+            Team2KeeperOption = controls.Team2KeeperOption;
+            Team2StrikerOption = controls.Team2StrikerOption;
+            Team1StrikerOption = controls.Team1StrikerOption;
 
         }
 
@@ -525,26 +526,26 @@ namespace ObmeLia {
             GameTimeAnswer = "5:00";
             ToScoreAnswer = "10";
 
-            Y1Option = 6;
-            controls.Y2Option = 1;
-            controls.Y3Option = 6;
-            controls.Y4Option = player;
-            controls.Y5Option = 5;
-            Y5Option = 5;
-            controls.Y6Option = 7;
-            controls.Y7Option = 6;
-            controls.Y8Option = 2;
-            controls.Y9Option = 2;
+            EnvironmentOption = 6;
+            controls.Team1Option = 1;
+            controls.Team1KeeperOption = 6;
+            controls.Team1StrikerOption = player;
+            controls.Team2Option = 5;
+            Team2Option = 5;
+            controls.Team2KeeperOption = 7;
+            controls.Team2StrikerOption = 6;
+            controls.GameTimeOption = 2;
+            controls.ToScoreOption = 2;
 
             player1Face = Faces.Wolf;
             player2Face = Faces.Grendel;
             player3Face = Faces.Goblin;
             player4Face = Faces.Dead;
 
-            Y3Option = controls.Y3Option;
-            Y6Option = controls.Y6Option;
-            Y7Option = controls.Y7Option;
-            Y4Option = controls.Y4Option;
+            Team1KeeperOption = controls.Team1KeeperOption;
+            Team2KeeperOption = controls.Team2KeeperOption;
+            Team2StrikerOption = controls.Team2StrikerOption;
+            Team1StrikerOption = controls.Team1StrikerOption;
         }
 
         /// <summary>
@@ -563,26 +564,26 @@ namespace ObmeLia {
             GameTimeAnswer = "5:00";
             ToScoreAnswer = "10";
 
-            Y1Option = 3;
-            controls.Y2Option = 1;
-            controls.Y3Option = 6;
-            controls.Y4Option = player;
-            controls.Y5Option = 4;
-            Y5Option = 4;
-            controls.Y6Option = 6;
-            controls.Y7Option = 7;
-            controls.Y8Option = 2;
-            controls.Y9Option = 2;
+            EnvironmentOption = 3;
+            controls.Team1Option = 1;
+            controls.Team1KeeperOption = 6;
+            controls.Team1StrikerOption = player;
+            controls.Team2Option = 4;
+            Team2Option = 4;
+            controls.Team2KeeperOption = 6;
+            controls.Team2StrikerOption = 7;
+            controls.GameTimeOption = 2;
+            controls.ToScoreOption = 2;
 
             player1Face = Faces.Wolf;
             player2Face = Faces.Grendel;
             player3Face = Faces.Ninja;
             player4Face = Faces.Ogre;
 
-            Y3Option = controls.Y3Option;
-            Y6Option = controls.Y6Option;
-            Y7Option = controls.Y7Option;
-            Y4Option = controls.Y4Option;
+            Team1KeeperOption = controls.Team1KeeperOption;
+            Team2KeeperOption = controls.Team2KeeperOption;
+            Team2StrikerOption = controls.Team2StrikerOption;
+            Team1StrikerOption = controls.Team1StrikerOption;
 
         }
 
@@ -602,26 +603,26 @@ namespace ObmeLia {
             GameTimeAnswer = "5:00";
             ToScoreAnswer = "10";
 
-            Y1Option = 10;
-            controls.Y2Option = 1;
-            controls.Y3Option = 6;
-            controls.Y4Option = player;
-            controls.Y5Option = 5;
-            Y5Option = 5;
-            controls.Y6Option = 7;
-            controls.Y7Option = 7;
-            controls.Y8Option = 2;
-            controls.Y9Option = 2;
+            EnvironmentOption = 10;
+            controls.Team1Option = 1;
+            controls.Team1KeeperOption = 6;
+            controls.Team1StrikerOption = player;
+            controls.Team2Option = 5;
+            Team2Option = 5;
+            controls.Team2KeeperOption = 7;
+            controls.Team2StrikerOption = 7;
+            controls.GameTimeOption = 2;
+            controls.ToScoreOption = 2;
 
             player1Face = Faces.Wolf;
             player2Face = Faces.Grendel;
             player3Face = Faces.Goblin;
             player4Face = Faces.Ogre;
 
-            Y3Option = controls.Y3Option;
-            Y6Option = controls.Y6Option;
-            Y7Option = controls.Y7Option;
-            Y4Option = controls.Y4Option;
+            Team1KeeperOption = controls.Team1KeeperOption;
+            Team2KeeperOption = controls.Team2KeeperOption;
+            Team2StrikerOption = controls.Team2StrikerOption;
+            Team1StrikerOption = controls.Team1StrikerOption;
 
         }
 
@@ -641,26 +642,26 @@ namespace ObmeLia {
             GameTimeAnswer = "5:00";
             ToScoreAnswer = "10";
 
-            Y1Option = 2;
-            controls.Y2Option = 1;
-            controls.Y3Option = 5;
-            controls.Y4Option = player;
-            controls.Y5Option = 5;
-            Y5Option = 5;
-            controls.Y6Option = 7;
-            controls.Y7Option = 6;
-            controls.Y8Option = 2;
-            controls.Y9Option = 2;
+            EnvironmentOption = 2;
+            controls.Team1Option = 1;
+            controls.Team1KeeperOption = 5;
+            controls.Team1StrikerOption = player;
+            controls.Team2Option = 5;
+            Team2Option = 5;
+            controls.Team2KeeperOption = 7;
+            controls.Team2StrikerOption = 6;
+            controls.GameTimeOption = 2;
+            controls.ToScoreOption = 2;
 
             player1Face = Faces.Vamp;
             player2Face = Faces.Grendel;
             player3Face = Faces.Goblin;
             player4Face = Faces.Dead;
 
-            Y3Option = controls.Y3Option;
-            Y6Option = controls.Y6Option;
-            Y7Option = controls.Y7Option;
-            Y4Option = controls.Y4Option;
+            Team1KeeperOption = controls.Team1KeeperOption;
+            Team2KeeperOption = controls.Team2KeeperOption;
+            Team2StrikerOption = controls.Team2StrikerOption;
+            Team1StrikerOption = controls.Team1StrikerOption;
         }
 
         /// <summary>
@@ -680,26 +681,26 @@ namespace ObmeLia {
             GameTimeAnswer = "5:00";
             ToScoreAnswer = "10";
 
-            Y1Option = 9;
-            controls.Y2Option = 1;
-            controls.Y3Option = 5;
-            controls.Y4Option = player;
-            controls.Y5Option = 2;
-            Y5Option = 2;
-            controls.Y6Option = 7;
-            controls.Y7Option = 7;
-            controls.Y8Option = 2;
-            controls.Y9Option = 2;
+            EnvironmentOption = 9;
+            controls.Team1Option = 1;
+            controls.Team1KeeperOption = 5;
+            controls.Team1StrikerOption = player;
+            controls.Team2Option = 2;
+            Team2Option = 2;
+            controls.Team2KeeperOption = 7;
+            controls.Team2StrikerOption = 7;
+            controls.GameTimeOption = 2;
+            controls.ToScoreOption = 2;
 
             player1Face = Faces.Laar;
             player2Face = Faces.Grendel;
             player3Face = Faces.Goblin;
             player4Face = Faces.Narrator;
 
-            Y3Option = controls.Y3Option;
-            Y6Option = controls.Y6Option;
-            Y7Option = controls.Y7Option;
-            Y4Option = controls.Y4Option;
+            Team1KeeperOption = controls.Team1KeeperOption;
+            Team2KeeperOption = controls.Team2KeeperOption;
+            Team2StrikerOption = controls.Team2StrikerOption;
+            Team1StrikerOption = controls.Team1StrikerOption;
         }
         #endregion 
         #endregion

@@ -378,8 +378,9 @@ namespace ObmeLia
                 }
             }
             // Row 7 with Right tries to start the match. Only the player whose index equals
-            // firstPlayer can start it. Y3/Y4/Y6/Y7Option hold the 1-based player number that owns
-            // columns 1/2/3/4. A value above 4 means that column needs no ready flag.
+            // firstPlayer can start it. The keeper and striker options hold the 1-based player
+            // number that owns columns 1/2/3/4. A value above 4 means that column needs no ready
+            // flag.
             if (menuCoord.Y == 7)
             {
                 if (gamepadState.IsButtonDown(Buttons.DPadRight) && prevKey.IsButtonUp(Buttons.DPadRight))
@@ -391,100 +392,100 @@ namespace ObmeLia
                     //Player One First
                     if (firstPlayer == (int)index)
                     {
-                        if (Y3Option <= 4 && !Slot1Ready)
+                        if (Team1KeeperOption <= 4 && !Slot1Ready)
                         { 
                             startPossible = false;
                         }
-                        if (Y4Option <= 4 && !Slot2Ready)
+                        if (Team1StrikerOption <= 4 && !Slot2Ready)
                         {
                             startPossible = false;
                         }
-                        if (Y6Option <= 4 && !Slot3Ready)
+                        if (Team2KeeperOption <= 4 && !Slot3Ready)
                         {
                             startPossible = false;
                         }
-                        if (Y7Option <= 4 && !Slot4Ready)
+                        if (Team2StrikerOption <= 4 && !Slot4Ready)
                         {
                             startPossible = false;
                         }
                         
                         // The starter must own the column they are standing in. For example,
-                        // player index 0 with Y4Option 2 does not match, so the check moves on to
-                        // Y6Option. Only the first owning column is tested.
+                        // player index 0 with Team1StrikerOption 2 does not match, so the check
+                        // moves on to Team2KeeperOption. Only the first owning column is tested.
                         if (startPossible)
                         {
-                            if (Y3Option == (int)index + 1)
+                            if (Team1KeeperOption == (int)index + 1)
                             {
-                                if (Y3Option == 1 && P1MenuCoordinates.X == 1)
+                                if (Team1KeeperOption == 1 && P1MenuCoordinates.X == 1)
                                 {
                                     triggerNewGame();
                                 }
-                                if (Y3Option == 2 && P2MenuCoordinates.X == 1)
+                                if (Team1KeeperOption == 2 && P2MenuCoordinates.X == 1)
                                 {
                                     triggerNewGame();
                                 }
-                                if (Y3Option == 3 && P3MenuCoordinates.X == 1)
+                                if (Team1KeeperOption == 3 && P3MenuCoordinates.X == 1)
                                 {
                                     triggerNewGame();
                                 }
-                                if (Y3Option == 4 && P4MenuCoordinates.X == 1)
+                                if (Team1KeeperOption == 4 && P4MenuCoordinates.X == 1)
                                 {
                                     triggerNewGame();
                                 }
                             }
-                            else if (Y4Option == (int)index + 1)
+                            else if (Team1StrikerOption == (int)index + 1)
                             {
-                                if (Y4Option == 1 && P1MenuCoordinates.X == 2)
+                                if (Team1StrikerOption == 1 && P1MenuCoordinates.X == 2)
                                 {
                                     triggerNewGame();
                                 }
-                                if (Y4Option == 2 && P2MenuCoordinates.X == 2)
+                                if (Team1StrikerOption == 2 && P2MenuCoordinates.X == 2)
                                 {
                                     triggerNewGame();
                                 }
-                                if (Y4Option == 3 && P3MenuCoordinates.X == 2)
+                                if (Team1StrikerOption == 3 && P3MenuCoordinates.X == 2)
                                 {
                                     triggerNewGame();
                                 }
-                                if (Y4Option == 4 && P4MenuCoordinates.X == 2)
+                                if (Team1StrikerOption == 4 && P4MenuCoordinates.X == 2)
                                 {
                                     triggerNewGame();
                                 }
                             }
-                            else if (Y6Option == (int)index + 1)
+                            else if (Team2KeeperOption == (int)index + 1)
                             {
-                                if (Y6Option == 1 && P1MenuCoordinates.X == 3)
+                                if (Team2KeeperOption == 1 && P1MenuCoordinates.X == 3)
                                 {
                                     triggerNewGame();
                                 }
-                                if (Y6Option == 2 && P2MenuCoordinates.X == 3)
+                                if (Team2KeeperOption == 2 && P2MenuCoordinates.X == 3)
                                 {
                                     triggerNewGame();
                                 }
-                                if (Y6Option == 3 && P3MenuCoordinates.X == 3)
+                                if (Team2KeeperOption == 3 && P3MenuCoordinates.X == 3)
                                 {
                                     triggerNewGame();
                                 }
-                                if (Y6Option == 4 && P4MenuCoordinates.X == 3)
+                                if (Team2KeeperOption == 4 && P4MenuCoordinates.X == 3)
                                 {
                                     triggerNewGame();
                                 }
                             }
-                            else if (Y7Option == (int)index + 1)
+                            else if (Team2StrikerOption == (int)index + 1)
                             {
-                                if (Y7Option == 1 && P1MenuCoordinates.X == 4)
+                                if (Team2StrikerOption == 1 && P1MenuCoordinates.X == 4)
                                 {
                                     triggerNewGame();
                                 }
-                                if (Y7Option == 2 && P2MenuCoordinates.X == 4)
+                                if (Team2StrikerOption == 2 && P2MenuCoordinates.X == 4)
                                 {
                                     triggerNewGame();
                                 }
-                                if (Y7Option == 3 && P3MenuCoordinates.X == 4)
+                                if (Team2StrikerOption == 3 && P3MenuCoordinates.X == 4)
                                 {
                                     triggerNewGame();
                                 }
-                                if (Y7Option == 4 && P4MenuCoordinates.X == 4)
+                                if (Team2StrikerOption == 4 && P4MenuCoordinates.X == 4)
                                 {
                                     triggerNewGame();
                                 }
@@ -509,7 +510,7 @@ namespace ObmeLia
                 if ((keyboardState.IsKeyDown(Keys.Enter) && previouseKeyboardState1.IsKeyUp(Keys.Enter)) || (gamepadState.IsButtonDown(Buttons.DPadRight) && prevKey.IsButtonUp(Buttons.DPadRight)))
                 {
 
-                    if (Y3Option -1 == (int)index)
+                    if (Team1KeeperOption -1 == (int)index)
                     {
                         PlayMenuSelect();
                         Slot1Ready = true;
@@ -523,7 +524,7 @@ namespace ObmeLia
             {
                 if ((keyboardState.IsKeyDown(Keys.Enter) && previouseKeyboardState1.IsKeyUp(Keys.Enter)) || (gamepadState.IsButtonDown(Buttons.DPadRight) && prevKey.IsButtonUp(Buttons.DPadRight)))
                 {
-                    if (Y4Option - 1 == (int)index)
+                    if (Team1StrikerOption - 1 == (int)index)
                     {
                         PlayMenuSelect();
 
@@ -537,7 +538,7 @@ namespace ObmeLia
             {
                 if ((keyboardState.IsKeyDown(Keys.Enter) && previouseKeyboardState1.IsKeyUp(Keys.Enter)) || (gamepadState.IsButtonDown(Buttons.DPadRight) && prevKey.IsButtonUp(Buttons.DPadRight)))
                 {
-                    if (Y6Option - 1 == (int)index)
+                    if (Team2KeeperOption - 1 == (int)index)
                     {
                         PlayMenuSelect();
 
@@ -551,7 +552,7 @@ namespace ObmeLia
             {
                 if ((keyboardState.IsKeyDown(Keys.Enter) && previouseKeyboardState1.IsKeyUp(Keys.Enter)) || (gamepadState.IsButtonDown(Buttons.DPadRight) && prevKey.IsButtonUp(Buttons.DPadRight)))
                 {
-                    if (Y7Option - 1 == (int)index)
+                    if (Team2StrikerOption - 1 == (int)index)
                     {
                         PlayMenuSelect();
 
@@ -570,10 +571,10 @@ namespace ObmeLia
         /// </summary>
         private void triggerNewGame()
         {
-            controls.Y3Option = Y3Option;
-            controls.Y4Option = Y4Option;
-            controls.Y6Option = Y6Option;
-            controls.Y7Option = Y7Option;
+            controls.Team1KeeperOption = Team1KeeperOption;
+            controls.Team1StrikerOption = Team1StrikerOption;
+            controls.Team2KeeperOption = Team2KeeperOption;
+            controls.Team2StrikerOption = Team2StrikerOption;
             newGame();
         }
 

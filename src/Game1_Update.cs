@@ -31,10 +31,10 @@ namespace ObmeLia
                     completedStartup = false;
                     indexToEdit = 0;
                     columnToEdit = 0;
-                    Y3Option = 6;
-                    Y4Option = 6;
-                    Y6Option = 6;
-                    Y7Option = 6;
+                    Team1KeeperOption = 6;
+                    Team1StrikerOption = 6;
+                    Team2KeeperOption = 6;
+                    Team2StrikerOption = 6;
                     currentState = GameState.exhibitionMenu;
                 }
 
@@ -56,10 +56,10 @@ namespace ObmeLia
                         completedStartup = false;
                         indexToEdit = 0;
                         columnToEdit = 0;
-                        Y3Option = 6;
-                        Y4Option = 6;
-                        Y6Option = 6;
-                        Y7Option = 6;
+                        Team1KeeperOption = 6;
+                        Team1StrikerOption = 6;
+                        Team2KeeperOption = 6;
+                        Team2StrikerOption = 6;
 
                         MatchSetting = 0;
 
@@ -82,10 +82,10 @@ namespace ObmeLia
                     completedStartup = false;
                     indexToEdit = 0;
                     columnToEdit = 0;
-                    Y3Option = 6;
-                    Y4Option = 6;
-                    Y6Option = 6;
-                    Y7Option = 6;
+                    Team1KeeperOption = 6;
+                    Team1StrikerOption = 6;
+                    Team2KeeperOption = 6;
+                    Team2StrikerOption = 6;
                     // The main menu skips its first frame's input, so a held A or Enter does not
                     // reopen the tournament.
                     notJustBack = false;

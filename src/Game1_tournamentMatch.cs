@@ -89,13 +89,13 @@ namespace ObmeLia
             // exhibition menu in its finished state.
             ExhibitionMenuPos = new Vector2(0, 0);
 
-            Y2Option = 1;
-            Y3Option = 6;
-            Y5Option = 2;
-            Y6Option = 6;
-            Y7Option = 6;
-            Y8Option = 2;
-            Y9Option = 2;
+            Team1Option = 1;
+            Team1KeeperOption = 6;
+            Team2Option = 2;
+            Team2KeeperOption = 6;
+            Team2StrikerOption = 6;
+            GameTimeOption = 2;
+            ToScoreOption = 2;
 
             // Clears the main menu's chosen-item flag, so backing out to the main menu does not
             // open the tournament again.

@@ -182,44 +182,44 @@ namespace ObmeLia
 
             lastKeyboardState = Keyboard.GetState();
 
-            if (controls.Y2Option == 1)
+            if (controls.Team1Option == 1)
             {
                 team1Colour = "B";
             }
-            if (controls.Y2Option == 2)
+            if (controls.Team1Option == 2)
             {
                 team1Colour = "D";
             }
-            if (controls.Y2Option == 3)
+            if (controls.Team1Option == 3)
             {
                 team1Colour = "C";
             }
-            if (controls.Y2Option == 4)
+            if (controls.Team1Option == 4)
             {
                 team1Colour = "E";
             }
-            if (controls.Y2Option == 5)
+            if (controls.Team1Option == 5)
             {
                 team1Colour = "A";
             }
 
-            if (controls.Y5Option == 1)
+            if (controls.Team2Option == 1)
             {
                 team2Colour = "B";
             }
-            if (controls.Y5Option == 2)
+            if (controls.Team2Option == 2)
             {
                 team2Colour = "D";
             }
-            if (controls.Y5Option == 3)
+            if (controls.Team2Option == 3)
             {
                 team2Colour = "C";
             }
-            if (controls.Y5Option == 4)
+            if (controls.Team2Option == 4)
             {
                 team2Colour = "E";
             }
-            if (controls.Y5Option == 5)
+            if (controls.Team2Option == 5)
             {
                 team2Colour = "A";
             }

@@ -128,7 +128,7 @@ namespace ObmeLia
             ballSprite.PlayAnimation(ballAnimation,1,true);
 
             // Any option other than 1 to 3 gives 0, which OnEndGoal treats as no goal limit.
-            switch (level.controls.Y9Option)
+            switch (level.controls.ToScoreOption)
             {
                 case 1: goalsToWin = 5; break;
                 case 2: goalsToWin = 10; break;

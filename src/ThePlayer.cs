@@ -516,124 +516,124 @@ namespace ObmeLia
             //Control Selection
             if (PlayerSlotOccupied == 1)
             {
-                if (level.controls.Y3Option == 1)
+                if (level.controls.Team1KeeperOption == 1)
                 {
                     Player1Control(PlayerIndex.One);
                 }
-                if (level.controls.Y3Option == 2)
+                if (level.controls.Team1KeeperOption == 2)
                 {
                     Player1Control(PlayerIndex.Two);
                 }
-                if (level.controls.Y3Option == 3)
+                if (level.controls.Team1KeeperOption == 3)
                 {
                     Player1Control(PlayerIndex.Three);
                 }
-                if (level.controls.Y3Option == 4)
+                if (level.controls.Team1KeeperOption == 4)
                 {
                     Player1Control(PlayerIndex.Four);
                 }
-                if (level.controls.Y3Option == 5)
+                if (level.controls.Team1KeeperOption == 5)
                 {
                     ComputerGoalyType1();
                 }
-                if (level.controls.Y3Option == 6)
+                if (level.controls.Team1KeeperOption == 6)
                 {
                     ComputerGoalyType2();
                 }
-                if (level.controls.Y3Option == 7)
+                if (level.controls.Team1KeeperOption == 7)
                 {
                     ComputerGoalyType3();
                 }
             }
             else if (PlayerSlotOccupied == 2)
             {
-                if (level.controls.Y4Option == 1)
+                if (level.controls.Team1StrikerOption == 1)
                 {
                     Player1Control(PlayerIndex.One);
                 }
-                if (level.controls.Y4Option == 2)
+                if (level.controls.Team1StrikerOption == 2)
                 {
                     Player1Control(PlayerIndex.Two);
                 }
-                if (level.controls.Y4Option == 3)
+                if (level.controls.Team1StrikerOption == 3)
                 {
                     Player1Control(PlayerIndex.Three);
                 }
-                if (level.controls.Y4Option == 4)
+                if (level.controls.Team1StrikerOption == 4)
                 {
                     Player1Control(PlayerIndex.Four);
                 }
-                if (level.controls.Y4Option == 5)
+                if (level.controls.Team1StrikerOption == 5)
                 {
                     ComputerStrikerType1();
                 }
-                if (level.controls.Y4Option == 6)
+                if (level.controls.Team1StrikerOption == 6)
                 {
                     ComputerStrikerType2();
                 }
-                if (level.controls.Y4Option == 7)
+                if (level.controls.Team1StrikerOption == 7)
                 {
                     ComputerStrikerType3();
                 }
             }
             else if (PlayerSlotOccupied == 3)
             {
-                if (level.controls.Y6Option == 1)
+                if (level.controls.Team2KeeperOption == 1)
                 {
                     Player1Control(PlayerIndex.One);
                 }
-                if (level.controls.Y6Option == 2)
+                if (level.controls.Team2KeeperOption == 2)
                 {
                     Player1Control(PlayerIndex.Two);
                 }
-                if (level.controls.Y6Option == 3)
+                if (level.controls.Team2KeeperOption == 3)
                 {
                     Player1Control(PlayerIndex.Three);
                 }
-                if (level.controls.Y6Option == 4)
+                if (level.controls.Team2KeeperOption == 4)
                 {
                     Player1Control(PlayerIndex.Four);
                 }
-                if (level.controls.Y6Option == 5)
+                if (level.controls.Team2KeeperOption == 5)
                 {
                     ComputerStrikerType1();
                 }
-                if (level.controls.Y6Option == 6)
+                if (level.controls.Team2KeeperOption == 6)
                 {
                     ComputerStrikerType2();
                 }
-                if (level.controls.Y6Option == 7)
+                if (level.controls.Team2KeeperOption == 7)
                 {
                     ComputerStrikerType3();
                 }
             }
             else if (PlayerSlotOccupied == 4)
             {
-                if (level.controls.Y7Option == 1)
+                if (level.controls.Team2StrikerOption == 1)
                 {
                     Player1Control(PlayerIndex.One);
                 }
-                if (level.controls.Y7Option == 2)
+                if (level.controls.Team2StrikerOption == 2)
                 {
                     Player1Control(PlayerIndex.Two);
                 }
-                if (level.controls.Y7Option == 3)
+                if (level.controls.Team2StrikerOption == 3)
                 {
                     Player1Control(PlayerIndex.Three);
                 }
-                if (level.controls.Y7Option == 4)
+                if (level.controls.Team2StrikerOption == 4)
                 {
                     Player1Control(PlayerIndex.Four);
                 }
-                if (level.controls.Y7Option == 5)
+                if (level.controls.Team2StrikerOption == 5)
                 {
                     ComputerGoalyType1();
                 }
-                if (level.controls.Y7Option == 6)
+                if (level.controls.Team2StrikerOption == 6)
                 {
                     ComputerGoalyType2();
                 }
-                if (level.controls.Y7Option == 7)
+                if (level.controls.Team2StrikerOption == 7)
                 {
                     ComputerGoalyType3();
                 }
@@ -1007,7 +1007,7 @@ namespace ObmeLia
             {
                 if (PlayerSlotOccupied == 1)
                 {
-                    if (level.controls.Y3Option == 1)
+                    if (level.controls.Team1KeeperOption == 1)
                     {
                         // Four black copies offset by half a pixel form an outline. The coloured
                         // star is drawn last so it sits on top of them.
@@ -1020,7 +1020,7 @@ namespace ObmeLia
                         // for the other slots.
                         return;
                     }
-                    else if (level.controls.Y3Option == 2)
+                    else if (level.controls.Team1KeeperOption == 2)
                     {
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-6, -54.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5, -53.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
@@ -1029,7 +1029,7 @@ namespace ObmeLia
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5.5f, -54), Color.Blue, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         return;
                     }
-                    else if (level.controls.Y3Option == 3)
+                    else if (level.controls.Team1KeeperOption == 3)
                     {
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-6, -54.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5, -53.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
@@ -1038,7 +1038,7 @@ namespace ObmeLia
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5.5f, -54), Color.Green, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         return;
                     }
-                    else if (level.controls.Y3Option == 4)
+                    else if (level.controls.Team1KeeperOption == 4)
                     {
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-6, -54.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5, -53.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
@@ -1050,7 +1050,7 @@ namespace ObmeLia
                 }
                 else if (PlayerSlotOccupied == 2)
                 {
-                    if (level.controls.Y4Option == 1)
+                    if (level.controls.Team1StrikerOption == 1)
                     {
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-6, -54.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5, -53.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
@@ -1059,7 +1059,7 @@ namespace ObmeLia
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5.5f, -54), Color.Red, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         return;
                     }
-                    else if (level.controls.Y4Option == 2)
+                    else if (level.controls.Team1StrikerOption == 2)
                     {
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-6, -54.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5, -53.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
@@ -1068,7 +1068,7 @@ namespace ObmeLia
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5.5f, -54), Color.Blue, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         return;
                     }
-                    else if (level.controls.Y4Option == 3)
+                    else if (level.controls.Team1StrikerOption == 3)
                     {
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-6, -54.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5, -53.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
@@ -1077,7 +1077,7 @@ namespace ObmeLia
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5.5f, -54), Color.Green, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         return;
                     }
-                    else if (level.controls.Y4Option == 4)
+                    else if (level.controls.Team1StrikerOption == 4)
                     {
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-6, -54.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5, -53.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
@@ -1089,7 +1089,7 @@ namespace ObmeLia
                 }
                 else if (PlayerSlotOccupied == 3)
                 {
-                    if (level.controls.Y6Option == 1)
+                    if (level.controls.Team2KeeperOption == 1)
                     {
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-6, -54.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5, -53.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
@@ -1098,7 +1098,7 @@ namespace ObmeLia
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5.5f, -54), Color.Red, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         return;
                     }
-                    else if (level.controls.Y6Option == 2)
+                    else if (level.controls.Team2KeeperOption == 2)
                     {
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-6, -54.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5, -53.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
@@ -1107,7 +1107,7 @@ namespace ObmeLia
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5.5f, -54), Color.Blue, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         return;
                     }
-                    else if (level.controls.Y6Option == 3)
+                    else if (level.controls.Team2KeeperOption == 3)
                     {
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-6, -54.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5, -53.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
@@ -1116,7 +1116,7 @@ namespace ObmeLia
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5.5f, -54), Color.Green, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         return;
                     }
-                    else if (level.controls.Y6Option == 4)
+                    else if (level.controls.Team2KeeperOption == 4)
                     {
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-6, -54.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5, -53.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
@@ -1128,7 +1128,7 @@ namespace ObmeLia
                 }
                 else if (PlayerSlotOccupied == 4)
                 {
-                    if (level.controls.Y7Option == 1)
+                    if (level.controls.Team2StrikerOption == 1)
                     {
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-6, -54.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5, -53.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
@@ -1137,7 +1137,7 @@ namespace ObmeLia
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5.5f, -54), Color.Red, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         return;
                     }
-                    else if (level.controls.Y7Option == 2)
+                    else if (level.controls.Team2StrikerOption == 2)
                     {
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-6, -54.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5, -53.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
@@ -1146,7 +1146,7 @@ namespace ObmeLia
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5.5f, -54), Color.Blue, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         return;
                     }
-                    else if (level.controls.Y7Option == 3)
+                    else if (level.controls.Team2StrikerOption == 3)
                     {
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-6, -54.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5, -53.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
@@ -1155,7 +1155,7 @@ namespace ObmeLia
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5.5f, -54), Color.Green, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         return;
                     }
-                    else if (level.controls.Y7Option == 4)
+                    else if (level.controls.Team2StrikerOption == 4)
                     {
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-6, -54.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);
                         spriteBatch.DrawString(level.Arial, "*", position + new Vector2(-5, -53.5f), Color.Black, 0.0f, new Vector2(0, 0), .6f, SpriteEffects.None, 0);

@@ -67,7 +67,7 @@ namespace ObmeLia.Tests
                 Assert.Equal(GameState.tournamentMenu, g.currentState);
                 foreach (int f in g.Tap(Buttons.A)) yield return f;
                 foreach (int f in StartMatchFromIntermission(g, 1)) yield return f;
-                Assert.Equal(1, g.Get<int>("controls.Y4Option"));
+                Assert.Equal(1, g.Get<int>("controls.Team1StrikerOption"));
                 foreach (int f in PlayToEnd(g, 3, 1)) yield return f;
                 Assert.Equal(0, g.Get<int>("save.natureWins"));
                 foreach (int f in StartMatchFromIntermission(g, 2)) yield return f;
