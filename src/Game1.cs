@@ -483,7 +483,7 @@ Fire, EnvironmentThumb;
 
         private Vector2 P1MenuCoordinates = new Vector2(2, 1), P2MenuCoordinates = new Vector2(1, 1), P3MenuCoordinates = new Vector2(1, 1), P4MenuCoordinates = new Vector2(1, 1);
         private Vector2 NextP1MenuCoordinates = new Vector2(1, 1), NextP2MenuCoordinates = new Vector2(1, 1), NextP3MenuCoordinates = new Vector2(1, 1), NextP4MenuCoordinates = new Vector2(1, 1);
-        private Vector2 randShakeABit = new Vector2(0, 0);
+        private Vector2 menuShake = new Vector2(0, 0);
         private Vector2 origin = new Vector2(0, 500);
         private List<string> lines = new List<string>();
         private Texture2D pause, pauseImage, mainMenu, mainMenu2, mainMenu3, mainMenu4, startScreen, startScreen2, tutorial1, tutorial2, tutorial3, MenuItem1, MenuItem2, 
@@ -505,7 +505,7 @@ Fire, EnvironmentThumb;
         /// <summary>
         /// The value 25 is the starting value of this field.
         /// </summary>
-        private byte SaveTheDay = 25;
+        private byte startScreenFade = 25;
         private int prevMenuCount;
         private PlayerIndex slot1, slot2, slot3, slot4;
         /// <summary>
@@ -516,7 +516,7 @@ Fire, EnvironmentThumb;
         private int indexToEdit;
         private int columnToEdit;
         private bool completedStartup = false;
-        private int torneyNo = 1;
+        private int tourneyNo = 1;
         private int tourneyMatchNo = 0;
         private bool intermissionPoint = false;
         /// <summary>
@@ -545,7 +545,7 @@ Fire, EnvironmentThumb;
         /// Both keyboard states start from a real reading taken at construction, so keys already
         /// held at startup do not count as new presses on the first update.
         /// </summary>
-        private KeyboardState previouseKeyboardState1 = Keyboard.GetState();
+        private KeyboardState previousKeyboardState = Keyboard.GetState();
         private KeyboardState lastKeyboardState = Keyboard.GetState();
         private TutorialPage tutPage;
         /// <summary>

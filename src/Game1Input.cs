@@ -377,7 +377,7 @@ namespace ObmeLia
                             {
                                 Guide.BeginShowMessageBox(controllingPlayer, "Mode Locked", "You must purchase this game to unlock Exhibition mode with multiplayer and match customization.", new string[] { "Continue" },
                                     0, MessageBoxIcon.Warning,
-                                   new AsyncCallback(confirmwarning), null);
+                                   new AsyncCallback(confirmWarning), null);
                                 paused = false;
                                 menuDone = false;
                             }
@@ -419,7 +419,7 @@ namespace ObmeLia
                             {
                                 Guide.BeginShowMessageBox(controllingPlayer, "Cannot Purchase", "You must be signed into Xbox Live and have the correct privileges to purchase this game.", new string[] { "Continue" },
                                     0, MessageBoxIcon.Warning,
-                                   new AsyncCallback(confirmwarning), null);
+                                   new AsyncCallback(confirmWarning), null);
                                 paused = false;
                                 menuDone = false;
                             }
@@ -441,7 +441,7 @@ namespace ObmeLia
             // not seen as a new press.
             if (notJustBack)
             {
-                if ((currentKeyboardState.IsKeyDown(Keys.Enter) && previouseKeyboardState1.IsKeyUp(Keys.Enter)) ||
+                if ((currentKeyboardState.IsKeyDown(Keys.Enter) && previousKeyboardState.IsKeyUp(Keys.Enter)) ||
                     (currentGamePadState.IsButtonDown(Buttons.A) && prevgamePadState1.IsButtonUp(Buttons.A)))
                 {
                     PlayMenuSelect();
@@ -532,7 +532,7 @@ namespace ObmeLia
 
             // The previous states are shared with the other screens' handlers, so edge detection
             // carries across state changes.
-            previouseKeyboardState1 = currentKeyboardState;
+            previousKeyboardState = currentKeyboardState;
             prevgamePadState1 = currentGamePadState;
 
         }
@@ -542,7 +542,7 @@ namespace ObmeLia
             KeyboardState currentKeyboardState = Keyboard.GetState();
             GamePadState currentGamePadState = GamePad.GetState(controllingPlayer); 
             
-            if ((currentKeyboardState.IsKeyDown(Keys.Enter) && previouseKeyboardState1.IsKeyUp(Keys.Enter)) ||
+            if ((currentKeyboardState.IsKeyDown(Keys.Enter) && previousKeyboardState.IsKeyUp(Keys.Enter)) ||
                     (currentGamePadState.IsButtonDown(Buttons.A) && prevgamePadState1.IsButtonUp(Buttons.A)))
             {
                 PlayMenuSelect();
@@ -558,7 +558,7 @@ namespace ObmeLia
                 }
             }
 
-            previouseKeyboardState1 = currentKeyboardState;
+            previousKeyboardState = currentKeyboardState;
             prevgamePadState1 = currentGamePadState;
 
 
@@ -569,7 +569,7 @@ namespace ObmeLia
             KeyboardState currentKeyboardState = Keyboard.GetState();
             GamePadState currentGamePadState = GamePad.GetState(controllingPlayer);
 
-            if ((currentKeyboardState.IsKeyDown(Keys.Up) && previouseKeyboardState1.IsKeyUp(Keys.Up)) ||
+            if ((currentKeyboardState.IsKeyDown(Keys.Up) && previousKeyboardState.IsKeyUp(Keys.Up)) ||
                 ((currentGamePadState.IsButtonDown(Buttons.DPadUp) && prevgamePadState1.IsButtonUp(Buttons.DPadUp)) ||
                 (currentGamePadState.IsButtonDown(Buttons.LeftThumbstickUp) && prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickUp))))
             {
@@ -584,7 +584,7 @@ namespace ObmeLia
                     QuitCount = 0;
                 }
             }
-            else if ((currentKeyboardState.IsKeyDown(Keys.Down) && previouseKeyboardState1.IsKeyUp(Keys.Down))
+            else if ((currentKeyboardState.IsKeyDown(Keys.Down) && previousKeyboardState.IsKeyUp(Keys.Down))
                 || ((currentGamePadState.IsButtonDown(Buttons.DPadDown) && prevgamePadState1.IsButtonUp(Buttons.DPadDown)) ||
                 (currentGamePadState.IsButtonDown(Buttons.LeftThumbstickDown) && prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickDown))))
             {
@@ -598,7 +598,7 @@ namespace ObmeLia
                     QuitCount = 0;
                 }
             }
-            else if ((currentKeyboardState.IsKeyDown(Keys.Enter) && previouseKeyboardState1.IsKeyUp(Keys.Enter)) || (currentGamePadState.IsButtonDown(Buttons.A) && prevgamePadState1.IsButtonUp(Buttons.A)))
+            else if ((currentKeyboardState.IsKeyDown(Keys.Enter) && previousKeyboardState.IsKeyUp(Keys.Enter)) || (currentGamePadState.IsButtonDown(Buttons.A) && prevgamePadState1.IsButtonUp(Buttons.A)))
             {
                 // On the delete screen QuitCount 0 means yes. Replacing save with a fresh Save and
                 // writing it wipes the stored progress. QuitCount is then set to 1, so the next
@@ -621,7 +621,7 @@ namespace ObmeLia
 
 
             //Update
-            previouseKeyboardState1 = currentKeyboardState;
+            previousKeyboardState = currentKeyboardState;
             prevgamePadState1 = currentGamePadState;
 
         }
@@ -631,7 +631,7 @@ namespace ObmeLia
             KeyboardState currentKeyboardState = Keyboard.GetState();
             GamePadState currentGamePadState = GamePad.GetState(controllingPlayer);
 
-            if ((currentKeyboardState.IsKeyDown(Keys.Up) && previouseKeyboardState1.IsKeyUp(Keys.Up)) ||
+            if ((currentKeyboardState.IsKeyDown(Keys.Up) && previousKeyboardState.IsKeyUp(Keys.Up)) ||
                 ((currentGamePadState.IsButtonDown(Buttons.DPadUp) && prevgamePadState1.IsButtonUp(Buttons.DPadUp)) ||
                 (currentGamePadState.IsButtonDown(Buttons.LeftThumbstickUp) && prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickUp))))
             {
@@ -645,7 +645,7 @@ namespace ObmeLia
                     QuitCount = 0;
                 }
             }
-            else if ((currentKeyboardState.IsKeyDown(Keys.Down) && previouseKeyboardState1.IsKeyUp(Keys.Down))
+            else if ((currentKeyboardState.IsKeyDown(Keys.Down) && previousKeyboardState.IsKeyUp(Keys.Down))
                 || ((currentGamePadState.IsButtonDown(Buttons.DPadDown) && prevgamePadState1.IsButtonUp(Buttons.DPadDown)) ||
                 (currentGamePadState.IsButtonDown(Buttons.LeftThumbstickDown) && prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickDown))))
             {
@@ -659,7 +659,7 @@ namespace ObmeLia
                     QuitCount = 0;
                 }
             }
-            else if ((currentKeyboardState.IsKeyDown(Keys.Enter) && previouseKeyboardState1.IsKeyUp(Keys.Enter)) ||  (currentGamePadState.IsButtonDown(Buttons.A) && prevgamePadState1.IsButtonUp(Buttons.A)))
+            else if ((currentKeyboardState.IsKeyDown(Keys.Enter) && previousKeyboardState.IsKeyUp(Keys.Enter)) ||  (currentGamePadState.IsButtonDown(Buttons.A) && prevgamePadState1.IsButtonUp(Buttons.A)))
             {
                 // QuitCount 0 exits the game; any other value goes back to the main menu.
                 if (QuitCount == 0)
@@ -675,7 +675,7 @@ namespace ObmeLia
 
             
             //Update
-            previouseKeyboardState1 = currentKeyboardState;
+            previousKeyboardState = currentKeyboardState;
             prevgamePadState1 = currentGamePadState;
         
         }
@@ -702,7 +702,7 @@ namespace ObmeLia
             }
 
             //Update
-            previouseKeyboardState1 = currentKeyboardState;
+            previousKeyboardState = currentKeyboardState;
             prevgamePadState1 = currentGamePadState;
         }
 
@@ -710,7 +710,7 @@ namespace ObmeLia
         /// Shared callback for the warning boxes. It only ends the dialog, because the chosen
         /// button doesn't matter.
         /// </summary>
-        private void confirmwarning(IAsyncResult result)
+        private void confirmWarning(IAsyncResult result)
         {
             Guide.EndShowMessageBox(result);
         }
@@ -755,7 +755,7 @@ namespace ObmeLia
                 currentGamePadState = GamePad.GetState(index);
                 // prevgamePadState1 holds a single pad's state, recorded on other screens for
                 // controllingPlayer. Here it is compared against every pad.
-                if ((currentKeyboardState.IsKeyDown(Keys.Enter) && previouseKeyboardState1.IsKeyUp(Keys.Enter)) ||
+                if ((currentKeyboardState.IsKeyDown(Keys.Enter) && previousKeyboardState.IsKeyUp(Keys.Enter)) ||
                     (currentGamePadState.IsButtonDown(Buttons.Start) && prevgamePadState1.IsButtonUp(Buttons.Start)))
                 {
                     // The first press only starts the asynchronous device selector. device is
@@ -790,7 +790,7 @@ namespace ObmeLia
                     if (!Guide.IsVisible)
                     {
                         stateobj = "GetDevice for Player One";
-                        Guide.BeginShowStorageDeviceSelector(index, new AsyncCallback(GetDevice2), stateobj);
+                        Guide.BeginShowStorageDeviceSelector(index, new AsyncCallback(GetDeviceThenLoad), stateobj);
                     }
                 }
                 catch 
@@ -806,17 +806,18 @@ namespace ObmeLia
             try
             {
                 // If there is no device, or it has been disconnected, the selector is shown and
-                // GetDevice1 saves once a device is picked. Otherwise the save happens at once.
+                // GetDeviceThenSave saves once a device is picked. Otherwise the save happens at
+                // once.
                 if (device == null || !device.IsConnected)
                 {
                     if (!Guide.IsVisible)
                     {
-                        // device is cleared before the selector so that GetDevice1 takes the newly
-                        // chosen device.
+                        // device is cleared before the selector so that GetDeviceThenSave takes the
+                        // newly chosen device.
                         device = null;
                         stateobj = "GetDevice for Player One";
                        
-                        Guide.BeginShowStorageDeviceSelector(index, new AsyncCallback(GetDevice1), stateobj);
+                        Guide.BeginShowStorageDeviceSelector(index, new AsyncCallback(GetDeviceThenSave), stateobj);
                     }
                 }
                 else 
@@ -832,10 +833,10 @@ namespace ObmeLia
         
         /// <summary>
         /// The device is replaced only when it is missing or disconnected. A connected device
-        /// already held is kept and the selector result is dropped. GetDevice2 loads and GetDevice1
-        /// saves.
+        /// already held is kept and the selector result is dropped. GetDeviceThenLoad loads and
+        /// GetDeviceThenSave saves.
         /// </summary>
-        private void GetDevice2(IAsyncResult result)
+        private void GetDeviceThenLoad(IAsyncResult result)
         {
             if (device == null)
             {
@@ -852,7 +853,7 @@ namespace ObmeLia
             }
         }
 
-        private void GetDevice1(IAsyncResult result)
+        private void GetDeviceThenSave(IAsyncResult result)
         {
             if (device == null)
             {
@@ -950,7 +951,7 @@ namespace ObmeLia
 
         }
 
-        private void incrememntNumber(bool up, int num) 
+        private void incrementNumber(bool up, int num) 
         {
             if(num == 3)
             {
@@ -1017,21 +1018,21 @@ namespace ObmeLia
                     {
                         if (Team1KeeperOption == 1 || Team1KeeperOption == 2 || Team1KeeperOption == 3 || Team1KeeperOption == 4)
                         {
-                            incrememntNumber(up, num);
+                            incrementNumber(up, num);
                         }
                     }
                     if (Team1KeeperOption == Team2KeeperOption)
                     {
                         if (Team1KeeperOption == 1 || Team1KeeperOption == 2 || Team1KeeperOption == 3 || Team1KeeperOption == 4)
                         {
-                            incrememntNumber(up, num);
+                            incrementNumber(up, num);
                         }
                     }
                     if (Team1KeeperOption == Team2StrikerOption)
                     {
                         if (Team1KeeperOption == 1 || Team1KeeperOption == 2 || Team1KeeperOption == 3 || Team1KeeperOption == 4)
                         {
-                            incrememntNumber(up, num);
+                            incrementNumber(up, num);
                             // Only a bump caused by the third comparison restarts the checks; the
                             // first two fall through to check = true.
                             continue;
@@ -1045,21 +1046,21 @@ namespace ObmeLia
                     {
                         if (Team1StrikerOption == 1 || Team1StrikerOption == 2 || Team1StrikerOption == 3 || Team1StrikerOption == 4)
                         {
-                            incrememntNumber(up, num);
+                            incrementNumber(up, num);
                         }
                     }
                     if (Team1StrikerOption == Team2KeeperOption)
                     {
                         if (Team1StrikerOption == 1 || Team1StrikerOption == 2 || Team1StrikerOption == 3 || Team1StrikerOption == 4)
                         {
-                            incrememntNumber(up, num);
+                            incrementNumber(up, num);
                         }
                     }
                     if (Team1StrikerOption == Team2StrikerOption)
                     {
                         if (Team1StrikerOption == 1 || Team1StrikerOption == 2 || Team1StrikerOption == 3 || Team1StrikerOption == 4)
                         {
-                            incrememntNumber(up, num);
+                            incrementNumber(up, num);
                             continue;
                         }
                     }
@@ -1071,21 +1072,21 @@ namespace ObmeLia
                     {
                         if (Team2KeeperOption == 1 || Team2KeeperOption == 2 || Team2KeeperOption == 3 || Team2KeeperOption == 4)
                         {
-                            incrememntNumber(up, num);
+                            incrementNumber(up, num);
                         }
                     }
                     if (Team2KeeperOption == Team1StrikerOption)
                     {
                         if (Team2KeeperOption == 1 || Team2KeeperOption == 2 || Team2KeeperOption == 3 || Team2KeeperOption == 4)
                         {
-                            incrememntNumber(up, num);
+                            incrementNumber(up, num);
                         }
                     }
                     if (Team2KeeperOption == Team2StrikerOption)
                     {
                         if (Team2KeeperOption == 1 || Team2KeeperOption == 2 || Team2KeeperOption == 3 || Team2KeeperOption == 4)
                         {
-                            incrememntNumber(up, num);
+                            incrementNumber(up, num);
                             continue;
                         }
                     }
@@ -1097,21 +1098,21 @@ namespace ObmeLia
                     {
                         if (Team2StrikerOption == 1 || Team2StrikerOption == 2 || Team2StrikerOption == 3 || Team2StrikerOption == 4)
                         {
-                            incrememntNumber(up, num);
+                            incrementNumber(up, num);
                         }
                     }
                     if (Team2StrikerOption == Team1StrikerOption)
                     {
                         if (Team2StrikerOption == 1 || Team2StrikerOption == 2 || Team2StrikerOption == 3 || Team2StrikerOption == 4)
                         {
-                            incrememntNumber(up, num);
+                            incrementNumber(up, num);
                         }
                     }
                     if (Team2StrikerOption == Team2KeeperOption)
                     {
                         if (Team2StrikerOption == 1 || Team2StrikerOption == 2 || Team2StrikerOption == 3 || Team2StrikerOption == 4)
                         {
-                            incrememntNumber(up, num);
+                            incrementNumber(up, num);
                             continue;
                         }
                     }

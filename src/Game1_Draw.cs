@@ -276,14 +276,14 @@ namespace ObmeLia
             // shiftAmount 10 gives offsets from -5 to +4.
             if (shiftAmount > 0)
             {
-                randShakeABit = new Vector2(0, 0);
+                menuShake = new Vector2(0, 0);
                 Random rando = new Random();
                 newRand = rando.Next(shiftAmount);
                 newRand = newRand - (shiftAmount / 2);
-                randShakeABit.X = randShakeABit.X + newRand;
+                menuShake.X = menuShake.X + newRand;
                 newRand = rando.Next(shiftAmount);
                 newRand = newRand - (shiftAmount / 2);
-                randShakeABit.Y = randShakeABit.Y + newRand;
+                menuShake.Y = menuShake.Y + newRand;
                 shiftAmount--;
             }
 
@@ -291,37 +291,37 @@ namespace ObmeLia
             // different image in trial mode.
             if (menuCount == 0)
             {
-                spriteBatch.Draw(MenuItem1, new Vector2(461, 198) + randShakeABit, Color.White);
+                spriteBatch.Draw(MenuItem1, new Vector2(461, 198) + menuShake, Color.White);
             }
 
             else if (menuCount == 1)
             {
-                spriteBatch.Draw(MenuItem2, new Vector2(808, 274) + randShakeABit, Color.White);
+                spriteBatch.Draw(MenuItem2, new Vector2(808, 274) + menuShake, Color.White);
             }
 
             else if (menuCount == 2)
             {
-                spriteBatch.Draw(MenuItem3, new Vector2(808, 404) + randShakeABit, Color.White);
+                spriteBatch.Draw(MenuItem3, new Vector2(808, 404) + menuShake, Color.White);
             }
 
             else if (menuCount == 3)
             {
-                spriteBatch.Draw(MenuItem4, new Vector2(827, 550) + randShakeABit, Color.White);
+                spriteBatch.Draw(MenuItem4, new Vector2(827, 550) + menuShake, Color.White);
             }
 
             else if (menuCount == 4)
             {
-                spriteBatch.Draw(MenuItem5, new Vector2(526, 406) + randShakeABit, Color.White);
+                spriteBatch.Draw(MenuItem5, new Vector2(526, 406) + menuShake, Color.White);
             }
 
             else if (menuCount == 5 && Guide.IsTrialMode == true)
             {
-                spriteBatch.Draw(MenuItem6, new Vector2(169, 401) + randShakeABit, Color.White);
+                spriteBatch.Draw(MenuItem6, new Vector2(169, 401) + menuShake, Color.White);
             }
 
             else if (menuCount == 5)
             {
-                spriteBatch.Draw(MenuItem6B, new Vector2(169, 401) + randShakeABit, Color.White);
+                spriteBatch.Draw(MenuItem6B, new Vector2(169, 401) + menuShake, Color.White);
             }
 
             spriteBatch.End();
@@ -336,16 +336,16 @@ namespace ObmeLia
             // at 200 the step is 1 + 93/25 = 4.
             if (fadeOut)
             {
-                if (SaveTheDay > 20)
+                if (startScreenFade > 20)
                 {
-                    if (SaveTheDay > 107)
+                    if (startScreenFade > 107)
                     {
-                        SaveTheDay = (byte)(SaveTheDay - (1 + (SaveTheDay - 107) / 25));
+                        startScreenFade = (byte)(startScreenFade - (1 + (startScreenFade - 107) / 25));
                     }
 
                     else
                     {
-                        SaveTheDay = (byte)(SaveTheDay - (1 + (107 - SaveTheDay) / 25));
+                        startScreenFade = (byte)(startScreenFade - (1 + (107 - startScreenFade) / 25));
                     }
                 }
 
@@ -357,16 +357,16 @@ namespace ObmeLia
 
             else
             {
-                if (SaveTheDay < 225)
+                if (startScreenFade < 225)
                 {
-                    if (SaveTheDay > 107)
+                    if (startScreenFade > 107)
                     {
-                        SaveTheDay = (byte)(SaveTheDay + (1 + (SaveTheDay - 107) / 25));
+                        startScreenFade = (byte)(startScreenFade + (1 + (startScreenFade - 107) / 25));
                     }
 
                     else
                     {
-                        SaveTheDay = (byte)(SaveTheDay + (1 + (107 - SaveTheDay) / 25));
+                        startScreenFade = (byte)(startScreenFade + (1 + (107 - startScreenFade) / 25));
                     }
                 }
 
@@ -377,7 +377,7 @@ namespace ObmeLia
             }
 
             spriteBatch.Draw(startScreen, new Vector2(0, 0), Color.White);
-            spriteBatch.Draw(startScreen2, new Vector2(0, 0), Color.White * (SaveTheDay / 255f));
+            spriteBatch.Draw(startScreen2, new Vector2(0, 0), Color.White * (startScreenFade / 255f));
 
             spriteBatch.End();
         }

@@ -32,7 +32,7 @@ namespace ObmeLia
             tourneyMatchNo = 0;
             if (level != null)
             {
-                level.matchTypeTuorney = false;
+                level.matchTypeTourney = false;
 
             }
             KeyboardState keyboardState = Keyboard.GetState();
@@ -41,7 +41,7 @@ namespace ObmeLia
             // Every input test compares this frame with the previous one, so holding a key or
             // button moves the cursor only once. The previous states are stored at the end of the
             // method, and an early exit would make the same press fire again next frame.
-            if((keyboardState.IsKeyDown(Keys.Up) && (previouseKeyboardState1.IsKeyUp(Keys.Up))) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickUp) && (prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickUp)) || 
+            if((keyboardState.IsKeyDown(Keys.Up) && (previousKeyboardState.IsKeyUp(Keys.Up))) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickUp) && (prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickUp)) || 
                 gamePadState1.IsButtonDown(Buttons.DPadUp) && (prevgamePadState1.IsButtonUp(Buttons.DPadUp))))
             {
                 PlayShiftSound();
@@ -49,7 +49,7 @@ namespace ObmeLia
                 ExhibitionMenuPos.X = 1;
                 
             }
-            if ((keyboardState.IsKeyDown(Keys.Down) && (previouseKeyboardState1.IsKeyUp(Keys.Down))) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickDown) && (prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickDown)) || 
+            if ((keyboardState.IsKeyDown(Keys.Down) && (previousKeyboardState.IsKeyUp(Keys.Down))) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickDown) && (prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickDown)) || 
                 gamePadState1.IsButtonDown(Buttons.DPadDown) && (prevgamePadState1.IsButtonUp(Buttons.DPadDown))))
             {
                 PlayShiftSound();
@@ -70,7 +70,7 @@ namespace ObmeLia
             // This menu has a single column, so X is forced back to 1 on every frame, whatever the
             // up or down handlers wrote.
             ExhibitionMenuPos.X = 1;
-            if ((keyboardState.IsKeyDown(Keys.Right) && (previouseKeyboardState1.IsKeyUp(Keys.Right))) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickRight) && (prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickRight))
+            if ((keyboardState.IsKeyDown(Keys.Right) && (previousKeyboardState.IsKeyUp(Keys.Right))) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickRight) && (prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickRight))
                 || gamePadState1.IsButtonDown(Buttons.DPadRight) && (prevgamePadState1.IsButtonUp(Buttons.DPadRight))))
             {
                 // Each row has its own upper bound. Row 1 goes up to 10, rows 3, 4, 6 and 7 up to
@@ -128,7 +128,7 @@ namespace ObmeLia
                     PlayShiftSound();
                 }
             }
-            if ((keyboardState.IsKeyDown(Keys.Left) && (previouseKeyboardState1.IsKeyUp(Keys.Left))) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickLeft) && (prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickLeft)) 
+            if ((keyboardState.IsKeyDown(Keys.Left) && (previousKeyboardState.IsKeyUp(Keys.Left))) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickLeft) && (prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickLeft)) 
                 || gamePadState1.IsButtonDown(Buttons.DPadLeft) && (prevgamePadState1.IsButtonUp(Buttons.DPadLeft))))
             {
                 // Decreasing stops at 1 for rows 1, 2, 5, 8 and 9, but at 5 for rows 3, 4, 6 and
@@ -186,7 +186,7 @@ namespace ObmeLia
             // Only row 10 confirms the match. Enter or A is read on its press edge.
             if (ExhibitionMenuPos.Y == 10)
             {
-                if ((keyboardState.IsKeyDown(Keys.Enter) && (previouseKeyboardState1.IsKeyUp(Keys.Enter))) || (gamePadState1.IsButtonDown(Buttons.A) && (prevgamePadState1.IsButtonUp(Buttons.A))))
+                if ((keyboardState.IsKeyDown(Keys.Enter) && (previousKeyboardState.IsKeyUp(Keys.Enter))) || (gamePadState1.IsButtonDown(Buttons.A) && (prevgamePadState1.IsButtonUp(Buttons.A))))
                 {
                     // Every value in the four controller rows must pass checkPlayer before the
                     // match can start. Values above 4 always pass.
@@ -196,7 +196,7 @@ namespace ObmeLia
                         // holding A cannot stack a second request while one is open.
                         if (!Guide.IsVisible)
                         {
-                            Guide.BeginShowMessageBox(controllingPlayer, "Connect all controllers", "Ensure that the selected controllers are plugged in", new[] { "Continue" }, 0, MessageBoxIcon.Warning, confirmwarning, null);
+                            Guide.BeginShowMessageBox(controllingPlayer, "Connect all controllers", "Ensure that the selected controllers are plugged in", new[] { "Continue" }, 0, MessageBoxIcon.Warning, confirmWarning, null);
 
                         }
                     }
@@ -234,7 +234,7 @@ namespace ObmeLia
             }
             if (ExhibitionMenuPos.Y == 11)
             {
-                if ((keyboardState.IsKeyDown(Keys.Enter) && (previouseKeyboardState1.IsKeyUp(Keys.Enter))) || (gamePadState1.IsButtonDown(Buttons.A) && (prevgamePadState1.IsButtonUp(Buttons.A))))
+                if ((keyboardState.IsKeyDown(Keys.Enter) && (previousKeyboardState.IsKeyUp(Keys.Enter))) || (gamePadState1.IsButtonDown(Buttons.A) && (prevgamePadState1.IsButtonUp(Buttons.A))))
                 {
                     currentState = GameState.mainMenu;
                     ExhibitionMenuPos = new Vector2(1, 1);
@@ -249,7 +249,7 @@ namespace ObmeLia
             }
             // These must be stored after all input checks so the next frame can detect fresh
             // presses.
-            previouseKeyboardState1 = keyboardState;
+            previousKeyboardState = keyboardState;
             prevgamePadState1 = gamePadState1;
         }
 
@@ -353,44 +353,44 @@ namespace ObmeLia
                 if (P1Exists || (!P1Exists && !P2Exists && !P3Exists && !P4Exists && indexToEdit == 0))
                 {
 
-                    moveStuff(1, ref prevgamePadState1, false);
+                    moveOnSettingsGrid(1, ref prevgamePadState1, false);
                     // A pad may edit the column it stands on only if that column's slot is
                     // unassigned (above 4) or already holds this pad. For example, P1 standing on
                     // column 2 with Team1StrikerOption = 3 is blocked.
                     if ((P1MenuCoordinates.X == 1 && Team1KeeperOption > 4) || (P1MenuCoordinates.X == 2 && Team1StrikerOption > 4) || (P1MenuCoordinates.X == 3 && Team2KeeperOption > 4) || (P1MenuCoordinates.X == 4 && Team2StrikerOption > 4)
                         || (P1MenuCoordinates.X == 1 && Team1KeeperOption == 1) || (P1MenuCoordinates.X == 2 && Team1StrikerOption == 1) || (P1MenuCoordinates.X == 3 && Team2KeeperOption == 1) || (P1MenuCoordinates.X == 4 && Team2StrikerOption == 1))
                     {
-                        P1TeamSelect(PlayerIndex.One, P1MenuCoordinates, prevgamePadState1);
+                        PlayerTeamSelect(PlayerIndex.One, P1MenuCoordinates, prevgamePadState1);
                     }
                 }
                 if (P2Exists || (!P1Exists && !P2Exists && !P3Exists && !P4Exists && indexToEdit == 1))
                 {
 
-                    moveStuff(2, ref prevgamePadState2, false);
+                    moveOnSettingsGrid(2, ref prevgamePadState2, false);
                     if ((P2MenuCoordinates.X == 1 && Team1KeeperOption > 4) || (P2MenuCoordinates.X == 2 && Team1StrikerOption > 4) || (P2MenuCoordinates.X == 3 && Team2KeeperOption > 4) || (P2MenuCoordinates.X == 4 && Team2StrikerOption > 4)
                         || (P2MenuCoordinates.X == 1 && Team1KeeperOption == 2) || (P2MenuCoordinates.X == 2 && Team1StrikerOption == 2) || (P2MenuCoordinates.X == 3 && Team2KeeperOption == 2) || (P2MenuCoordinates.X == 4 && Team2StrikerOption == 2))
                     {
-                        P1TeamSelect(PlayerIndex.Two, P2MenuCoordinates, prevgamePadState2);
+                        PlayerTeamSelect(PlayerIndex.Two, P2MenuCoordinates, prevgamePadState2);
                     }
                 }
                 if (P3Exists || (!P1Exists && !P2Exists && !P3Exists && !P4Exists && indexToEdit == 2))
                 {
 
-                    moveStuff(3, ref prevgamePadState3, false);
+                    moveOnSettingsGrid(3, ref prevgamePadState3, false);
                     if ((P3MenuCoordinates.X == 1 && Team1KeeperOption > 4) || (P3MenuCoordinates.X == 2 && Team1StrikerOption > 4) || (P3MenuCoordinates.X == 3 && Team2KeeperOption > 4) || (P3MenuCoordinates.X == 4 && Team2StrikerOption > 4)
                         || (P3MenuCoordinates.X == 1 && Team1KeeperOption == 3) || (P3MenuCoordinates.X == 2 && Team1StrikerOption == 3) || (P3MenuCoordinates.X == 3 && Team2KeeperOption == 3) || (P3MenuCoordinates.X == 4 && Team2StrikerOption == 3))
                     {
-                        P1TeamSelect(PlayerIndex.Three, P3MenuCoordinates, prevgamePadState3);
+                        PlayerTeamSelect(PlayerIndex.Three, P3MenuCoordinates, prevgamePadState3);
                     }
                 }
                 if (P4Exists || (!P1Exists && !P2Exists && !P3Exists && !P4Exists && indexToEdit == 3))
                 {
 
-                    moveStuff(4, ref prevgamePadState4, false);
+                    moveOnSettingsGrid(4, ref prevgamePadState4, false);
                     if ((P4MenuCoordinates.X == 1 && Team1KeeperOption > 4) || (P4MenuCoordinates.X == 2 && Team1StrikerOption > 4) || (P4MenuCoordinates.X == 3 && Team2KeeperOption > 4) || (P4MenuCoordinates.X == 4 && Team2StrikerOption > 4)
                         || (P4MenuCoordinates.X == 1 && Team1KeeperOption == 4) || (P4MenuCoordinates.X == 2 && Team1StrikerOption == 4) || (P4MenuCoordinates.X == 3 && Team2KeeperOption == 4) || (P4MenuCoordinates.X == 4 && Team2StrikerOption == 4))
                     {
-                        P1TeamSelect(PlayerIndex.Four, P4MenuCoordinates, prevgamePadState4);
+                        PlayerTeamSelect(PlayerIndex.Four, P4MenuCoordinates, prevgamePadState4);
                     }
                 }
             }
@@ -414,9 +414,9 @@ namespace ObmeLia
                     {
                         if (P1Exists || (!P1Exists && !P2Exists && !P3Exists && !P4Exists && firstPlayer == 0))
                         {
-                            moveStuff(1, ref prevgamePadState1, true);
+                            moveOnSettingsGrid(1, ref prevgamePadState1, true);
 
-                            P1TeamSelect(PlayerIndex.One, P1MenuCoordinates, prevgamePadState1);
+                            PlayerTeamSelect(PlayerIndex.One, P1MenuCoordinates, prevgamePadState1);
                             // The previous state is refreshed right after use here as well as at
                             // the end, so the same press is not seen twice in this frame.
                             prevgamePadState1 = gamePadState1;
@@ -426,9 +426,9 @@ namespace ObmeLia
                     {
                         if (P2Exists || (!P1Exists && !P2Exists && !P3Exists && !P4Exists && firstPlayer == 1))
                         {
-                            moveStuff(2, ref prevgamePadState2, true);
+                            moveOnSettingsGrid(2, ref prevgamePadState2, true);
 
-                            P1TeamSelect(PlayerIndex.Two, P2MenuCoordinates, prevgamePadState2);
+                            PlayerTeamSelect(PlayerIndex.Two, P2MenuCoordinates, prevgamePadState2);
                             prevgamePadState2 = gamePadState2;
                         }
                     }
@@ -436,9 +436,9 @@ namespace ObmeLia
                     {
                         if (P3Exists || (!P1Exists && !P2Exists && !P3Exists && !P4Exists && firstPlayer == 2))
                         {
-                            moveStuff(3, ref prevgamePadState3, true);
+                            moveOnSettingsGrid(3, ref prevgamePadState3, true);
 
-                            P1TeamSelect(PlayerIndex.Three, P3MenuCoordinates, prevgamePadState3);
+                            PlayerTeamSelect(PlayerIndex.Three, P3MenuCoordinates, prevgamePadState3);
                             prevgamePadState3 = gamePadState3;
                         }
                     }
@@ -446,9 +446,9 @@ namespace ObmeLia
                     {
                         if (P4Exists || (!P1Exists && !P2Exists && !P3Exists && !P4Exists && firstPlayer == 3))
                         {
-                            moveStuff(4, ref prevgamePadState4, true);
+                            moveOnSettingsGrid(4, ref prevgamePadState4, true);
 
-                            P1TeamSelect(PlayerIndex.Four, P4MenuCoordinates, prevgamePadState4);
+                            PlayerTeamSelect(PlayerIndex.Four, P4MenuCoordinates, prevgamePadState4);
                             prevgamePadState4 = gamePadState4;
                         }
                     }
@@ -723,7 +723,7 @@ namespace ObmeLia
             }
             // Saving every pad's state after all handling keeps press detection edge-based on the
             // next frame.
-            previouseKeyboardState1 = keyboardState;
+            previousKeyboardState = keyboardState;
             prevgamePadState1 = gamePadState1;
             prevgamePadState2 = gamePadState2;
             prevgamePadState3 = gamePadState3;

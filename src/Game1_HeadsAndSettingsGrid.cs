@@ -210,7 +210,7 @@ namespace ObmeLia
         /// once per press and not every frame it is held. Returns the pad state read this call,
         /// which the caller can pass back as prevKey next frame.
         /// </summary>
-        GamePadState moveStuff(int playerX, ref GamePadState prevKey, bool move)
+        GamePadState moveOnSettingsGrid(int playerX, ref GamePadState prevKey, bool move)
         {
 
             // The keyboard is read but never used for a decision here. The default pad is player

@@ -57,7 +57,7 @@ namespace ObmeLia
         /// stats, 7 is ready/start. Only press edges count: a button must be down now and up in
         /// prevKey. The caller should pass the returned state back as prevKey on the next frame.
         /// </summary>
-        public GamePadState P1TeamSelect(PlayerIndex index, Vector2 menuCoord, GamePadState prevKey)
+        public GamePadState PlayerTeamSelect(PlayerIndex index, Vector2 menuCoord, GamePadState prevKey)
         {
             KeyboardState keyboardState = Keyboard.GetState();
             GamePadState gamepadState = GamePad.GetState(index);
@@ -505,9 +505,9 @@ namespace ObmeLia
             // starting.
             if (menuCoord.X == 1 && menuCoord.Y == 7)
             {
-                // Enter is edge-checked against previouseKeyboardState1 for every player index, so
+                // Enter is edge-checked against previousKeyboardState for every player index, so
                 // the keyboard acts for whichever player's column it is pressed in.
-                if ((keyboardState.IsKeyDown(Keys.Enter) && previouseKeyboardState1.IsKeyUp(Keys.Enter)) || (gamepadState.IsButtonDown(Buttons.DPadRight) && prevKey.IsButtonUp(Buttons.DPadRight)))
+                if ((keyboardState.IsKeyDown(Keys.Enter) && previousKeyboardState.IsKeyUp(Keys.Enter)) || (gamepadState.IsButtonDown(Buttons.DPadRight) && prevKey.IsButtonUp(Buttons.DPadRight)))
                 {
 
                     if (Team1KeeperOption -1 == (int)index)
@@ -522,7 +522,7 @@ namespace ObmeLia
             }
             else if (menuCoord.X == 2 && menuCoord.Y == 7)
             {
-                if ((keyboardState.IsKeyDown(Keys.Enter) && previouseKeyboardState1.IsKeyUp(Keys.Enter)) || (gamepadState.IsButtonDown(Buttons.DPadRight) && prevKey.IsButtonUp(Buttons.DPadRight)))
+                if ((keyboardState.IsKeyDown(Keys.Enter) && previousKeyboardState.IsKeyUp(Keys.Enter)) || (gamepadState.IsButtonDown(Buttons.DPadRight) && prevKey.IsButtonUp(Buttons.DPadRight)))
                 {
                     if (Team1StrikerOption - 1 == (int)index)
                     {
@@ -536,7 +536,7 @@ namespace ObmeLia
             }
             else if (menuCoord.X == 3 && menuCoord.Y == 7)
             {
-                if ((keyboardState.IsKeyDown(Keys.Enter) && previouseKeyboardState1.IsKeyUp(Keys.Enter)) || (gamepadState.IsButtonDown(Buttons.DPadRight) && prevKey.IsButtonUp(Buttons.DPadRight)))
+                if ((keyboardState.IsKeyDown(Keys.Enter) && previousKeyboardState.IsKeyUp(Keys.Enter)) || (gamepadState.IsButtonDown(Buttons.DPadRight) && prevKey.IsButtonUp(Buttons.DPadRight)))
                 {
                     if (Team2KeeperOption - 1 == (int)index)
                     {
@@ -550,7 +550,7 @@ namespace ObmeLia
             }
             else if (menuCoord.X == 4 && menuCoord.Y == 7)
             {
-                if ((keyboardState.IsKeyDown(Keys.Enter) && previouseKeyboardState1.IsKeyUp(Keys.Enter)) || (gamepadState.IsButtonDown(Buttons.DPadRight) && prevKey.IsButtonUp(Buttons.DPadRight)))
+                if ((keyboardState.IsKeyDown(Keys.Enter) && previousKeyboardState.IsKeyUp(Keys.Enter)) || (gamepadState.IsButtonDown(Buttons.DPadRight) && prevKey.IsButtonUp(Buttons.DPadRight)))
                 {
                     if (Team2StrikerOption - 1 == (int)index)
                     {

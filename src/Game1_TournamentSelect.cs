@@ -35,7 +35,7 @@ namespace ObmeLia
                 // Back is checked before the cup branches and does not return early. If back and
                 // confirm are pressed in the same frame, the state becomes mainMenu and
                 // intermissionPoint is also set.
-                if ((keyboardState.IsKeyDown(Keys.C) && previouseKeyboardState1.IsKeyUp(Keys.C)) || (gamePadState1.IsButtonDown(Buttons.B) && prevgamePadState1.IsButtonUp(Buttons.B)))
+                if ((keyboardState.IsKeyDown(Keys.C) && previousKeyboardState.IsKeyUp(Keys.C)) || (gamePadState1.IsButtonDown(Buttons.B) && prevgamePadState1.IsButtonUp(Buttons.B)))
                 {
                     PlayMenuSelect();
                     currentState = GameState.mainMenu;
@@ -43,9 +43,9 @@ namespace ObmeLia
                 // This is an else-if chain, so only the cup selected at the start of the frame
                 // handles input. A Down press that moves from cup 1 to cup 2 is not seen again by
                 // cup 2's checks in the same frame.
-                if (torneyNo == 1)
+                if (tourneyNo == 1)
                 {
-                    if ((keyboardState.IsKeyDown(Keys.Enter) && previouseKeyboardState1.IsKeyUp(Keys.Enter)) || (gamePadState1.IsButtonDown(Buttons.A) && prevgamePadState1.IsButtonUp(Buttons.A)))
+                    if ((keyboardState.IsKeyDown(Keys.Enter) && previousKeyboardState.IsKeyUp(Keys.Enter)) || (gamePadState1.IsButtonDown(Buttons.A) && prevgamePadState1.IsButtonUp(Buttons.A)))
                     {
                         PlayMenuSelect();
                         // MatchSetting for cup n is 2n - 1, so every value chosen here is odd. For
@@ -55,15 +55,15 @@ namespace ObmeLia
                         intermissionPoint = true;
                         firstPlayer = (int)controllingPlayer;
                     }
-                    if ((keyboardState.IsKeyDown(Keys.Down) && previouseKeyboardState1.IsKeyUp(Keys.Down)) || ((gamePadState1.IsButtonDown(Buttons.DPadDown) && prevgamePadState1.IsButtonUp(Buttons.DPadDown)) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickDown) && prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickDown))))
+                    if ((keyboardState.IsKeyDown(Keys.Down) && previousKeyboardState.IsKeyUp(Keys.Down)) || ((gamePadState1.IsButtonDown(Buttons.DPadDown) && prevgamePadState1.IsButtonUp(Buttons.DPadDown)) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickDown) && prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickDown))))
                     {
                         PlayShiftSound();
-                        torneyNo = 2;
+                        tourneyNo = 2;
                     }
                 }
-                else if (torneyNo == 2)
+                else if (tourneyNo == 2)
                 {
-                    if ((keyboardState.IsKeyDown(Keys.Enter) && previouseKeyboardState1.IsKeyUp(Keys.Enter)) || (gamePadState1.IsButtonDown(Buttons.A) && prevgamePadState1.IsButtonUp(Buttons.A)))
+                    if ((keyboardState.IsKeyDown(Keys.Enter) && previousKeyboardState.IsKeyUp(Keys.Enter)) || (gamePadState1.IsButtonDown(Buttons.A) && prevgamePadState1.IsButtonUp(Buttons.A)))
                     {
                         // When a cup is locked, confirm does nothing at all: no sound and no
                         // message. Only the drawn "LOCKED" text tells the player.
@@ -75,22 +75,22 @@ namespace ObmeLia
                             firstPlayer = (int)controllingPlayer;
                         }
                     }
-                    if ((keyboardState.IsKeyDown(Keys.Up) && previouseKeyboardState1.IsKeyUp(Keys.Up)) || ((gamePadState1.IsButtonDown(Buttons.DPadUp) && prevgamePadState1.IsButtonUp(Buttons.DPadUp)) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickUp) && prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickUp))))
+                    if ((keyboardState.IsKeyDown(Keys.Up) && previousKeyboardState.IsKeyUp(Keys.Up)) || ((gamePadState1.IsButtonDown(Buttons.DPadUp) && prevgamePadState1.IsButtonUp(Buttons.DPadUp)) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickUp) && prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickUp))))
                     {
                         PlayShiftSound();
-                        torneyNo = 1;
+                        tourneyNo = 1;
                     }
                     // Up and Down are tested separately. If both arrive in the same frame, Down is
                     // applied last and wins, for example 2 becomes 3.
-                    if ((keyboardState.IsKeyDown(Keys.Down) && previouseKeyboardState1.IsKeyUp(Keys.Down)) || ((gamePadState1.IsButtonDown(Buttons.DPadDown) && prevgamePadState1.IsButtonUp(Buttons.DPadDown)) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickDown) && prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickDown))))
+                    if ((keyboardState.IsKeyDown(Keys.Down) && previousKeyboardState.IsKeyUp(Keys.Down)) || ((gamePadState1.IsButtonDown(Buttons.DPadDown) && prevgamePadState1.IsButtonUp(Buttons.DPadDown)) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickDown) && prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickDown))))
                     {
                         PlayShiftSound();
-                        torneyNo = 3;
+                        tourneyNo = 3;
                     }
                 }
-                else if (torneyNo == 3)
+                else if (tourneyNo == 3)
                 {
-                    if ((keyboardState.IsKeyDown(Keys.Enter) && previouseKeyboardState1.IsKeyUp(Keys.Enter)) || (gamePadState1.IsButtonDown(Buttons.A) && prevgamePadState1.IsButtonUp(Buttons.A)))
+                    if ((keyboardState.IsKeyDown(Keys.Enter) && previousKeyboardState.IsKeyUp(Keys.Enter)) || (gamePadState1.IsButtonDown(Buttons.A) && prevgamePadState1.IsButtonUp(Buttons.A)))
                     {
                         if (save.forceLock == false)
                         {
@@ -100,20 +100,20 @@ namespace ObmeLia
                             PlayMenuSelect();
                         }
                     }
-                    if ((keyboardState.IsKeyDown(Keys.Up) && previouseKeyboardState1.IsKeyUp(Keys.Up)) || ((gamePadState1.IsButtonDown(Buttons.DPadUp) && prevgamePadState1.IsButtonUp(Buttons.DPadUp)) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickUp) && prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickUp))))
+                    if ((keyboardState.IsKeyDown(Keys.Up) && previousKeyboardState.IsKeyUp(Keys.Up)) || ((gamePadState1.IsButtonDown(Buttons.DPadUp) && prevgamePadState1.IsButtonUp(Buttons.DPadUp)) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickUp) && prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickUp))))
                     {
                         PlayShiftSound();
-                        torneyNo = 2;
+                        tourneyNo = 2;
                     }
-                    if ((keyboardState.IsKeyDown(Keys.Down) && previouseKeyboardState1.IsKeyUp(Keys.Down)) || ((gamePadState1.IsButtonDown(Buttons.DPadDown) && prevgamePadState1.IsButtonUp(Buttons.DPadDown)) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickDown) && prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickDown))))
+                    if ((keyboardState.IsKeyDown(Keys.Down) && previousKeyboardState.IsKeyUp(Keys.Down)) || ((gamePadState1.IsButtonDown(Buttons.DPadDown) && prevgamePadState1.IsButtonUp(Buttons.DPadDown)) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickDown) && prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickDown))))
                     {
                         PlayShiftSound();
-                        torneyNo = 4;
+                        tourneyNo = 4;
                     }
                 }
-                else if (torneyNo == 4)
+                else if (tourneyNo == 4)
                 {
-                    if ((keyboardState.IsKeyDown(Keys.Enter) && previouseKeyboardState1.IsKeyUp(Keys.Enter)) || (gamePadState1.IsButtonDown(Buttons.A) && prevgamePadState1.IsButtonUp(Buttons.A)))
+                    if ((keyboardState.IsKeyDown(Keys.Enter) && previousKeyboardState.IsKeyUp(Keys.Enter)) || (gamePadState1.IsButtonDown(Buttons.A) && prevgamePadState1.IsButtonUp(Buttons.A)))
                     {
                         if (save.painLock == false)
                         {
@@ -132,9 +132,9 @@ namespace ObmeLia
                                     {
                                         string[] s = { "Continue" };
                                         // The call only starts the message box and returns at
-                                        // once. The reply goes to confirmwarning later, and the
+                                        // once. The reply goes to confirmWarning later, and the
                                         // menu stays on this cup with no intermission set.
-                                        Guide.BeginShowMessageBox(controllingPlayer, "Tourney Locked", "You must purchase this game to unlock the Pain and Titan cups.", s, 0, MessageBoxIcon.Warning, new AsyncCallback(confirmwarning), null);
+                                        Guide.BeginShowMessageBox(controllingPlayer, "Tourney Locked", "You must purchase this game to unlock the Pain and Titan cups.", s, 0, MessageBoxIcon.Warning, new AsyncCallback(confirmWarning), null);
                                     }
                                 }
                                 catch
@@ -151,21 +151,21 @@ namespace ObmeLia
                             }
                         }
                     }
-                    if ((keyboardState.IsKeyDown(Keys.Up) && previouseKeyboardState1.IsKeyUp(Keys.Up)) || ((gamePadState1.IsButtonDown(Buttons.DPadUp) && prevgamePadState1.IsButtonUp(Buttons.DPadUp)) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickUp) && prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickUp))))
+                    if ((keyboardState.IsKeyDown(Keys.Up) && previousKeyboardState.IsKeyUp(Keys.Up)) || ((gamePadState1.IsButtonDown(Buttons.DPadUp) && prevgamePadState1.IsButtonUp(Buttons.DPadUp)) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickUp) && prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickUp))))
                     {
                         PlayShiftSound();
-                        torneyNo = 3;
+                        tourneyNo = 3;
                     }
-                    if ((keyboardState.IsKeyDown(Keys.Down) && previouseKeyboardState1.IsKeyUp(Keys.Down)) || ((gamePadState1.IsButtonDown(Buttons.DPadDown) && prevgamePadState1.IsButtonUp(Buttons.DPadDown)) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickDown) && prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickDown))))
+                    if ((keyboardState.IsKeyDown(Keys.Down) && previousKeyboardState.IsKeyUp(Keys.Down)) || ((gamePadState1.IsButtonDown(Buttons.DPadDown) && prevgamePadState1.IsButtonUp(Buttons.DPadDown)) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickDown) && prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickDown))))
                     {
                         PlayShiftSound();
                         // Cup 5 is the last cup and has no Down branch, so the list does not wrap.
-                        torneyNo = 5;
+                        tourneyNo = 5;
                     }
                 }
-                else if (torneyNo == 5)
+                else if (tourneyNo == 5)
                 {
-                    if ((keyboardState.IsKeyDown(Keys.Enter) && previouseKeyboardState1.IsKeyUp(Keys.Enter)) || (gamePadState1.IsButtonDown(Buttons.A) && prevgamePadState1.IsButtonUp(Buttons.A)))
+                    if ((keyboardState.IsKeyDown(Keys.Enter) && previousKeyboardState.IsKeyUp(Keys.Enter)) || (gamePadState1.IsButtonDown(Buttons.A) && prevgamePadState1.IsButtonUp(Buttons.A)))
                     {
                         if (save.titanLock == false)
                         {
@@ -176,7 +176,7 @@ namespace ObmeLia
                                     if (!Guide.IsVisible)
                                     {
                                         string[] s = { "Continue" };
-                                        Guide.BeginShowMessageBox(controllingPlayer, "Tourney Locked", "You must purchase this game to unlock the Pain and Titan cups.", s, 0, MessageBoxIcon.Warning, new AsyncCallback(confirmwarning), null);
+                                        Guide.BeginShowMessageBox(controllingPlayer, "Tourney Locked", "You must purchase this game to unlock the Pain and Titan cups.", s, 0, MessageBoxIcon.Warning, new AsyncCallback(confirmWarning), null);
                                     }
                                 }
                                 catch
@@ -193,23 +193,23 @@ namespace ObmeLia
                             }
                         }
                     }
-                    if ((keyboardState.IsKeyDown(Keys.Up) && previouseKeyboardState1.IsKeyUp(Keys.Up)) || ((gamePadState1.IsButtonDown(Buttons.DPadUp) && prevgamePadState1.IsButtonUp(Buttons.DPadUp)) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickUp) && prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickUp))))
+                    if ((keyboardState.IsKeyDown(Keys.Up) && previousKeyboardState.IsKeyUp(Keys.Up)) || ((gamePadState1.IsButtonDown(Buttons.DPadUp) && prevgamePadState1.IsButtonUp(Buttons.DPadUp)) || (gamePadState1.IsButtonDown(Buttons.LeftThumbstickUp) && prevgamePadState1.IsButtonUp(Buttons.LeftThumbstickUp))))
                     {
                         PlayShiftSound();
-                        torneyNo = 4;
+                        tourneyNo = 4;
                     }
                 }
                 else
                 {
                     // Any value outside 1 to 5 is reset to cup 1. The input for that frame is
                     // dropped, and cup 1 handles input from the next frame.
-                    torneyNo = 1;
+                    tourneyNo = 1;
                 }
             }
             // Both previous states are stored on every frame, including the intermission frames,
             // because every "down now and up before" test here depends on them. If this were
             // skipped on some path, a held button would fire again on the next frame.
-            previouseKeyboardState1 = keyboardState;
+            previousKeyboardState = keyboardState;
             prevgamePadState1 = gamePadState1;
         }
 
@@ -220,29 +220,29 @@ namespace ObmeLia
         public void drawTournamentSelect()
         {
             spriteBatch.Begin();
-            if (torneyNo == 1)
+            if (tourneyNo == 1)
             {
                 spriteBatch.Draw(TournamentSelectBG1, new Vector2(0.0f, 0.0f), Color.White);
             }
-            else if (torneyNo == 2)
+            else if (tourneyNo == 2)
             {
                 spriteBatch.Draw(TournamentSelectBG2, new Vector2(0.0f, 0.0f), Color.White);
             }
-            else if (torneyNo == 3)
+            else if (tourneyNo == 3)
             {
                 spriteBatch.Draw(TournamentSelectBG3, new Vector2(0.0f, 0.0f), Color.White);
             }
-            else if (torneyNo == 4)
+            else if (tourneyNo == 4)
             {
                 spriteBatch.Draw(TournamentSelectBG4, new Vector2(0.0f, 0.0f), Color.White);
             }
-            else if (torneyNo == 5)
+            else if (tourneyNo == 5)
             {
                 spriteBatch.Draw(TournamentSelectBG5, new Vector2(0.0f, 0.0f), Color.White);
             }
             else
             {
-                // An out-of-range torneyNo draws cup 1's background, which matches the reset done
+                // An out-of-range tourneyNo draws cup 1's background, which matches the reset done
                 // in the update.
                 spriteBatch.Draw(TournamentSelectBG1, new Vector2(0.0f, 0.0f), Color.White);
             }

@@ -327,7 +327,7 @@ namespace ObmeLia
             {
                 case GameState.mainMenu:
                     // The tournament number is reset every frame while on the main menu.
-                    torneyNo = 1;
+                    tourneyNo = 1;
                     HandleInputMenu();
                     break;
                 case GameState.confirm:

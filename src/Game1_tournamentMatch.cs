@@ -153,7 +153,7 @@ namespace ObmeLia
             GamePadState gamePadState = GamePad.GetState(controllingPlayer);
             // Input is edge-triggered: the key or button must be down now and up in the previous
             // frame, so holding it starts only one match.
-            if (((keyboardState.IsKeyDown(Keys.Enter) && previouseKeyboardState1.IsKeyUp(Keys.Enter)) || (gamePadState.IsButtonDown(Buttons.Start) && prevgamePadState1.IsButtonUp(Buttons.Start)) || (gamePadState.IsButtonDown(Buttons.A) && prevgamePadState1.IsButtonUp(Buttons.A))))
+            if (((keyboardState.IsKeyDown(Keys.Enter) && previousKeyboardState.IsKeyUp(Keys.Enter)) || (gamePadState.IsButtonDown(Buttons.Start) && prevgamePadState1.IsButtonUp(Buttons.Start)) || (gamePadState.IsButtonDown(Buttons.A) && prevgamePadState1.IsButtonUp(Buttons.A))))
             {
                 // Converts PlayerIndex to a 1-based player number, for example PlayerIndex.Three
                 // gives 3.
@@ -231,7 +231,7 @@ namespace ObmeLia
 
             // The previous states must be stored every frame, pressed or not, for the edge test
             // above to work.
-            previouseKeyboardState1 = keyboardState;
+            previousKeyboardState = keyboardState;
             prevgamePadState1 = gamePadState;
         }
     }

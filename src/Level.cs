@@ -31,7 +31,7 @@ namespace ObmeLia
         public bool gameOn = true;
         public bool up = true;
         public bool switchtofinish = false;
-        public bool matchTypeTuorney = false;
+        public bool matchTypeTourney = false;
         public bool playerWins = false;
         public bool changeToSettingsState = false;
         public bool changeToMainState = false;

@@ -15,7 +15,7 @@ namespace ObmeLia
         public int bubblegum,Chocolate,JawBreaker,RockCandy,JellyBeans, IceCream, HotDrops;
         public int maxShield, currentShield, score, seeds, lives;
         public bool hotDropsL, bubblegumL, icecreamL, jellybeansL;
-        public int scenarioStpesNum;
+        public int scenarioStepsNum;
         public bool[] worldUnlocks;
         public bool[] levelUnlocks; 
     }

@@ -101,12 +101,12 @@ namespace ObmeLia.Tests
                 Assert.False(g.Get<bool>("intermissionPoint"));
                 foreach (int f in g.Tap(Buttons.DPadDown)) yield return f;
                 foreach (int f in g.Tap(Buttons.DPadDown)) yield return f;
-                Assert.Equal(4, g.Get<int>("torneyNo"));
+                Assert.Equal(4, g.Get<int>("tourneyNo"));
                 foreach (int f in g.Tap(Buttons.A)) yield return f;
                 Assert.False(g.Get<bool>("intermissionPoint"));
                 Assert.Equal(GameState.tournamentMenu, g.currentState);
 
-                g.Set("torneyNo", 1);
+                g.Set("tourneyNo", 1);
                 foreach (int f in g.Tap(Buttons.A)) yield return f;
                 foreach (int f in g.Tap(Buttons.A)) yield return f;
                 Assert.Equal(GameState.teamSelect, g.currentState);
