@@ -97,7 +97,7 @@ namespace ObmeLia
         public byte FrontMenuVariant;
 
         /// <summary>
-        /// 1.0.1.1.0: The opacity of the content at the very beginning of the game
+        /// The opacity of the content at the very beginning of the game
         /// </summary>
         byte introTransparency;
 

@@ -492,7 +492,7 @@ namespace ObmeLia
                 {
                     // PlayerIndex.One has the value 0, so adding 1 puts firstPlayer on the same
                     // 1-to-4 scale as the slot values. For example, PlayerIndex.Three gives 3.
-                    if (Team1KeeperOption != (int)firstPlayer + 1)
+                    if (Team1KeeperOption != firstPlayer + 1)
                     {
                         spriteBatch.DrawString(Arial3, "Ready!", new Vector2(210, 592), Color.Black);
                     }
@@ -528,7 +528,7 @@ namespace ObmeLia
                 // slot 1's.
                 if (Slot2Ready)
                 {
-                    if (Team1StrikerOption != (int)firstPlayer + 1)
+                    if (Team1StrikerOption != firstPlayer + 1)
                     {
                         spriteBatch.DrawString(Arial3, "Ready!", new Vector2(466, 592), Color.Black);
                     }
@@ -560,7 +560,7 @@ namespace ObmeLia
                 // Slot 3 follows the same rules, offset by 512 from slot 1.
                 if (Slot3Ready)
                 {
-                    if (Team2KeeperOption != (int)firstPlayer + 1)
+                    if (Team2KeeperOption != firstPlayer + 1)
                     {
                         spriteBatch.DrawString(Arial3, "Ready!", new Vector2(722, 592), Color.Black);
                     }
@@ -592,7 +592,7 @@ namespace ObmeLia
                 // Slot 4 follows the same rules, offset by 768 from slot 1.
                 if (Slot4Ready)
                 {
-                    if (Team2StrikerOption != (int)firstPlayer + 1)
+                    if (Team2StrikerOption != firstPlayer + 1)
                     {
                         spriteBatch.DrawString(Arial3, "Ready!", new Vector2(978, 592), Color.Black);
                     }

@@ -270,10 +270,10 @@ namespace ObmeLia
         }
 
         /// <summary>
-        /// Maps controller i to the column of the first slot holding it, checking the team 1
-        /// keeper, team 1 striker, team 2 keeper and team 2 striker options, which are columns 1 to
-        /// 4. When no slot holds i, it falls back to column 2. For example, with Team1KeeperOption
-        /// = 5 and Team1StrikerOption = 1, findColumn(1) returns 2.
+        /// Maps controller i to the column of the first slot holding it, checking the options of
+        /// the team 1 keeper, team 1 striker, team 2 keeper and team 2 striker, which are columns
+        /// 1 to 4. When no slot holds i, it falls back to column 2. For example, with
+        /// Team1KeeperOption = 5 and Team1StrikerOption = 1, findColumn(1) returns 2.
         /// </summary>
         public int findColumn(int i)
         {

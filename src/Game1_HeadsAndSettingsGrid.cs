@@ -213,14 +213,12 @@ namespace ObmeLia
         GamePadState moveOnSettingsGrid(int playerX, ref GamePadState prevKey, bool move)
         {
 
-            // The keyboard is read but never used for a decision here. The default pad is player
-            // one's, so a playerX outside 1 to 4 returns player one's state.
-            KeyboardState curKey = Keyboard.GetState();
+            // The default pad is player one's, so a playerX outside 1 to 4 returns player one's
+            // state.
             GamePadState curButtons = GamePad.GetState(PlayerIndex.One);
 
             if (playerX == 1)
             {
-                curKey = Keyboard.GetState();
                 curButtons = GamePad.GetState(PlayerIndex.One);
 
                 //Back returns to the menu.
@@ -385,7 +383,6 @@ namespace ObmeLia
             // and ready state as it was.
             if (playerX == 2)
             {
-            curKey = Keyboard.GetState();
             curButtons = GamePad.GetState(PlayerIndex.Two);
             if (curButtons.IsButtonDown(Buttons.Back) && prevKey.IsButtonUp(Buttons.Back))
             {
@@ -478,7 +475,6 @@ namespace ObmeLia
 
             if (playerX == 3)
             {
-            curKey = Keyboard.GetState();
             curButtons = GamePad.GetState(PlayerIndex.Three);
             if (curButtons.IsButtonDown(Buttons.Back) && prevKey.IsButtonUp(Buttons.Back))
             {
@@ -570,7 +566,6 @@ namespace ObmeLia
 
             if (playerX == 4)
             {
-            curKey = Keyboard.GetState();
             curButtons = GamePad.GetState(PlayerIndex.Four);
             if (curButtons.IsButtonDown(Buttons.Back) && prevKey.IsButtonUp(Buttons.Back))
             {

@@ -586,8 +586,6 @@ namespace ObmeLia
             themeB = themeX;
             blackTrans = 0;
             changeTrans = false;
-            blackTrans = 0;
-            changeTrans = false;
             up = true;
             // The music is stopped before the old level is disposed, so nothing keeps playing
             // across the switch.

@@ -496,7 +496,7 @@ namespace ObmeLia
         {
             // Cells are 32 wide and 24 high in world units. For example, (3, 2) covers x 96..128
             // and y 48..72.
-            return new Rectangle(x * 32, y * 24, 32, 24);
+            return new Rectangle(x * Tile.TileWidth, y * Tile.TileHeight, Tile.TileWidth, Tile.TileHeight);
         }
 
 
@@ -561,8 +561,8 @@ namespace ObmeLia
 
             // The visible range computed here is not used by the loop below, which walks the whole
             // grid.
-            int visibleTilesX = (int)Math.Floor((cameraPosX+editCam2) / 32f);
-            int visibleTilesX2 = visibleTilesX + spriteBatch.GraphicsDevice.Viewport.Width / 32;
+            int visibleTilesX = (int)Math.Floor((cameraPosX+editCam2) / Tile.TileWidth);
+            int visibleTilesX2 = visibleTilesX + spriteBatch.GraphicsDevice.Viewport.Width / Tile.TileWidth;
 
             if (angleLevel)
             {
@@ -940,16 +940,16 @@ namespace ObmeLia
         private void DrawTiles(SpriteBatch spriteBatch)
         {
             // Calculate the visible range of tiles.
-            left = (int)Math.Floor(((cameraPosX+editCam2) / 32f));
+            left = (int)Math.Floor(((cameraPosX+editCam2) / Tile.TileWidth));
 
-            int lastRow = spriteBatch.GraphicsDevice.Viewport.Height / 24;
+            int lastRow = spriteBatch.GraphicsDevice.Viewport.Height / Tile.TileHeight;
 
             if (lastRow > Height - 1)
             {
                 lastRow = Height-1;
             }
 
-            right = left + (spriteBatch.GraphicsDevice.Viewport.Width / 32);
+            right = left + (spriteBatch.GraphicsDevice.Viewport.Width / Tile.TileWidth);
             right = Math.Min(right, Width - 1);
 
 
@@ -974,7 +974,7 @@ namespace ObmeLia
                         {
 
 
-                            Vector2 position = new Vector2((float)x, (float)y)*(Tile.TileSize);
+                            Vector2 position = new Vector2(x, y)*(Tile.TileSize);
                             // The textures are drawn at half scale, and the edge trims are offset
                             // by fixed pixel amounts, which assumes the asset sizes match those
                             // offsets.

@@ -71,7 +71,7 @@ namespace ObmeLia
                 texture = Level.Content.Load<Texture2D>("Sprites//goalB");
 
                 // The bottom-center origin makes position the point where the goal's base sits.
-                origin = new Vector2(texture.Width / 2f, (float)(texture.Height));
+                origin = new Vector2(texture.Width / 2f, texture.Height);
                 localBounds = new Rectangle(0, 0, texture.Width, texture.Height);
             }
             else if (!level.GoalSlot2)
@@ -80,7 +80,7 @@ namespace ObmeLia
                 level.GoalSlot2 = true;
                 texture = Level.Content.Load<Texture2D>("Sprites//goalA");
 
-                origin = new Vector2(texture.Width / 2f, (float)(texture.Height));
+                origin = new Vector2(texture.Width / 2f, texture.Height);
                 localBounds = new Rectangle(0, 0, texture.Width, texture.Height);
             }
         }
