@@ -96,7 +96,7 @@ namespace ObmeLia
         Texture2D bottom;
         Texture2D rightA;
         Texture2D leftA;
-        Vector2 positionX;
+        Vector2 signPosition;
 
         public bool checkInventory = true;
 
@@ -144,12 +144,12 @@ namespace ObmeLia
 
         int levelTime;
         public SpriteFont Arial;
-        int randomA;
+        int overlayRoll;
 
-        string name;
-        string name2;
-        string name3;
-        string name4;
+        string topName;
+        string bottomName;
+        string rightName;
+        string leftName;
         double timer;
 
         public int LevelTime
@@ -317,17 +317,17 @@ namespace ObmeLia
         {
             // Roughly nine rolls in ten give a plain block with no overlay. Only a roll of 10 can
             // add a bulk overlay.
-            randomA = random.Next(1, 11);
-            name = "FGround Top " + levelThemeA + " " + random.Next(1, 4);
-            name2 = "FGround Bottom " + levelThemeA + " " + random.Next(1, 4);
-            name3 = "FGround Right " + levelThemeA + " " + 1;
-            name4 = "FGround Left " + levelThemeA + " " + 1;
+            overlayRoll = random.Next(1, 11);
+            topName = "FGround Top " + levelThemeA + " " + random.Next(1, 4);
+            bottomName = "FGround Bottom " + levelThemeA + " " + random.Next(1, 4);
+            rightName = "FGround Right " + levelThemeA + " " + 1;
+            leftName = "FGround Left " + levelThemeA + " " + 1;
 
             // Raising this bound makes overlays rarer. Lowering it makes them more common.
-            if (randomA < 10)//10 is a varible that can be changed for randomness of OVerlays
+            if (overlayRoll < 10)//10 is a varible that can be changed for randomness of OVerlays
             {
                 tilePick = false;
-                return LoadTile(levelThemeA + " Block", passable, null, name, name2, name3, name4);
+                return LoadTile(levelThemeA + " Block", passable, null, topName, bottomName, rightName, leftName);
             }
             else
             {
@@ -336,27 +336,27 @@ namespace ObmeLia
                 if (tilePick)
                 {
                     tilePick = false;
-                    return LoadTile(levelThemeA + " Block", passable, null, name, name2, name3, name4);
+                    return LoadTile(levelThemeA + " Block", passable, null, topName, bottomName, rightName, leftName);
                 }
                 else
                 {
                     tilePick = true;
                     // Next(1, 20) gives 1..19. Values 1..17 pick overlay 3, 18 picks overlay 2,
                     // and 19 picks overlay 1, so 3 is by far the most common.
-                    randomA = random.Next(1, 20);
-                    if (randomA <= 17)
+                    overlayRoll = random.Next(1, 20);
+                    if (overlayRoll <= 17)
                     {
-                        return LoadTile(levelThemeA + " Block", passable, "FGround Bulk " + levelThemeA + " " + 3, name, name2, name3, name4);
+                        return LoadTile(levelThemeA + " Block", passable, "FGround Bulk " + levelThemeA + " " + 3, topName, bottomName, rightName, leftName);
                     }
                     else
                     {
-                        if (randomA == 18)
+                        if (overlayRoll == 18)
                         {
-                            return LoadTile(levelThemeA + " Block", passable, "FGround Bulk " + levelThemeA + " " + 2, name, name2, name3, name4);
+                            return LoadTile(levelThemeA + " Block", passable, "FGround Bulk " + levelThemeA + " " + 2, topName, bottomName, rightName, leftName);
                         }
                         else
                         {
-                            return LoadTile(levelThemeA + " Block", passable, "FGround Bulk " + levelThemeA + " " + 1, name, name2, name3, name4);
+                            return LoadTile(levelThemeA + " Block", passable, "FGround Bulk " + levelThemeA + " " + 1, topName, bottomName, rightName, leftName);
                         }
                     }
                 }
@@ -399,43 +399,43 @@ namespace ObmeLia
             }
         }
 
-        private Tile LoadTile(string name, TileCollision collision, string name2, string top, string bottom, string right, string left)
+        private Tile LoadTile(string name, TileCollision collision, string overlayName, string top, string bottom, string right, string left)
         {
             // An empty string means "no texture". tileTexture turns it into null, so Content.Load
             // is never called with a bare folder prefix.
-            String appendName = "";
-            String appendName2 = "";
-            String appendName3 = "";
-            String appendName4 = "";
-            String appendName5 = "";
+            String overlayAsset = "";
+            String topAsset = "";
+            String bottomAsset = "";
+            String rightAsset = "";
+            String leftAsset = "";
                 
-                if (name2 != null)
+                if (overlayName != null)
                 {
-                    appendName = "Overlays/" + name2;
+                    overlayAsset = "Overlays/" + overlayName;
                 }
 
                 if (top != null)
                 {
-                    appendName2 = "Tops/" + top;
+                    topAsset = "Tops/" + top;
                 }
 
                 if (bottom != null)
                 {
-                    appendName3 = "Bottoms/" + bottom;
+                    bottomAsset = "Bottoms/" + bottom;
                 }
 
                 if (right != null)
                 {
-                    appendName4 = "Sides/" + right;
+                    rightAsset = "Sides/" + right;
                 }
 
                 if (left != null)
                 {
-                    appendName5 = "Sides/" + left;
+                    leftAsset = "Sides/" + left;
                 }
             
 
-            return new Tile(Content.Load<Texture2D>("Tiles/" + name), collision, tileTexture(appendName), tileTexture(appendName2), tileTexture(appendName3), tileTexture(appendName4), tileTexture(appendName5));
+            return new Tile(Content.Load<Texture2D>("Tiles/" + name), collision, tileTexture(overlayAsset), tileTexture(topAsset), tileTexture(bottomAsset), tileTexture(rightAsset), tileTexture(leftAsset));
         }
 
         private Texture2D tileTexture(String tex)
@@ -447,8 +447,7 @@ namespace ObmeLia
             }
             else
             {
-                Texture2D a = Content.Load<Texture2D>(tex);
-                return a;
+                return Content.Load<Texture2D>(tex);
             }
         }
 
@@ -456,8 +455,8 @@ namespace ObmeLia
         {
             // The position is the bottom centre of the 32x24 cell. For example, cell (2, 3) gives
             // (80, 96).
-            positionX = RectangleExtensions.GetBottomCenter(GetBounds(x, y));
-            Signs.Add(new Sign(this, positionX, sprite, RotVal, editY,scale,editX));
+            signPosition = RectangleExtensions.GetBottomCenter(GetBounds(x, y));
+            Signs.Add(new Sign(this, signPosition, sprite, RotVal, editY,scale,editX));
 
             return new Tile(null, TileCollision.Passable, null, null, null, null, null);
         }
