@@ -534,15 +534,15 @@ namespace ObmeLia
                 }
                 if (level.controls.Team1KeeperOption == 5)
                 {
-                    ComputerGoalyType1();
+                    ComputerGoalieType1();
                 }
                 if (level.controls.Team1KeeperOption == 6)
                 {
-                    ComputerGoalyType2();
+                    ComputerGoalieType2();
                 }
                 if (level.controls.Team1KeeperOption == 7)
                 {
-                    ComputerGoalyType3();
+                    ComputerGoalieType3();
                 }
             }
             else if (PlayerSlotOccupied == 2)
@@ -627,15 +627,15 @@ namespace ObmeLia
                 }
                 if (level.controls.Team2StrikerOption == 5)
                 {
-                    ComputerGoalyType1();
+                    ComputerGoalieType1();
                 }
                 if (level.controls.Team2StrikerOption == 6)
                 {
-                    ComputerGoalyType2();
+                    ComputerGoalieType2();
                 }
                 if (level.controls.Team2StrikerOption == 7)
                 {
-                    ComputerGoalyType3();
+                    ComputerGoalieType3();
                 }
             }
 
@@ -1334,7 +1334,7 @@ namespace ObmeLia
         /// ball comes within 175 px of the goal, and jumps when the ball is above it. The commands
         /// it chooses drive the same movement rules as gamepad control, but with set strengths.
         /// </summary>
-        public void ComputerGoalyType1()
+        public void ComputerGoalieType1()
         {
             KeyboardState state = Keyboard.GetState();
             //AI Control
@@ -1760,28 +1760,28 @@ namespace ObmeLia
         /// This switches between keeper styles using the score. If the player's own team is behind,
         /// it uses type 3; if level or ahead, it uses type 1. Slots 1 and 2 count as team 1.
         /// </summary>
-        public void ComputerGoalyType2()
+        public void ComputerGoalieType2()
         {
             if (PlayerSlotOccupied == 1 || PlayerSlotOccupied == 2)
             {
                 if (level.team1Score < level.team2Score)
                 {
-                    ComputerGoalyType3();
+                    ComputerGoalieType3();
                 }
                 else
                 {
-                    ComputerGoalyType1();
+                    ComputerGoalieType1();
                 }
             }
             else
             {
                 if (level.team1Score > level.team2Score)
                 {
-                    ComputerGoalyType3();
+                    ComputerGoalieType3();
                 }
                 else
                 {
-                    ComputerGoalyType1();
+                    ComputerGoalieType1();
                 }
             }
         }
@@ -1821,7 +1821,7 @@ namespace ObmeLia
         /// zone it kicks when moving towards the opponent's side and dribbles when moving back.
         /// When the ball is within 27 px in X it also jumps.
         /// </summary>
-        public void ComputerGoalyType3()
+        public void ComputerGoalieType3()
         {
             KeyboardState state = Keyboard.GetState();
             //AI Control
