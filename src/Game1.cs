@@ -69,7 +69,7 @@ namespace ObmeLia
         /// </summary>
         string levelFilePath;
 
-        string themeB;
+        string nextLevelTheme;
         
         /// <summary>
         /// Transperency variable of the front menu
@@ -439,7 +439,7 @@ Fire, EnvironmentThumb;
         /// <summary>
         /// Path for the current level in string form
         /// </summary>
-        string levelB;
+        string nextLevelName;
 
         bool notJustBack;
         StorageDevice device;

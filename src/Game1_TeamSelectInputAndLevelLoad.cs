@@ -575,15 +575,15 @@ namespace ObmeLia
 
         /// <summary>
         /// Builds the next Level. A hub is picked from the current level's theme when reloading or
-        /// when advancing (next). Otherwise the file is "Levels\&lt;levelA&gt;.txt". The fade state
-        /// (blackTrans, changeTrans, up) is carried over from the old level when reset is true.
-        /// Otherwise it restarts at 0/false/true.
+        /// when advancing (next). Otherwise the file is "Levels\&lt;levelName&gt;.txt". The fade
+        /// state (blackTrans, changeTrans, up) is carried over from the old level when reset is
+        /// true. Otherwise it restarts at 0/false/true.
         /// </summary>
-        private void LoadTheNextLevel(bool next, string levelA, string themeX, bool reset)
+        private void LoadTheNextLevel(bool next, string levelName, string theme, bool reset)
         {
             Vector2 facePos = Vector2.Zero;
-            levelB = levelA;
-            themeB = themeX;
+            nextLevelName = levelName;
+            nextLevelTheme = theme;
             blackTrans = 0;
             changeTrans = false;
             up = true;
@@ -624,7 +624,7 @@ namespace ObmeLia
                         // Brick has no hub of its own. It loads the Fire hub and passes "Fire" as
                         // the theme to the new level.
                         case "Brick":
-                            themeB = "Fire";
+                            nextLevelTheme = "Fire";
                             levelFilePath = "Levels\\FireHub.txt";
                             break;
                         case "Thunder":
@@ -646,8 +646,8 @@ namespace ObmeLia
                             levelFilePath = "Levels\\BloodHub.txt";
                             break;
                         // Pumpkin rewrites the current level's theme to Light before loading the
-                        // Light hub. The theme passed to the new level (themeB) is not changed
-                        // here.
+                        // Light hub. The theme passed to the new level (nextLevelTheme) is not
+                        // changed here.
                         case "Pumpkin":
                             level.levelTheme = "Light";
                             levelFilePath = "Levels\\LightHub.txt";
@@ -681,7 +681,7 @@ namespace ObmeLia
                                 levelFilePath = "Levels\\WaterHub.txt";
                                 break;
                             case "Brick":
-                                themeB = "Fire";
+                                nextLevelTheme = "Fire";
                                 levelFilePath = "Levels\\FireHub.txt";
                                 break;
                             case "Thunder":
@@ -710,7 +710,7 @@ namespace ObmeLia
                 }
                 else
                 {
-                    levelFilePath = string.Format("Levels\\{0}.txt", levelA);
+                    levelFilePath = string.Format("Levels\\{0}.txt", levelName);
                 }
                 // Paths are resolved under the title's Content folder. The loop repeats while the
                 // file at that path does not exist.
@@ -724,7 +724,7 @@ namespace ObmeLia
                 if (reset && level != null) { blackTrans = level.blackTrans; changeTrans = level.changeTrans; up = level.up; }
             }
             if (level != null) { level.Dispose(); }
-            level = new Level(Services, levelFilePath, themeB, Arial, levelID, levelB, audioEngine, waveBank, soundBank, controls, facePos, levelLines, controllingPlayer, firstPlayer);
+            level = new Level(Services, levelFilePath, nextLevelTheme, Arial, levelID, nextLevelName, audioEngine, waveBank, soundBank, controls, facePos, levelLines, controllingPlayer, firstPlayer);
             // firstTime is cleared only after a Level has been created, so the first-advance rule
             // applies exactly once.
             if(firstTime){ firstTime = false; }

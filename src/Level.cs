@@ -112,7 +112,7 @@ namespace ObmeLia
         Vector3 shake;
         public bool angleLevel = false;
         public bool transWhite = false;
-        public string LevelB;
+        public string LevelName;
         public bool moveCam = false;
         public float editCam2;
         int editCam;
@@ -173,7 +173,7 @@ namespace ObmeLia
         public Controls controls;
         PlayerIndex controllingPlayer;
 
-        public Level(IServiceProvider serviceProvider, string path, string theme, SpriteFont font, string levelID, string levelB, AudioEngine audioEngine, WaveBank waveBank, SoundBank soundBank, Controls controls, Vector2 newPos, List<string> list, PlayerIndex controllingPlayer, int firstPlayer)
+        public Level(IServiceProvider serviceProvider, string path, string theme, SpriteFont font, string levelID, string levelName, AudioEngine audioEngine, WaveBank waveBank, SoundBank soundBank, Controls controls, Vector2 newPos, List<string> list, PlayerIndex controllingPlayer, int firstPlayer)
         {
             this.firstPlayer = firstPlayer;
             changeToSettingsState = false;
@@ -255,7 +255,7 @@ namespace ObmeLia
             }
             levelTime = 200;
             Arial = font;
-            LevelB = levelB;
+            LevelName = levelName;
 
 
             music = soundBank.GetCue(levelTheme);
