@@ -16,7 +16,7 @@ namespace ObmeLia
 
         private Animation ballBurstAnimation;
 
-        private const float vallarioGravity = 3.2f;
+        private const float gravity = 3.2f;
 
         public AnimationPlayer ballSprite;
 
@@ -40,7 +40,7 @@ namespace ObmeLia
 
         int DmgCount;
 
-        const float vallarioBallDragFactor = 10f;
+        const float ballDragFactor = 10f;
 
         public float pitchIncrement;
 
@@ -72,29 +72,29 @@ namespace ObmeLia
 
         private Level level;
 
-        private float vallarioFriction = 10;
+        private float friction = 10;
 
-        private float vallarioFrictionAjst;
+        private float frictionAdjust;
 
-        private float vallarioMinimumFriction = 5;
+        private float minimumFriction = 5;
 
         public Vector2 position;
 
         private Vector2 startPosition = new Vector2(640, 360);
 
-        private float vallarioWeight = 10;
+        private float weight = 10;
 
-        private Vector2 vallarioMomentum = new Vector2(20,20);
+        private Vector2 momentum = new Vector2(20,20);
 
-        private Vector2 vallarioVelocity;
+        private Vector2 velocity;
 
-        private Vector2 vallarioBallAcceleration;
+        private Vector2 ballAcceleration;
 
-        private float vallarioAxis;
+        private float axis;
 
-        private float vallarioSpinForce;
+        private float spinForce;
 
-        private float vallarioSpinForceAjst;
+        private float spinForceAdjust;
 
         #endregion Fields
 
@@ -179,50 +179,50 @@ namespace ObmeLia
 
             previousBottom = bounds.Bottom;
 
-            vallarioVelocity += vallarioBallAcceleration;
+            velocity += ballAcceleration;
 
             // An attentionTimer of 2 or more means a goal has just been scored. Gravity then
             // doubles, from 32 to 64 per update, and player contact is ignored so the ball drops
             // out of play.
             if (attentionTimer < 2)
             {
-                vallarioVelocity.Y += vallarioGravity * vallarioWeight;
+                velocity.Y += gravity * weight;
             }
             else
             {
-                vallarioVelocity.Y += vallarioGravity * (vallarioWeight * 2);
+                velocity.Y += gravity * (weight * 2);
             }
                         
             // Holding a key ramps the nudge by 0.1 per update, up to -100 upward or 50 downward.
             // Releasing both vertical keys clears it at once.
-            if (keyboardState.IsKeyDown(Keys.Up) && vallarioBallAcceleration.Y > -100)
+            if (keyboardState.IsKeyDown(Keys.Up) && ballAcceleration.Y > -100)
             {
-                vallarioBallAcceleration.Y -= 0.1f;
+                ballAcceleration.Y -= 0.1f;
             }
-            else if (keyboardState.IsKeyDown(Keys.Down) && vallarioBallAcceleration.Y < 50)
+            else if (keyboardState.IsKeyDown(Keys.Down) && ballAcceleration.Y < 50)
             {
-                vallarioBallAcceleration.Y += 0.1f;
+                ballAcceleration.Y += 0.1f;
             }         
             else
             {
-                vallarioBallAcceleration.Y = 0;
+                ballAcceleration.Y = 0;
             }
 
-            if (keyboardState.IsKeyDown(Keys.Left) && vallarioBallAcceleration.X > -50)
+            if (keyboardState.IsKeyDown(Keys.Left) && ballAcceleration.X > -50)
             {
-                vallarioBallAcceleration.X -= 0.1f;
+                ballAcceleration.X -= 0.1f;
             }
 
-            if (keyboardState.IsKeyDown(Keys.Right) && vallarioBallAcceleration.X < 50)
+            if (keyboardState.IsKeyDown(Keys.Right) && ballAcceleration.X < 50)
             {
-                vallarioBallAcceleration.X += 0.1f;
+                ballAcceleration.X += 0.1f;
             }
 
             // Horizontal nudge is cleared only when neither Left nor Right is held. Holding both
             // lets the two ramps cancel.
             if (keyboardState.IsKeyDown(Keys.Left) == false && keyboardState.IsKeyDown(Keys.Right) == false)
             {
-                vallarioBallAcceleration.X = 0;
+                ballAcceleration.X = 0;
             }
 
             foreach (ThePlayer otherPlayer in level.BallPlayer)
@@ -243,12 +243,12 @@ namespace ObmeLia
                     {
                         DmgCount++;
 
-                        vallarioVelocity.Y += 18;
+                        velocity.Y += 18;
                     }
                     else
                     {
                         if (Vector2.Distance(otherPlayer.position, new Vector2(position.X, position.Y + 28)) < 5)
-                            vallarioVelocity.Y -= vallarioBallDragFactor * otherPlayer.Kick;
+                            velocity.Y -= ballDragFactor * otherPlayer.Kick;
                     }
 
                     if (otherPlayer.Dribble == true)
@@ -261,17 +261,17 @@ namespace ObmeLia
                             DmgCount++;
 
                             position.X = otherPlayer.position.X + 23;
-                            vallarioVelocity.X = 0;
+                            velocity.X = 0;
 
-                            vallarioVelocity.X += (otherPlayer.position.X - position.X) * vallarioBallDragFactor * otherPlayer.Power;
-                            vallarioVelocity.X += otherPlayer.brentVelocity.X / 2f * otherPlayer.BallControl;
+                            velocity.X += (otherPlayer.position.X - position.X) * ballDragFactor * otherPlayer.Power;
+                            velocity.X += otherPlayer.velocity.X / 2f * otherPlayer.BallControl;
                             // The divisor has 0.1 added so a BallControl of zero does not divide
                             // by zero.
-                            vallarioVelocity.Y -= otherPlayer.brentVelocity.Y / vallarioBallDragFactor * ((otherPlayer.BallControl + otherPlayer.Jump) / 2f) / ((otherPlayer.BallControl / 2f) + 0.1f);
+                            velocity.Y -= otherPlayer.velocity.Y / ballDragFactor * ((otherPlayer.BallControl + otherPlayer.Jump) / 2f) / ((otherPlayer.BallControl / 2f) + 0.1f);
                             
-                            if (vallarioVelocity.X >= otherPlayer.brentVelocity.X)
+                            if (velocity.X >= otherPlayer.velocity.X)
                             {
-                                vallarioVelocity.Y += (100 * (otherPlayer.Power * (otherPlayer.Kick * vallarioBallDragFactor)) + (-otherPlayer.brentVelocity.X / 2f)) / ((otherPlayer.BallControl / 2f) + 0.1f);
+                                velocity.Y += (100 * (otherPlayer.Power * (otherPlayer.Kick * ballDragFactor)) + (-otherPlayer.velocity.X / 2f)) / ((otherPlayer.BallControl / 2f) + 0.1f);
                             }
                         }
                         
@@ -280,15 +280,15 @@ namespace ObmeLia
                             DmgCount++;
 
                             position.X = otherPlayer.position.X - 23;
-                            vallarioVelocity.X = 0;
+                            velocity.X = 0;
                                                         
-                            vallarioVelocity.X += (otherPlayer.position.X - position.X) * vallarioBallDragFactor * otherPlayer.Power;
-                            vallarioVelocity.X += otherPlayer.brentVelocity.X / 2f * otherPlayer.BallControl;
-                            vallarioVelocity.Y -= otherPlayer.brentVelocity.Y / vallarioBallDragFactor * ((otherPlayer.BallControl + otherPlayer.Jump) / 2f) / ((otherPlayer.BallControl / 2f) + 0.1f);
+                            velocity.X += (otherPlayer.position.X - position.X) * ballDragFactor * otherPlayer.Power;
+                            velocity.X += otherPlayer.velocity.X / 2f * otherPlayer.BallControl;
+                            velocity.Y -= otherPlayer.velocity.Y / ballDragFactor * ((otherPlayer.BallControl + otherPlayer.Jump) / 2f) / ((otherPlayer.BallControl / 2f) + 0.1f);
 
-                            if (vallarioVelocity.X <= otherPlayer.brentVelocity.X)
+                            if (velocity.X <= otherPlayer.velocity.X)
                             {
-                                vallarioVelocity.Y += (100 * (otherPlayer.Power * (otherPlayer.Kick * vallarioBallDragFactor)) + (otherPlayer.brentVelocity.X / 2f)) / ((otherPlayer.BallControl / 2f) + 0.1f);
+                                velocity.Y += (100 * (otherPlayer.Power * (otherPlayer.Kick * ballDragFactor)) + (otherPlayer.velocity.X / 2f)) / ((otherPlayer.BallControl / 2f) + 0.1f);
                             }                                
                         }
                     }     
@@ -301,15 +301,15 @@ namespace ObmeLia
 
                         position.X = otherPlayer.position.X + 23;
 
-                        vallarioVelocity.X += (192*(otherPlayer.Power + (otherPlayer.Kick * vallarioBallDragFactor)) - -otherPlayer.brentVelocity.X - (otherPlayer.position.X + position.X) * vallarioBallDragFactor);
-                        vallarioVelocity.X += ((otherPlayer.position.X + position.X) * vallarioBallDragFactor + (-otherPlayer.brentVelocity.X / 2f));
+                        velocity.X += (192*(otherPlayer.Power + (otherPlayer.Kick * ballDragFactor)) - -otherPlayer.velocity.X - (otherPlayer.position.X + position.X) * ballDragFactor);
+                        velocity.X += ((otherPlayer.position.X + position.X) * ballDragFactor + (-otherPlayer.velocity.X / 2f));
 
-                        if (vallarioVelocity.X >= otherPlayer.brentVelocity.X)
+                        if (velocity.X >= otherPlayer.velocity.X)
                         {
                             // Unlike the dribble branch, this divides by BallControl / 2 with no
                             // offset, so a player with zero BallControl yields an infinite or NaN
                             // change here.
-                            vallarioVelocity.Y += (100 * (otherPlayer.Power * (-otherPlayer.Kick * vallarioBallDragFactor)) + (-otherPlayer.brentVelocity.X / 2f)) / (otherPlayer.BallControl / 2f);
+                            velocity.Y += (100 * (otherPlayer.Power * (-otherPlayer.Kick * ballDragFactor)) + (-otherPlayer.velocity.X / 2f)) / (otherPlayer.BallControl / 2f);
                         }
                     }
 
@@ -319,12 +319,12 @@ namespace ObmeLia
 
                         position.X = otherPlayer.position.X - 23;
 
-                        vallarioVelocity.X -= (192 * (otherPlayer.Power + (otherPlayer.Kick * vallarioBallDragFactor)) - otherPlayer.brentVelocity.X - (otherPlayer.position.X - position.X) * vallarioBallDragFactor);
-                        vallarioVelocity.X -= ((otherPlayer.position.X - position.X) * vallarioBallDragFactor + (otherPlayer.brentVelocity.X/2f));
+                        velocity.X -= (192 * (otherPlayer.Power + (otherPlayer.Kick * ballDragFactor)) - otherPlayer.velocity.X - (otherPlayer.position.X - position.X) * ballDragFactor);
+                        velocity.X -= ((otherPlayer.position.X - position.X) * ballDragFactor + (otherPlayer.velocity.X/2f));
 
-                        if (vallarioVelocity.X <= otherPlayer.brentVelocity.X)
+                        if (velocity.X <= otherPlayer.velocity.X)
                         {                            
-                            vallarioVelocity.Y += (100 * (otherPlayer.Power * (-otherPlayer.Kick * vallarioBallDragFactor)) + (otherPlayer.brentVelocity.X / 2f)) / (otherPlayer.BallControl / 2f);
+                            velocity.Y += (100 * (otherPlayer.Power * (-otherPlayer.Kick * ballDragFactor)) + (otherPlayer.velocity.X / 2f)) / (otherPlayer.BallControl / 2f);
                         }
                     }
                 
@@ -336,30 +336,30 @@ namespace ObmeLia
             // rest.
             if (attentionTimer < 2)
             {
-                if (vallarioVelocity.Y > 0)
+                if (velocity.Y > 0)
                 {
-                    vallarioVelocity.Y -= vallarioMinimumFriction;
+                    velocity.Y -= minimumFriction;
                 }
-                else if (vallarioVelocity.Y < 0)
+                else if (velocity.Y < 0)
                 {
-                    vallarioVelocity.Y += vallarioMinimumFriction;
+                    velocity.Y += minimumFriction;
                 }
 
-                if (vallarioVelocity.X > 0)
+                if (velocity.X > 0)
                 {
-                    vallarioVelocity.X -= vallarioMinimumFriction;
+                    velocity.X -= minimumFriction;
                 }
-                else if (vallarioVelocity.X < 0)
+                else if (velocity.X < 0)
                 {
-                    vallarioVelocity.X += vallarioMinimumFriction;
+                    velocity.X += minimumFriction;
                 }
             }
             else
             {
                 // After a goal, damping is proportional instead: X keeps 1/1.1 and Y keeps half
                 // each update.
-                vallarioVelocity.X = vallarioVelocity.X / 1.1f;
-                vallarioVelocity.Y = vallarioVelocity.Y / 2f;
+                velocity.X = velocity.X / 1.1f;
+                velocity.Y = velocity.Y / 2f;
             }
 
             foreach (Sign sign in level.Signs)
@@ -374,13 +374,13 @@ namespace ObmeLia
                         DmgCount+=2;
 
                         position.X = sign.position.X + 70;
-                        vallarioSpinForceAjst = (vallarioSpinForceAjst / 2) + ((vallarioVelocity.Y / vallarioBallDragFactor) * vallarioFriction);
-                        vallarioSpinForceAjst = vallarioSpinForceAjst / (100f * vallarioMinimumFriction);
-                        vallarioVelocity.Y = vallarioVelocity.Y - (vallarioSpinForce / (vallarioFriction * vallarioBallDragFactor));
+                        spinForceAdjust = (spinForceAdjust / 2) + ((velocity.Y / ballDragFactor) * friction);
+                        spinForceAdjust = spinForceAdjust / (100f * minimumFriction);
+                        velocity.Y = velocity.Y - (spinForce / (friction * ballDragFactor));
                         // v - 1.9v reverses the component at 0.9 strength, and the next line keeps
                         // 19/20 of both axes. Example: X 100 becomes -90, then -85.5.
-                        vallarioVelocity.X = vallarioVelocity.X - (vallarioVelocity.X * 1.9f);
-                        vallarioVelocity = vallarioVelocity - (vallarioVelocity / 20);
+                        velocity.X = velocity.X - (velocity.X * 1.9f);
+                        velocity = velocity - (velocity / 20);
                     }
 
                     if (position.X > sign.position.X - 60 && position.X < sign.position.X - 45 && position.Y < sign.position.Y + 120 && position.Y > sign.position.Y - 120)
@@ -388,11 +388,11 @@ namespace ObmeLia
                         DmgCount+=2;
 
                         position.X = sign.position.X - 45;
-                        vallarioSpinForceAjst = (vallarioSpinForceAjst / 2) + ((vallarioVelocity.Y / vallarioBallDragFactor) * vallarioFriction);
-                        vallarioSpinForceAjst = vallarioSpinForceAjst / (100f * vallarioMinimumFriction);
-                        vallarioVelocity.Y = vallarioVelocity.Y - (vallarioSpinForce / (vallarioFriction * vallarioBallDragFactor));
-                        vallarioVelocity.X = vallarioVelocity.X - (vallarioVelocity.X * 1.9f);
-                        vallarioVelocity = vallarioVelocity - (vallarioVelocity / 20);
+                        spinForceAdjust = (spinForceAdjust / 2) + ((velocity.Y / ballDragFactor) * friction);
+                        spinForceAdjust = spinForceAdjust / (100f * minimumFriction);
+                        velocity.Y = velocity.Y - (spinForce / (friction * ballDragFactor));
+                        velocity.X = velocity.X - (velocity.X * 1.9f);
+                        velocity = velocity - (velocity / 20);
                     }
 
                     if (position.X > sign.position.X - 75 && position.X < sign.position.X - 60 && position.Y < sign.position.Y + 120 && position.Y > sign.position.Y - 120)
@@ -400,11 +400,11 @@ namespace ObmeLia
                         DmgCount+=2;
 
                         position.X = sign.position.X - 75;                       
-                        vallarioSpinForceAjst = (vallarioSpinForceAjst / 2) - ((vallarioVelocity.Y / vallarioBallDragFactor) * vallarioFriction);
-                        vallarioSpinForceAjst = vallarioSpinForceAjst / (100f * vallarioMinimumFriction);
-                        vallarioVelocity.Y = vallarioVelocity.Y - (vallarioSpinForce / (vallarioFriction * vallarioBallDragFactor));
-                        vallarioVelocity.X = vallarioVelocity.X - (vallarioVelocity.X * 1.9f);
-                        vallarioVelocity = vallarioVelocity - (vallarioVelocity / 20);
+                        spinForceAdjust = (spinForceAdjust / 2) - ((velocity.Y / ballDragFactor) * friction);
+                        spinForceAdjust = spinForceAdjust / (100f * minimumFriction);
+                        velocity.Y = velocity.Y - (spinForce / (friction * ballDragFactor));
+                        velocity.X = velocity.X - (velocity.X * 1.9f);
+                        velocity = velocity - (velocity / 20);
 
                     }
 
@@ -413,24 +413,24 @@ namespace ObmeLia
                         DmgCount++;
 
                         position.Y = sign.position.Y - 130;                      
-                        vallarioSpinForceAjst = (vallarioSpinForceAjst / 2) + ((vallarioVelocity.X / vallarioBallDragFactor) * vallarioFriction);
-                        vallarioSpinForceAjst = vallarioSpinForceAjst / (100f * vallarioMinimumFriction);
-                        vallarioVelocity.X = vallarioVelocity.X - (vallarioSpinForce / (vallarioFriction * vallarioBallDragFactor));
+                        spinForceAdjust = (spinForceAdjust / 2) + ((velocity.X / ballDragFactor) * friction);
+                        spinForceAdjust = spinForceAdjust / (100f * minimumFriction);
+                        velocity.X = velocity.X - (spinForce / (friction * ballDragFactor));
 
                         // A landing faster than 5 bounces at 0.8 strength; anything slower is just
                         // halved, so small bounces die out. Example: Y 100 becomes -80, then -76
                         // after the 1/20 cut, then -68.4 after the 1/10 cut.
-                        if (vallarioVelocity.Y > 5)
+                        if (velocity.Y > 5)
                         {
-                            vallarioVelocity.Y = vallarioVelocity.Y - (vallarioVelocity.Y * 1.8f);
+                            velocity.Y = velocity.Y - (velocity.Y * 1.8f);
                         }
                         else
                         {
-                            vallarioVelocity.Y = vallarioVelocity.Y / 2;
+                            velocity.Y = velocity.Y / 2;
                         }
 
-                        vallarioVelocity = vallarioVelocity - (vallarioVelocity / 20);
-                        vallarioVelocity.Y = vallarioVelocity.Y - (vallarioVelocity.Y / vallarioBallDragFactor);
+                        velocity = velocity - (velocity / 20);
+                        velocity.Y = velocity.Y - (velocity.Y / ballDragFactor);
                     }
 
                     if (position.X > sign.position.X - 120 && position.X < sign.position.X + 65 && position.Y < sign.position.Y - 110 && position.Y > sign.position.Y - 120)
@@ -438,11 +438,11 @@ namespace ObmeLia
                         DmgCount++;
 
                         position.Y = sign.position.Y - 110;                        
-                        vallarioSpinForceAjst = (vallarioSpinForceAjst / 2) - ((vallarioVelocity.X / vallarioBallDragFactor) * vallarioFriction);
-                        vallarioSpinForceAjst = vallarioSpinForceAjst / (100f * vallarioMinimumFriction);
-                        vallarioVelocity.X = vallarioVelocity.X - (vallarioSpinForce / (vallarioFriction * vallarioBallDragFactor));
-                        vallarioVelocity.Y = vallarioVelocity.Y - (vallarioVelocity.Y * 1.9f);
-                        vallarioVelocity = vallarioVelocity - (vallarioVelocity / 20);
+                        spinForceAdjust = (spinForceAdjust / 2) - ((velocity.X / ballDragFactor) * friction);
+                        spinForceAdjust = spinForceAdjust / (100f * minimumFriction);
+                        velocity.X = velocity.X - (spinForce / (friction * ballDragFactor));
+                        velocity.Y = velocity.Y - (velocity.Y * 1.9f);
+                        velocity = velocity - (velocity / 20);
                     }
                 }
                 else
@@ -452,11 +452,11 @@ namespace ObmeLia
                         DmgCount+=2;
 
                         position.X = sign.position.X - 70;                        
-                        vallarioSpinForceAjst = (vallarioSpinForceAjst / 2) - ((vallarioVelocity.Y / vallarioBallDragFactor) * vallarioFriction);
-                        vallarioSpinForceAjst = vallarioSpinForceAjst / (100f * vallarioMinimumFriction);
-                        vallarioVelocity.Y = vallarioVelocity.Y - (vallarioSpinForce / (vallarioFriction * vallarioBallDragFactor));
-                        vallarioVelocity.X = vallarioVelocity.X - (vallarioVelocity.X * 1.9f);
-                        vallarioVelocity = vallarioVelocity - (vallarioVelocity / 20);
+                        spinForceAdjust = (spinForceAdjust / 2) - ((velocity.Y / ballDragFactor) * friction);
+                        spinForceAdjust = spinForceAdjust / (100f * minimumFriction);
+                        velocity.Y = velocity.Y - (spinForce / (friction * ballDragFactor));
+                        velocity.X = velocity.X - (velocity.X * 1.9f);
+                        velocity = velocity - (velocity / 20);
                     }
 
                     if (position.X > sign.position.X + 60 && position.X < sign.position.X + 75 && position.Y < sign.position.Y + 120 && position.Y > sign.position.Y - 120)
@@ -464,11 +464,11 @@ namespace ObmeLia
                         DmgCount+=2;
 
                         position.X = sign.position.X + 75;
-                        vallarioSpinForceAjst = (vallarioSpinForceAjst / 2) - ((vallarioVelocity.Y / vallarioBallDragFactor) * vallarioFriction);
-                        vallarioSpinForceAjst = vallarioSpinForceAjst / (100f * vallarioMinimumFriction);
-                        vallarioVelocity.Y = vallarioVelocity.Y - (vallarioSpinForce / (vallarioFriction * vallarioBallDragFactor));
-                        vallarioVelocity.X = vallarioVelocity.X - (vallarioVelocity.X * 1.9f);
-                        vallarioVelocity = vallarioVelocity - (vallarioVelocity / 20);
+                        spinForceAdjust = (spinForceAdjust / 2) - ((velocity.Y / ballDragFactor) * friction);
+                        spinForceAdjust = spinForceAdjust / (100f * minimumFriction);
+                        velocity.Y = velocity.Y - (spinForce / (friction * ballDragFactor));
+                        velocity.X = velocity.X - (velocity.X * 1.9f);
+                        velocity = velocity - (velocity / 20);
 
                     }
 
@@ -477,11 +477,11 @@ namespace ObmeLia
                         DmgCount+=2;
 
                         position.X = sign.position.X + 45;                       
-                        vallarioSpinForceAjst = (vallarioSpinForceAjst / 2) + ((vallarioVelocity.Y / vallarioBallDragFactor) * vallarioFriction);
-                        vallarioSpinForceAjst = vallarioSpinForceAjst / (100f * vallarioMinimumFriction);
-                        vallarioVelocity.Y = vallarioVelocity.Y - (vallarioSpinForce / (vallarioFriction * vallarioBallDragFactor));
-                        vallarioVelocity.X = vallarioVelocity.X - (vallarioVelocity.X * 1.9f);
-                        vallarioVelocity = vallarioVelocity - (vallarioVelocity / 20);
+                        spinForceAdjust = (spinForceAdjust / 2) + ((velocity.Y / ballDragFactor) * friction);
+                        spinForceAdjust = spinForceAdjust / (100f * minimumFriction);
+                        velocity.Y = velocity.Y - (spinForce / (friction * ballDragFactor));
+                        velocity.X = velocity.X - (velocity.X * 1.9f);
+                        velocity = velocity - (velocity / 20);
                     }
 
                     if (position.X > sign.position.X - 65 && position.X < sign.position.X + 120 && position.Y < sign.position.Y - 120 && position.Y > sign.position.Y - 130)
@@ -489,21 +489,21 @@ namespace ObmeLia
                         DmgCount++;
 
                         position.Y = sign.position.Y - 130;                        
-                        vallarioSpinForceAjst = (vallarioSpinForceAjst / 2) + ((vallarioVelocity.X / vallarioBallDragFactor) * vallarioFriction);
-                        vallarioSpinForceAjst = vallarioSpinForceAjst / (100f * vallarioMinimumFriction);
-                        vallarioVelocity.X = vallarioVelocity.X - (vallarioSpinForce / (vallarioFriction * vallarioBallDragFactor));
+                        spinForceAdjust = (spinForceAdjust / 2) + ((velocity.X / ballDragFactor) * friction);
+                        spinForceAdjust = spinForceAdjust / (100f * minimumFriction);
+                        velocity.X = velocity.X - (spinForce / (friction * ballDragFactor));
 
-                        if (vallarioVelocity.Y > 5)
+                        if (velocity.Y > 5)
                         {
-                            vallarioVelocity.Y = vallarioVelocity.Y - (vallarioVelocity.Y * 1.8f);
+                            velocity.Y = velocity.Y - (velocity.Y * 1.8f);
                         }
                         else
                         {
-                            vallarioVelocity.Y = vallarioVelocity.Y / 2;
+                            velocity.Y = velocity.Y / 2;
                         }
 
-                        vallarioVelocity = vallarioVelocity - (vallarioVelocity / 20);
-                        vallarioVelocity.Y = vallarioVelocity.Y - (vallarioVelocity.Y / vallarioBallDragFactor);
+                        velocity = velocity - (velocity / 20);
+                        velocity.Y = velocity.Y - (velocity.Y / ballDragFactor);
                     }
 
                     if (position.X > sign.position.X - 65 && position.X < sign.position.X + 120 && position.Y < sign.position.Y - 110 && position.Y > sign.position.Y - 120)
@@ -511,11 +511,11 @@ namespace ObmeLia
                         DmgCount++;
 
                         position.Y = sign.position.Y - 110;
-                        vallarioSpinForceAjst = (vallarioSpinForceAjst / 2) - ((vallarioVelocity.X / vallarioBallDragFactor) * vallarioFriction);
-                        vallarioSpinForceAjst = vallarioSpinForceAjst / (100f * vallarioMinimumFriction);
-                        vallarioVelocity.X = vallarioVelocity.X - (vallarioSpinForce / (vallarioFriction * vallarioBallDragFactor));
-                        vallarioVelocity.Y = vallarioVelocity.Y - (vallarioVelocity.Y * 1.9f);
-                        vallarioVelocity = vallarioVelocity - (vallarioVelocity / 20);
+                        spinForceAdjust = (spinForceAdjust / 2) - ((velocity.X / ballDragFactor) * friction);
+                        spinForceAdjust = spinForceAdjust / (100f * minimumFriction);
+                        velocity.X = velocity.X - (spinForce / (friction * ballDragFactor));
+                        velocity.Y = velocity.Y - (velocity.Y * 1.9f);
+                        velocity = velocity - (velocity / 20);
                     }
                 }
 
@@ -552,11 +552,11 @@ namespace ObmeLia
                 DmgCount+=2;
 
                 position.X = 128;
-                vallarioSpinForceAjst = (vallarioSpinForceAjst /2 ) + ((vallarioVelocity.Y / vallarioBallDragFactor) * vallarioFriction);
-                vallarioSpinForceAjst = vallarioSpinForceAjst / (100f * vallarioMinimumFriction);
-                vallarioVelocity.Y = vallarioVelocity.Y - (vallarioSpinForce / ( vallarioFriction * vallarioBallDragFactor)); 
-                vallarioVelocity.X = vallarioVelocity.X - (vallarioVelocity.X * 1.9f);
-                vallarioVelocity = vallarioVelocity - (vallarioVelocity / 20);
+                spinForceAdjust = (spinForceAdjust /2 ) + ((velocity.Y / ballDragFactor) * friction);
+                spinForceAdjust = spinForceAdjust / (100f * minimumFriction);
+                velocity.Y = velocity.Y - (spinForce / ( friction * ballDragFactor)); 
+                velocity.X = velocity.X - (velocity.X * 1.9f);
+                velocity = velocity - (velocity / 20);
             }
 
             if (position.X >= 1152)
@@ -564,11 +564,11 @@ namespace ObmeLia
                 DmgCount+=2;
 
                 position.X = 1152;
-                vallarioSpinForceAjst = (vallarioSpinForceAjst / 2) - ((vallarioVelocity.Y / vallarioBallDragFactor) * vallarioFriction);
-                vallarioSpinForceAjst = vallarioSpinForceAjst / (100f * vallarioMinimumFriction);
-                vallarioVelocity.Y = vallarioVelocity.Y - (vallarioSpinForce / (vallarioFriction * vallarioBallDragFactor));
-                vallarioVelocity.X = vallarioVelocity.X - (vallarioVelocity.X * 1.9f);
-                vallarioVelocity = vallarioVelocity - (vallarioVelocity / 20);
+                spinForceAdjust = (spinForceAdjust / 2) - ((velocity.Y / ballDragFactor) * friction);
+                spinForceAdjust = spinForceAdjust / (100f * minimumFriction);
+                velocity.Y = velocity.Y - (spinForce / (friction * ballDragFactor));
+                velocity.X = velocity.X - (velocity.X * 1.9f);
+                velocity = velocity - (velocity / 20);
             }
 
             if (position.Y <= 142)
@@ -576,11 +576,11 @@ namespace ObmeLia
                 DmgCount++;
 
                 position.Y = 142;
-                vallarioSpinForceAjst = (vallarioSpinForceAjst / 2) - ((vallarioVelocity.X / vallarioBallDragFactor) * vallarioFriction);
-                vallarioSpinForceAjst = vallarioSpinForceAjst / (100f * vallarioMinimumFriction);
-                vallarioVelocity.X = vallarioVelocity.X - (vallarioSpinForce / ( vallarioFriction * 7)); 
-                vallarioVelocity.Y = vallarioVelocity.Y - (vallarioVelocity.Y * 1.9f);
-                vallarioVelocity = vallarioVelocity - (vallarioVelocity / 20);
+                spinForceAdjust = (spinForceAdjust / 2) - ((velocity.X / ballDragFactor) * friction);
+                spinForceAdjust = spinForceAdjust / (100f * minimumFriction);
+                velocity.X = velocity.X - (spinForce / ( friction * 7)); 
+                velocity.Y = velocity.Y - (velocity.Y * 1.9f);
+                velocity = velocity - (velocity / 20);
             }
 
             if (position.Y >= 634)
@@ -588,20 +588,20 @@ namespace ObmeLia
                 DmgCount++;
 
                 position.Y = 634;
-                vallarioSpinForceAjst = (vallarioSpinForceAjst / 2) + ((vallarioVelocity.X / vallarioBallDragFactor) * vallarioFriction);
-                vallarioSpinForceAjst = vallarioSpinForceAjst / (100f * vallarioMinimumFriction);
-                vallarioVelocity.X = vallarioVelocity.X - (vallarioSpinForce / ( vallarioFriction * 7)); 
+                spinForceAdjust = (spinForceAdjust / 2) + ((velocity.X / ballDragFactor) * friction);
+                spinForceAdjust = spinForceAdjust / (100f * minimumFriction);
+                velocity.X = velocity.X - (spinForce / ( friction * 7)); 
 
-                if ( vallarioVelocity.Y > 5)
+                if ( velocity.Y > 5)
                 {
-                    vallarioVelocity.Y = vallarioVelocity.Y - (vallarioVelocity.Y * 1.8f);
+                    velocity.Y = velocity.Y - (velocity.Y * 1.8f);
                 }
                 else {
-                    vallarioVelocity.Y = vallarioVelocity.Y / 2;
+                    velocity.Y = velocity.Y / 2;
                 }
 
-                vallarioVelocity = vallarioVelocity - (vallarioVelocity / 20);
-                vallarioVelocity.Y = vallarioVelocity.Y - (vallarioVelocity.Y / vallarioBallDragFactor);
+                velocity = velocity - (velocity / 20);
+                velocity.Y = velocity.Y - (velocity.Y / ballDragFactor);
             }
 
             // These outer checks pull a ball that left the 1280 by 720 screen back a little way
@@ -634,37 +634,37 @@ namespace ObmeLia
                 position.Y = 695;
             }
 
-            vallarioSpinForceAjst = vallarioSpinForceAjst - ((vallarioSpinForceAjst)/100);
+            spinForceAdjust = spinForceAdjust - ((spinForceAdjust)/100);
 
             // Spin angle keeps accumulating while it stays between -255 and 255 and snaps to 0
             // once it leaves that range.
-            if (vallarioAxis > -255 && vallarioAxis < 255)
+            if (axis > -255 && axis < 255)
             {
-                vallarioAxis = vallarioAxis + (vallarioSpinForceAjst / vallarioBallDragFactor);
+                axis = axis + (spinForceAdjust / ballDragFactor);
             }
             else
             {
-                vallarioAxis = 0f;
+                axis = 0f;
             }
 
             // Velocity is capped at 800 per axis, which with the /100 step below means at most 8
             // pixels per update.
-            if (vallarioVelocity.X > 800)
+            if (velocity.X > 800)
             {
-                vallarioVelocity.X = 800;
+                velocity.X = 800;
             }
-            if (vallarioVelocity.X < -800)
+            if (velocity.X < -800)
             {
-                vallarioVelocity.X = -800;
+                velocity.X = -800;
             }
 
-            if (vallarioVelocity.Y > 800)
+            if (velocity.Y > 800)
             {
-                vallarioVelocity.Y = 800;
+                velocity.Y = 800;
             }
-            if (vallarioVelocity.Y < -800)
+            if (velocity.Y < -800)
             {
-                vallarioVelocity.Y = -800;
+                velocity.Y = -800;
             }
 
             // DmgCount counts contacts and drains 2 per update. Only sustained contact, such as a
@@ -682,7 +682,7 @@ namespace ObmeLia
 
             // Velocity is in hundredths of a pixel per update. This runs after all the clamps, so
             // the position can pass a wall by up to 8 pixels until the next update.
-            position = position + (vallarioVelocity/100);
+            position = position + (velocity/100);
 
             // A final floor at 676 holds even though the wall check above uses 634.
             if (position.Y >= 676)
@@ -760,8 +760,8 @@ namespace ObmeLia
                 formattedTimer = "¬";
             }
 
-            // vallarioAxis is passed as the sprite rotation.
-            ballSprite.Draw(gameTime, spriteBatch, position, SpriteEffects.None, Color.White, vallarioAxis, "enemy");
+            // axis is passed as the sprite rotation.
+            ballSprite.Draw(gameTime, spriteBatch, position, SpriteEffects.None, Color.White, axis, "enemy");
         }
 
         #region Collision Detection and Response
@@ -839,7 +839,7 @@ namespace ObmeLia
 
             // The ball relaunches upward from the centre start point. The -1000 is cut back to the
             // -800 cap in the first update.
-            vallarioVelocity = new Vector2(0f, -1000f);
+            velocity = new Vector2(0f, -1000f);
             position = startPosition;
         }
         #endregion

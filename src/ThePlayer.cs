@@ -17,25 +17,25 @@ namespace ObmeLia
         //Physical Properties
         public bool IsAlive = true;
         /// <summary>
-        /// Gravity is added to Y velocity every tick as brentGravity * brentWeight, which is 3.2 *
+        /// Gravity is added to Y velocity every tick as gravity * weight, which is 3.2 *
         /// 20 = 64 velocity units per tick.
         /// </summary>
-        private const float brentGravity = 3.2f;
+        private const float gravity = 3.2f;
         /// <summary>
         /// This value has two uses. Bounces divide velocity by it, so each bounce loses a tenth of
         /// the velocity. It is also passed as the frame time for both head animations.
         /// </summary>
-        private const float brentDragFactor = 10;
+        private const float dragFactor = 10;
         public int PlayerSlotOccupied = 0;
         Level level;
         public Vector2 TileCenter = new Vector2(0, 0);
         public bool isOnGround;
-        private float brentFriction = 5.0f;
+        private float friction = 5.0f;
         /// <summary>
         /// This amount is taken off each velocity component every tick, towards zero. A component
         /// whose magnitude is below 10 crosses zero and changes sign instead of settling at zero.
         /// </summary>
-        private float brentMinimumFriction = 10f;
+        private float minimumFriction = 10f;
         /// <summary>
         /// This is the slot 1 spot. LoadContent overwrites it for the claimed slot, and PlayerSet
         /// returns the player here.
@@ -56,22 +56,22 @@ namespace ObmeLia
                 return new Rectangle(left, top, 12, 12);
             }
         }
-        private float brentFrictionAjst;
+        private float frictionAdjust;
         //Primary Properties
         public Vector2 position;
         /// <summary>
         /// Velocity is in hundredths of a pixel per tick, because Update moves the position by
         /// velocity / 100. For example, a velocity of 550 moves the player 5.5 px per tick.
         /// </summary>
-        public Vector2 brentVelocity;
-        private Vector2 brentAcceleration = new Vector2(0, 0);
-        private float brentAxis;
+        public Vector2 velocity;
+        private Vector2 acceleration = new Vector2(0, 0);
+        private float axis;
         /// <summary>
         /// Each Update subtracts this from X velocity. The control pass sets it to 0 and then sets
         /// it again only when the player steers against the current X acceleration.
         /// </summary>
-        private float brentMomentum = 0;
-        private float brentWeight = 20f;
+        private float momentum = 0;
+        private float weight = 20f;
         /// <summary>
         /// These flags are the AI's intent for the current tick. The AI methods clear them for each
         /// ball and then set them again. Another player's AI can also set CommandToJump on this
@@ -407,8 +407,8 @@ namespace ObmeLia
             {
                 // The head texture is the sprite name plus "A" or "B". The control and AI code
                 // play A when the player moves left and B when the player moves right.
-                HeadAnimationA = new Animation(level.Content.Load<Texture2D>(Slot1Head + "A"), brentDragFactor, true, 64);
-                HeadAnimationB = new Animation(level.Content.Load<Texture2D>(Slot1Head + "B"), brentDragFactor, true, 64);
+                HeadAnimationA = new Animation(level.Content.Load<Texture2D>(Slot1Head + "A"), dragFactor, true, 64);
+                HeadAnimationB = new Animation(level.Content.Load<Texture2D>(Slot1Head + "B"), dragFactor, true, 64);
                 if (Slot1GenderMale)
                 {
                     BodyAnimation = new Animation(level.Content.Load<Texture2D>("Sprites/MaleBody" + level.team1Colour), 0.25f, true, 64);
@@ -430,8 +430,8 @@ namespace ObmeLia
             }
             else if (PlayerSlotOccupied == 2)
             {
-                HeadAnimationA = new Animation(level.Content.Load<Texture2D>(Slot2Head + "A"), brentDragFactor, true, 64);
-                HeadAnimationB = new Animation(level.Content.Load<Texture2D>(Slot2Head + "B"), brentDragFactor, true, 64);
+                HeadAnimationA = new Animation(level.Content.Load<Texture2D>(Slot2Head + "A"), dragFactor, true, 64);
+                HeadAnimationB = new Animation(level.Content.Load<Texture2D>(Slot2Head + "B"), dragFactor, true, 64);
                 if (Slot2GenderMale)
                 {
                     BodyAnimation = new Animation(level.Content.Load<Texture2D>("Sprites/MaleBody" + level.team1Colour), 0.25f, true, 64);
@@ -451,8 +451,8 @@ namespace ObmeLia
             }
             else if (PlayerSlotOccupied == 3)
             {
-                HeadAnimationA = new Animation(level.Content.Load<Texture2D>(Slot3Head + "A"), brentDragFactor, true, 64);
-                HeadAnimationB = new Animation(level.Content.Load<Texture2D>(Slot3Head + "B"), brentDragFactor, true, 64);
+                HeadAnimationA = new Animation(level.Content.Load<Texture2D>(Slot3Head + "A"), dragFactor, true, 64);
+                HeadAnimationB = new Animation(level.Content.Load<Texture2D>(Slot3Head + "B"), dragFactor, true, 64);
                 if (Slot3GenderMale)
                 {
                     BodyAnimation = new Animation(level.Content.Load<Texture2D>("Sprites/MaleBody" + level.team2Colour), 0.25f, true, 64);
@@ -472,8 +472,8 @@ namespace ObmeLia
             }
             else if (PlayerSlotOccupied == 4)
             {
-                HeadAnimationA = new Animation(level.Content.Load<Texture2D>(Slot4Head + "A"), brentDragFactor, true, 64);
-                HeadAnimationB = new Animation(level.Content.Load<Texture2D>(Slot4Head + "B"), brentDragFactor, true, 64);
+                HeadAnimationA = new Animation(level.Content.Load<Texture2D>(Slot4Head + "A"), dragFactor, true, 64);
+                HeadAnimationB = new Animation(level.Content.Load<Texture2D>(Slot4Head + "B"), dragFactor, true, 64);
                 if (Slot4GenderMale)
                 {
                     BodyAnimation = new Animation(level.Content.Load<Texture2D>("Sprites/MaleBody" + level.team2Colour), 0.25f, true, 64);
@@ -642,32 +642,32 @@ namespace ObmeLia
             // This flag is cleared before the collisions. Only landing on the floor or on a goal
             // top sets it again this tick.
             isOnGround = false;
-            brentVelocity += brentAcceleration;
+            velocity += acceleration;
             // The momentum set by the control pass brakes or boosts X velocity here, one tick
             // after it was chosen.
-            brentVelocity.X = (brentVelocity.X - brentMomentum);
-            brentVelocity.Y = (brentVelocity.Y + (brentGravity * brentWeight));
+            velocity.X = (velocity.X - momentum);
+            velocity.Y = (velocity.Y + (gravity * weight));
             // Friction runs after gravity, so a resting player's Y velocity settles at 64 - 10 =
             // 54 per tick. The floor collision then cancels it again.
-            if (brentVelocity.Y > 0)
+            if (velocity.Y > 0)
             {
-                brentVelocity.Y = brentVelocity.Y - brentMinimumFriction;
+                velocity.Y = velocity.Y - minimumFriction;
             }
-            if (brentVelocity.Y < 0)
+            if (velocity.Y < 0)
             {
-                brentVelocity.Y = brentVelocity.Y + brentMinimumFriction;
+                velocity.Y = velocity.Y + minimumFriction;
             }
-            if (brentVelocity.X > 0)
+            if (velocity.X > 0)
             {
-                brentVelocity.X = brentVelocity.X - brentMinimumFriction;
+                velocity.X = velocity.X - minimumFriction;
             }
-            if (brentVelocity.X < 0)
+            if (velocity.X < 0)
             {
-                brentVelocity.X = brentVelocity.X + brentMinimumFriction;
+                velocity.X = velocity.X + minimumFriction;
             }
             // Positions move by one hundredth of the velocity. For example, a velocity of (300,
             // -800) moves the player 3 px right and 8 px up.
-            position += brentVelocity / 100;
+            position += velocity / 100;
 
             // Each player visits the pairs it leads, so every ordered pair is visited once per tick
             // and each overlapping pair is handled twice, once from each side. Both visits push the
@@ -692,58 +692,58 @@ namespace ObmeLia
                             // biggest step comes from 20 down to 19 px.
                             if (Dist < 24 && Dist > -24)
                             {
-                                One.brentVelocity.X += 1;
-                                Two.brentVelocity.X -= 1;
+                                One.velocity.X += 1;
+                                Two.velocity.X -= 1;
                             }
                             if (Dist < 23 && Dist > -23)
                             {
-                                One.brentVelocity.X += 1;
-                                Two.brentVelocity.X -= 1;
+                                One.velocity.X += 1;
+                                Two.velocity.X -= 1;
                             }
                             if (Dist < 22 && Dist > -22)
                             {
-                                One.brentVelocity.X += 2;
-                                Two.brentVelocity.X -= 2;
+                                One.velocity.X += 2;
+                                Two.velocity.X -= 2;
                             }
                             if (Dist < 21 && Dist > -21)
                             {
-                                One.brentVelocity.X += 4;
-                                Two.brentVelocity.X -= 4;
+                                One.velocity.X += 4;
+                                Two.velocity.X -= 4;
                             }
                             if (Dist < 20 && Dist > -20)
                             {
-                                One.brentVelocity.X += 8;
-                                Two.brentVelocity.X -= 8;
+                                One.velocity.X += 8;
+                                Two.velocity.X -= 8;
                             }
                             if (Dist < 19 && Dist > -19)
                             {
-                                One.brentVelocity.X += 16;
-                                Two.brentVelocity.X -= 16;
+                                One.velocity.X += 16;
+                                Two.velocity.X -= 16;
                             }
                             if (Dist < 18 && Dist > -18)
                             {
-                                One.brentVelocity.X += .4f;
-                                Two.brentVelocity.X -= .4f;
+                                One.velocity.X += .4f;
+                                Two.velocity.X -= .4f;
                             }
                             if (Dist < 17 && Dist > -17)
                             {
-                                One.brentVelocity.X += .45f;
-                                Two.brentVelocity.X -= .45f;
+                                One.velocity.X += .45f;
+                                Two.velocity.X -= .45f;
                             }
                             if (Dist < 16 && Dist > -16)
                             {
-                                One.brentVelocity.X += .5f;
-                                Two.brentVelocity.X -= .5f;
+                                One.velocity.X += .5f;
+                                Two.velocity.X -= .5f;
                             }
                             if (Dist < 15 && Dist > -15)
                             {
-                                One.brentVelocity.X += .55f;
-                                Two.brentVelocity.X -= .55f;
+                                One.velocity.X += .55f;
+                                Two.velocity.X -= .55f;
                             }
                             if (Dist < 14 && Dist > -14)
                             {
-                                One.brentVelocity.X += .6f;
-                                Two.brentVelocity.X -= .6f;
+                                One.velocity.X += .6f;
+                                Two.velocity.X -= .6f;
                             }
                          
                         }
@@ -752,60 +752,60 @@ namespace ObmeLia
                         {
                             if (Dist < 24 && Dist > -24)
                             {
-                                Two.brentVelocity.X += 1;
-                                One.brentVelocity.X -= 1;
+                                Two.velocity.X += 1;
+                                One.velocity.X -= 1;
                             }
                             if (Dist < 23 && Dist > -23)
                             {
-                                Two.brentVelocity.X += 1;
-                                One.brentVelocity.X -= 1;
+                                Two.velocity.X += 1;
+                                One.velocity.X -= 1;
                             }
                             if (Dist < 22 && Dist > -22)
                             {
-                                Two.brentVelocity.X += 2;
-                                One.brentVelocity.X -= 2;
+                                Two.velocity.X += 2;
+                                One.velocity.X -= 2;
                             }
                             if (Dist < 21 && Dist > -21)
                             {
-                                Two.brentVelocity.X += 4;
-                                One.brentVelocity.X -= 4;
+                                Two.velocity.X += 4;
+                                One.velocity.X -= 4;
                             }
                             if (Dist < 20 && Dist > -20)
                             {
-                                Two.brentVelocity.X += 8;
-                                One.brentVelocity.X -= 8;
+                                Two.velocity.X += 8;
+                                One.velocity.X -= 8;
                             }
                             if (Dist < 19 && Dist > -19)
                             {
-                                Two.brentVelocity.X += 16;
-                                One.brentVelocity.X -= 16;
+                                Two.velocity.X += 16;
+                                One.velocity.X -= 16;
                             }
                             if (Dist < 18 && Dist > -18)
                             {
-                                Two.brentVelocity.X += .4f;
-                                One.brentVelocity.X -= .4f;
+                                Two.velocity.X += .4f;
+                                One.velocity.X -= .4f;
                             }
                             if (Dist < 17 && Dist > -17)
                             {
-                                Two.brentVelocity.X += .45f;
-                                One.brentVelocity.X -= .45f;
+                                Two.velocity.X += .45f;
+                                One.velocity.X -= .45f;
                             }
                             if (Dist < 16 && Dist > -16)
                             {
-                                Two.brentVelocity.X += .5f;
-                                One.brentVelocity.X -= .5f;
+                                Two.velocity.X += .5f;
+                                One.velocity.X -= .5f;
                             }
                             if (Dist < 15 && Dist > -15)
                             {
-                                Two.brentVelocity.X += .55f;
-                                One.brentVelocity.X -= .55f;
+                                Two.velocity.X += .55f;
+                                One.velocity.X -= .55f;
                             }
                             // On this side the closest band adds 2.2 instead of 0.6. At a gap of
                             // 13 px the total is therefore 36.1 per visit instead of 34.5.
                             if (Dist < 14 && Dist > -14)
                             {
-                                Two.brentVelocity.X += 2.2f;
-                                One.brentVelocity.X -= 2.2f;
+                                Two.velocity.X += 2.2f;
+                                One.velocity.X -= 2.2f;
                             }
                         }
                     }
@@ -827,33 +827,33 @@ namespace ObmeLia
                         // A bounce turns v into v - 1.2v = -0.2v, and the drag step then keeps
                         // nine tenths of that. The result is -0.18v, so a velocity of 500 comes
                         // back as -90.
-                        brentVelocity.X = (brentVelocity.X - (brentVelocity.X * 1.2f));
-                        brentVelocity = brentVelocity - (brentVelocity / brentDragFactor);
+                        velocity.X = (velocity.X - (velocity.X * 1.2f));
+                        velocity = velocity - (velocity / dragFactor);
 
                         // The X acceleration is set to 1 after the bounce. The next control pass
                         // overwrites or adjusts it.
-                        brentAcceleration.X = 1;
+                        acceleration.X = 1;
                     }
 
                     //Go Right b
                     if (position.X > GoalP.position.X - 60 && position.X < GoalP.position.X - 45 && position.Y < GoalP.position.Y + 120 && position.Y > GoalP.position.Y - 120)
                     {
                         position.X = GoalP.position.X - 45;
-                        brentVelocity.X = (brentVelocity.X - (brentVelocity.X * 1.2f));
-                        brentVelocity = brentVelocity - (brentVelocity / brentDragFactor);
+                        velocity.X = (velocity.X - (velocity.X * 1.2f));
+                        velocity = velocity - (velocity / dragFactor);
 
 
-                        brentAcceleration.X = 1;
+                        acceleration.X = 1;
                     }
                     //Go Left
                     if (position.X > GoalP.position.X - 75 && position.X < GoalP.position.X - 60 && position.Y < GoalP.position.Y + 120 && position.Y > GoalP.position.Y - 120)
                     {
                         position.X = GoalP.position.X - 75;
-                        brentVelocity.X = (brentVelocity.X - (brentVelocity.X * 1.2f));
-                        brentVelocity = brentVelocity - (brentVelocity / brentDragFactor);
+                        velocity.X = (velocity.X - (velocity.X * 1.2f));
+                        velocity = velocity - (velocity / dragFactor);
 
 
-                        brentAcceleration.X = -1;
+                        acceleration.X = -1;
                     }
 
                     //Go Top
@@ -866,16 +866,16 @@ namespace ObmeLia
                         // Landings take away an extra factor of 50, giving -0.2v / 50 * 0.9 =
                         // -0.0036v. For example, a fall at 1000 bounces back at only -3.6, so the
                         // player settles at once.
-                        brentVelocity.Y = ((brentVelocity.Y - (brentVelocity.Y * 1.2f)) / 50);
-                        brentVelocity.Y = brentVelocity.Y - (brentVelocity.Y / brentDragFactor);
+                        velocity.Y = ((velocity.Y - (velocity.Y * 1.2f)) / 50);
+                        velocity.Y = velocity.Y - (velocity.Y / dragFactor);
 
                     }
                     //Go Bottom
                     if (position.X > GoalP.position.X - 120 && position.X < GoalP.position.X + 65 && position.Y < GoalP.position.Y - 110 && position.Y > GoalP.position.Y - 120)
                     {
                         position.Y = GoalP.position.Y - 110;
-                        brentVelocity.Y = (brentVelocity.Y - (brentVelocity.Y * 1.2f));
-                        brentVelocity.Y = brentVelocity.Y - (brentVelocity.Y / brentDragFactor);
+                        velocity.Y = (velocity.Y - (velocity.Y * 1.2f));
+                        velocity.Y = velocity.Y - (velocity.Y / dragFactor);
                     }
                 }
                 else
@@ -884,29 +884,29 @@ namespace ObmeLia
                     if (position.X > GoalP.position.X - 70 && position.X < GoalP.position.X - 60 && position.Y < GoalP.position.Y - 112 && position.Y > GoalP.position.Y - 128)
                     {
                         position.X = GoalP.position.X - 70;
-                        brentVelocity.X = (brentVelocity.X - (brentVelocity.X * 1.2f));
-                        brentVelocity = brentVelocity - (brentVelocity / brentDragFactor);
+                        velocity.X = (velocity.X - (velocity.X * 1.2f));
+                        velocity = velocity - (velocity / dragFactor);
 
-                        brentAcceleration.X = -1;
+                        acceleration.X = -1;
                     }
 
                     //Go Right b
                     if (position.X > GoalP.position.X + 60 && position.X < GoalP.position.X + 75 && position.Y < GoalP.position.Y + 120 && position.Y > GoalP.position.Y - 120)
                     {
                         position.X = GoalP.position.X + 75;
-                        brentVelocity.X = (brentVelocity.X - (brentVelocity.X * 1.2f));
-                        brentVelocity = brentVelocity - (brentVelocity / brentDragFactor);
+                        velocity.X = (velocity.X - (velocity.X * 1.2f));
+                        velocity = velocity - (velocity / dragFactor);
 
-                        brentAcceleration.X = -1;
+                        acceleration.X = -1;
                     }
                     //Go Left
                     if (position.X > GoalP.position.X + 45 && position.X < GoalP.position.X + 60 && position.Y < GoalP.position.Y + 120 && position.Y > GoalP.position.Y - 120)
                     {
                         position.X = GoalP.position.X + 45;
-                        brentVelocity.X = (brentVelocity.X - (brentVelocity.X * 1.2f));
-                        brentVelocity = brentVelocity - (brentVelocity / brentDragFactor);
+                        velocity.X = (velocity.X - (velocity.X * 1.2f));
+                        velocity = velocity - (velocity / dragFactor);
 
-                        brentAcceleration.X = 1;
+                        acceleration.X = 1;
                     }
 
                     //Go Top
@@ -914,15 +914,15 @@ namespace ObmeLia
                     {
                         isOnGround = true;
                         position.Y = GoalP.position.Y - 130;
-                        brentVelocity.Y = ((brentVelocity.Y - (brentVelocity.Y * 1.2f)) / 50);
-                        brentVelocity.Y = brentVelocity.Y - (brentVelocity.Y / brentDragFactor);
+                        velocity.Y = ((velocity.Y - (velocity.Y * 1.2f)) / 50);
+                        velocity.Y = velocity.Y - (velocity.Y / dragFactor);
                     }
                     //Go Bottom
                     if (position.X > GoalP.position.X - 65 && position.X < GoalP.position.X + 120 && position.Y < GoalP.position.Y - 110 && position.Y > GoalP.position.Y - 120)
                     {
                         position.Y = GoalP.position.Y - 110;
-                        brentVelocity.Y = (brentVelocity.Y - (brentVelocity.Y * 1.2f));
-                        brentVelocity.Y = brentVelocity.Y - (brentVelocity.Y / brentDragFactor);
+                        velocity.Y = (velocity.Y - (velocity.Y * 1.2f));
+                        velocity.Y = velocity.Y - (velocity.Y / dragFactor);
                     }
                 }
             }
@@ -938,25 +938,25 @@ namespace ObmeLia
             if (position.X <= 128)
             {
                 position.X = 128;
-                brentVelocity.X = (brentVelocity.X - (brentVelocity.X * 1.2f));
-                brentVelocity = brentVelocity - (brentVelocity / brentDragFactor);
-                brentAcceleration.X = -1;
+                velocity.X = (velocity.X - (velocity.X * 1.2f));
+                velocity = velocity - (velocity / dragFactor);
+                acceleration.X = -1;
 
             }
             if (position.X >= 1152)
             {
                 position.X = 1152;
-                brentVelocity.X = (brentVelocity.X - (brentVelocity.X * 1.2f));
-                brentVelocity = brentVelocity - (brentVelocity / brentDragFactor);
-                brentAcceleration.X = 1;
+                velocity.X = (velocity.X - (velocity.X * 1.2f));
+                velocity = velocity - (velocity / dragFactor);
+                acceleration.X = 1;
 
                 
             }
             if (position.Y <= 142)
             {
                 position.Y = 142;
-                brentVelocity.Y = (brentVelocity.Y - (brentVelocity.Y * 1.2f));
-                brentVelocity.Y = brentVelocity.Y - (brentVelocity.Y / brentDragFactor);
+                velocity.Y = (velocity.Y - (velocity.Y * 1.2f));
+                velocity.Y = velocity.Y - (velocity.Y / dragFactor);
 
             }
             // The floor is at Y 635. It sets isOnGround and uses the soft landing bounce, so the
@@ -965,8 +965,8 @@ namespace ObmeLia
             {
                 isOnGround = true;
                 position.Y = 635;
-                brentVelocity.Y = ((brentVelocity.Y - (brentVelocity.Y * 1.2f)) / 50);
-                brentVelocity.Y = brentVelocity.Y - (brentVelocity.Y / brentDragFactor);
+                velocity.Y = ((velocity.Y - (velocity.Y * 1.2f)) / 50);
+                velocity.Y = velocity.Y - (velocity.Y / dragFactor);
 
             }
             // These limits are the screen size, 1280 x 720. Out-of-range positions are put back a
@@ -996,9 +996,9 @@ namespace ObmeLia
         public void Draw(GameTime gameTime, SpriteBatch spriteBatch)
         {
             //Body Draw
-            BodySprite.Draw(gameTime, spriteBatch, position, SpriteEffects.None, Color.LightGray, brentAxis, ("enemy"));
+            BodySprite.Draw(gameTime, spriteBatch, position, SpriteEffects.None, Color.LightGray, axis, ("enemy"));
 
-            HeadSprite.Draw(gameTime, spriteBatch, position + new Vector2(0, -20), SpriteEffects.None, Color.LightGray, brentAxis, ("enemy"));
+            HeadSprite.Draw(gameTime, spriteBatch, position + new Vector2(0, -20), SpriteEffects.None, Color.LightGray, axis, ("enemy"));
             
             // Markers appear only for gamepad control (options 1 to 4). The colour shows the pad:
             // red for One, blue for Two, green for Three and purple for Four. AI-controlled
@@ -1197,12 +1197,12 @@ namespace ObmeLia
                 // makes it -800 + 0.1.
                 if (gamePadState.IsButtonDown(Buttons.DPadUp) || gamePadState.IsButtonDown(Buttons.A))
                 {
-                    brentAcceleration.X = brentAcceleration.X / 2;
-                    brentAcceleration.Y = -(1500.0f + Jump * 100f);
+                    acceleration.X = acceleration.X / 2;
+                    acceleration.Y = -(1500.0f + Jump * 100f);
                 }
                 else
                 {
-                    brentAcceleration.Y = 0;
+                    acceleration.Y = 0;
                 }
             }
             else
@@ -1211,97 +1211,97 @@ namespace ObmeLia
                 // this extra lift fade within a few ticks.
                 if (gamePadState.IsButtonDown(Buttons.DPadUp) || gamePadState.IsButtonDown(Buttons.A))
                 {
-                    brentAcceleration.Y -= (Jump * 10f);
+                    acceleration.Y -= (Jump * 10f);
                 }
                 else
                 {
-                    brentAcceleration.Y = 0;
+                    acceleration.Y = 0;
                 }
             }
             // Each tick, Y acceleration is halved and nudged by 0.1, then capped at 0. It can
             // therefore only point upward, and it decays towards zero when the button is released.
-            brentAcceleration.Y = brentAcceleration.Y / 2;
-            brentAcceleration.Y += .1f;
-            if (brentAcceleration.Y > 0)
+            acceleration.Y = acceleration.Y / 2;
+            acceleration.Y += .1f;
+            if (acceleration.Y > 0)
             {
-                brentAcceleration.Y = 0;
+                acceleration.Y = 0;
             }
             //Left & Right
-            brentMomentum = 0.0f;
+            momentum = 0.0f;
             if (gamePadState.IsButtonDown(Buttons.LeftThumbstickLeft) || gamePadState.IsButtonDown(Buttons.DPadLeft))
             {
                 
                 // On the ground the speed cap scales with stick deflection. For example, Speed 1.2
                 // and stick -0.5 give a cap of 550 * 1.2 * 0.5 = -330. Each pass adds 25 * Agility
                 // straight to the velocity as well.
-                if (brentVelocity.X > (-550.0f * Speed * (-gamePadState.ThumbSticks.Left.X)) && isOnGround == true)
+                if (velocity.X > (-550.0f * Speed * (-gamePadState.ThumbSticks.Left.X)) && isOnGround == true)
                 {
 
                     HeadSprite.PlayAnimation(HeadAnimationA, 0.5f, true);
-                    brentAcceleration.X -= (7.5f * Speed * ((-gamePadState.ThumbSticks.Left.X) - 0.001f));
+                    acceleration.X -= (7.5f * Speed * ((-gamePadState.ThumbSticks.Left.X) - 0.001f));
 
-                    brentVelocity.X -= 25f * Agility;
+                    velocity.X -= 25f * Agility;
 
                    
                     
-                    if (brentAcceleration.X > 0.0f)
+                    if (acceleration.X > 0.0f)
                     {
-                        brentMomentum = -15.0f * Agility;
+                        momentum = -15.0f * Agility;
                     }
-                } else if (brentVelocity.X > (-500.0f * ((Speed + Jump * 1.5f) / 2.0f)))
+                } else if (velocity.X > (-500.0f * ((Speed + Jump * 1.5f) / 2.0f)))
                 {
                     HeadSprite.PlayAnimation(HeadAnimationA, 0.5f, true);
-                    brentAcceleration.X -= (Jump * 1.75f * ((-gamePadState.ThumbSticks.Left.X) - 0.001f));
-                    if (brentAcceleration.X > 0.0f)
+                    acceleration.X -= (Jump * 1.75f * ((-gamePadState.ThumbSticks.Left.X) - 0.001f));
+                    if (acceleration.X > 0.0f)
                     {
-                        brentMomentum = -7.5f * (Agility + Jump*1.25f);
+                        momentum = -7.5f * (Agility + Jump*1.25f);
                     }
                 }
             }
             if (gamePadState.IsButtonDown(Buttons.LeftThumbstickRight) || gamePadState.IsButtonDown(Buttons.DPadRight))
             {
                 
-                if (brentVelocity.X < (550.0f * Speed * gamePadState.ThumbSticks.Left.X) && isOnGround == true)
+                if (velocity.X < (550.0f * Speed * gamePadState.ThumbSticks.Left.X) && isOnGround == true)
                 {
                     HeadSprite.PlayAnimation(HeadAnimationB, 0.5f, true);
-                    brentAcceleration.X += (7.5f * Speed * ((gamePadState.ThumbSticks.Left.X) + 0.001f));
+                    acceleration.X += (7.5f * Speed * ((gamePadState.ThumbSticks.Left.X) + 0.001f));
 
-                    brentVelocity.X += 25f * Agility;
+                    velocity.X += 25f * Agility;
                     
                    
-                   if (brentAcceleration.X < 0.0f)
+                   if (acceleration.X < 0.0f)
                     {
-                        brentMomentum = 15.0f * Agility;
+                        momentum = 15.0f * Agility;
                     }
                 }
-                else if (brentVelocity.X < (500.0f * ((Speed + Jump*1.5f) / 2.0f)))
+                else if (velocity.X < (500.0f * ((Speed + Jump*1.5f) / 2.0f)))
                 {
                     HeadSprite.PlayAnimation(HeadAnimationB, 0.5f, true);
-                    brentAcceleration.X += (Jump * 1.75f * ((gamePadState.ThumbSticks.Left.X) + 0.001f));
-                    if (brentAcceleration.X < 0.0f)
+                    acceleration.X += (Jump * 1.75f * ((gamePadState.ThumbSticks.Left.X) + 0.001f));
+                    if (acceleration.X < 0.0f)
                     {
-                        brentMomentum = 7.5f * (Agility + Jump * 1.25f);
+                        momentum = 7.5f * (Agility + Jump * 1.25f);
                     }
                 }
             }
             if (!gamePadState.IsButtonDown(Buttons.LeftThumbstickLeft) || !gamePadState.IsButtonDown(Buttons.LeftThumbstickRight))
             {
                 // Small X accelerations under 1.5 in magnitude are snapped to zero.
-                if (brentAcceleration.X > -1.5f && brentAcceleration.X < 1.5f)
+                if (acceleration.X > -1.5f && acceleration.X < 1.5f)
                 {
-                    brentAcceleration.X = 0.0f;
+                    acceleration.X = 0.0f;
                 }
             }
 
             // The X acceleration is limited to ±22.5. This limit is the same for gamepad and AI
             // control.
-            if (brentAcceleration.X > 22.5f)
+            if (acceleration.X > 22.5f)
             {
-                brentAcceleration.X = 22.5f;
+                acceleration.X = 22.5f;
             }
-            if (brentAcceleration.X < -22.5f)
+            if (acceleration.X < -22.5f)
             {
-                brentAcceleration.X = -22.5f;
+                acceleration.X = -22.5f;
             }
             // Only the thumbstick direction counts as input in this test. If neither stick
             // direction is held, the X acceleration is zeroed and X velocity loses an extra 0.1
@@ -1311,15 +1311,15 @@ namespace ObmeLia
             }
             else
             {
-                brentAcceleration.X = 0.0f;
+                acceleration.X = 0.0f;
 
-                if (brentVelocity.X > 0)
+                if (velocity.X > 0)
                 {
-                    brentVelocity.X = (brentVelocity.X - 0.1f);
+                    velocity.X = (velocity.X - 0.1f);
                 }
-                if (brentVelocity.X < 0)
+                if (velocity.X < 0)
                 {
-                    brentVelocity.X = (brentVelocity.X + 0.1f);
+                    velocity.X = (velocity.X + 0.1f);
                 }
 
 
@@ -1481,103 +1481,103 @@ namespace ObmeLia
                 {
                     // This is the same jump rule as gamepad control. The difference is that a
                     // false jump command always clears the Y acceleration, even in the air.
-                    brentAcceleration.X = brentAcceleration.X / 2;
-                    brentAcceleration.Y = -(1500.0f + Jump * 100f);
+                    acceleration.X = acceleration.X / 2;
+                    acceleration.Y = -(1500.0f + Jump * 100f);
                 }
                 else
                 {
-                    brentAcceleration.Y -= (Jump * 10f);
+                    acceleration.Y -= (Jump * 10f);
                 }
             }
             else
             {
-                brentAcceleration.Y = 0;
+                acceleration.Y = 0;
             }
-            brentAcceleration.Y = brentAcceleration.Y / 2;
-            brentAcceleration.Y += .1f;
-            if (brentAcceleration.Y > 0)
+            acceleration.Y = acceleration.Y / 2;
+            acceleration.Y += .1f;
+            if (acceleration.Y > 0)
             {
-                brentAcceleration.Y = 0;
+                acceleration.Y = 0;
             }
 
-            brentMomentum = 0.0f;
+            momentum = 0.0f;
             if(CommandToLeft == true)
             {
                 // The AI ground step adds 50 * Agility to the velocity each pass, twice the 25
                 // used by gamepad control. The caps do not depend on any stick, so they are fixed
                 // at 550 * Speed on the ground and 500 * (Speed + Jump) / 2 in the air.
-                if (brentVelocity.X > (-550.0f * Speed) && isOnGround == true)
+                if (velocity.X > (-550.0f * Speed) && isOnGround == true)
                 {
-                    brentAcceleration.X -= (7.5f * Speed);
+                    acceleration.X -= (7.5f * Speed);
 
-                    brentVelocity.X -= 50f * Agility;
+                    velocity.X -= 50f * Agility;
 
-                    if (brentAcceleration.X > 0.0f)
+                    if (acceleration.X > 0.0f)
                     {
-                        brentMomentum = -15.0f * Agility;
+                        momentum = -15.0f * Agility;
                     }
                 }
-                else if (brentVelocity.X > (-500.0f * ((Speed + Jump) / 2.0f)))
+                else if (velocity.X > (-500.0f * ((Speed + Jump) / 2.0f)))
                 {
-                    brentAcceleration.X -= (Jump * 1.5f);
-                    if (brentAcceleration.X > 0.0f)
+                    acceleration.X -= (Jump * 1.5f);
+                    if (acceleration.X > 0.0f)
                     {
-                        brentMomentum = -7.5f * (Agility + Jump);
+                        momentum = -7.5f * (Agility + Jump);
                     }
                 }
             }
             if(CommandToRight == true)
             {
-                if (brentVelocity.X < (550.0f * Speed) && isOnGround == true)
+                if (velocity.X < (550.0f * Speed) && isOnGround == true)
                 {
                     
-                    brentAcceleration.X += (7.5f * Speed);
+                    acceleration.X += (7.5f * Speed);
 
-                    brentVelocity.X += 50f * Agility;
+                    velocity.X += 50f * Agility;
 
-                    if (brentAcceleration.X < 0.0f)
+                    if (acceleration.X < 0.0f)
                     {
-                        brentMomentum = 15.0f * Agility;
+                        momentum = 15.0f * Agility;
                     }
                 }
-                else if (brentVelocity.X < (500.0f * ((Speed + Jump) / 2.0f)))
+                else if (velocity.X < (500.0f * ((Speed + Jump) / 2.0f)))
                 {
-                    brentAcceleration.X += (Jump * 1.5f);
-                    if (brentAcceleration.X < 0.0f)
+                    acceleration.X += (Jump * 1.5f);
+                    if (acceleration.X < 0.0f)
                     {
-                        brentMomentum = 7.5f * (Agility + Jump);
+                        momentum = 7.5f * (Agility + Jump);
                     }
                 }
             }
             if (CommandToRight == false || CommandToLeft == false)
             {
-                if (brentAcceleration.X > -1.5f && brentAcceleration.X < 1.5f)
+                if (acceleration.X > -1.5f && acceleration.X < 1.5f)
                 {
-                    brentAcceleration.X = 0.0f;
+                    acceleration.X = 0.0f;
                 }
             }
 
-            if (brentAcceleration.X > 22.5f)
+            if (acceleration.X > 22.5f)
             {
-                brentAcceleration.X = 22.5f;
+                acceleration.X = 22.5f;
             }
-            if (brentAcceleration.X < -22.5f)
+            if (acceleration.X < -22.5f)
             {
-                brentAcceleration.X = -22.5f;
+                acceleration.X = -22.5f;
             }
             // With no horizontal command, the X acceleration is zeroed and X velocity loses an
             // extra 0.1 per tick towards zero.
             if (CommandToRight == false && CommandToLeft == false)
             {
-                brentAcceleration.X = 0.0f;
+                acceleration.X = 0.0f;
 
-                if (brentVelocity.X > 0)
+                if (velocity.X > 0)
                 {
-                    brentVelocity.X = (brentVelocity.X - 0.1f);
+                    velocity.X = (velocity.X - 0.1f);
                 }
-                if (brentVelocity.X < 0)
+                if (velocity.X < 0)
                 {
-                    brentVelocity.X = (brentVelocity.X + 0.1f);
+                    velocity.X = (velocity.X + 0.1f);
                 }
             }
 
@@ -1654,98 +1654,98 @@ namespace ObmeLia
             {
                 if (isOnGround == true)
                 {
-                    brentAcceleration.X = brentAcceleration.X / 2;
-                    brentAcceleration.Y = -(1500.0f + Jump * 100f);
+                    acceleration.X = acceleration.X / 2;
+                    acceleration.Y = -(1500.0f + Jump * 100f);
                 }
                 else
                 {
-                    brentAcceleration.Y -= (Jump * 10f);
+                    acceleration.Y -= (Jump * 10f);
                 }
             }
             else
             {
-                brentAcceleration.Y = 0;
+                acceleration.Y = 0;
             }
-            brentAcceleration.Y = brentAcceleration.Y / 2;
-            brentAcceleration.Y += .1f;
-            if (brentAcceleration.Y > 0)
+            acceleration.Y = acceleration.Y / 2;
+            acceleration.Y += .1f;
+            if (acceleration.Y > 0)
             {
-                brentAcceleration.Y = 0;
+                acceleration.Y = 0;
             }
 
-            brentMomentum = 0.0f;
+            momentum = 0.0f;
             if (CommandToLeft == true)
             {
-                if (brentVelocity.X > (-550.0f * Speed) && isOnGround == true)
+                if (velocity.X > (-550.0f * Speed) && isOnGround == true)
                 {
-                    brentAcceleration.X -= (7.5f * Speed);
+                    acceleration.X -= (7.5f * Speed);
 
-                    brentVelocity.X -= 50f * Agility;
+                    velocity.X -= 50f * Agility;
 
-                    if (brentAcceleration.X > 0.0f)
+                    if (acceleration.X > 0.0f)
                     {
-                        brentMomentum = -15.0f * Agility;
+                        momentum = -15.0f * Agility;
                     }
                 }
-                else if (brentVelocity.X > (-500.0f * ((Speed + Jump) / 2.0f)))
+                else if (velocity.X > (-500.0f * ((Speed + Jump) / 2.0f)))
                 {
-                    brentAcceleration.X -= (Jump * 1.5f);
-                    if (brentAcceleration.X > 0.0f)
+                    acceleration.X -= (Jump * 1.5f);
+                    if (acceleration.X > 0.0f)
                     {
-                        brentMomentum = -7.5f * (Agility + Jump);
+                        momentum = -7.5f * (Agility + Jump);
                     }
                 }
             }
             if (CommandToRight == true)
             {
-                if (brentVelocity.X < (550.0f * Speed) && isOnGround == true)
+                if (velocity.X < (550.0f * Speed) && isOnGround == true)
                 {
 
-                    brentAcceleration.X += (7.5f * Speed);
+                    acceleration.X += (7.5f * Speed);
 
-                    brentVelocity.X += 50f * Agility;
+                    velocity.X += 50f * Agility;
 
-                    if (brentAcceleration.X < 0.0f)
+                    if (acceleration.X < 0.0f)
                     {
-                        brentMomentum = 15.0f * Agility;
+                        momentum = 15.0f * Agility;
                     }
                 }
-                else if (brentVelocity.X < (500.0f * ((Speed + Jump) / 2.0f)))
+                else if (velocity.X < (500.0f * ((Speed + Jump) / 2.0f)))
                 {
-                    brentAcceleration.X += (Jump * 1.5f);
-                    if (brentAcceleration.X < 0.0f)
+                    acceleration.X += (Jump * 1.5f);
+                    if (acceleration.X < 0.0f)
                     {
-                        brentMomentum = 7.5f * (Agility + Jump);
+                        momentum = 7.5f * (Agility + Jump);
                     }
                 }
             }
             if (CommandToRight == false || CommandToLeft == false)
             {
-                if (brentAcceleration.X > -1.5f && brentAcceleration.X < 1.5f)
+                if (acceleration.X > -1.5f && acceleration.X < 1.5f)
                 {
-                    brentAcceleration.X = 0.0f;
+                    acceleration.X = 0.0f;
                 }
             }
 
-            if (brentAcceleration.X > 22.5f)
+            if (acceleration.X > 22.5f)
             {
-                brentAcceleration.X = 22.5f;
+                acceleration.X = 22.5f;
             }
-            if (brentAcceleration.X < -22.5f)
+            if (acceleration.X < -22.5f)
             {
-                brentAcceleration.X = -22.5f;
+                acceleration.X = -22.5f;
             }
             if (CommandToRight == false && CommandToLeft == false)
             {
-                brentAcceleration.X = 0.0f;
+                acceleration.X = 0.0f;
 
-                if (brentVelocity.X > 0)
+                if (velocity.X > 0)
                 {
-                    brentVelocity.X = (brentVelocity.X - 0.1f);
+                    velocity.X = (velocity.X - 0.1f);
                 }
-                if (brentVelocity.X < 0)
+                if (velocity.X < 0)
                 {
-                    brentVelocity.X = (brentVelocity.X + 0.1f);
+                    velocity.X = (velocity.X + 0.1f);
                 }
             }
 
@@ -1988,98 +1988,98 @@ namespace ObmeLia
             {
                 if (isOnGround == true)
                 {
-                    brentAcceleration.X = brentAcceleration.X / 2;
-                    brentAcceleration.Y = -(1500.0f + Jump * 100f);
+                    acceleration.X = acceleration.X / 2;
+                    acceleration.Y = -(1500.0f + Jump * 100f);
                 }
                 else
                 {
-                    brentAcceleration.Y -= (Jump * 10f);
+                    acceleration.Y -= (Jump * 10f);
                 }
             }
             else
             {
-                brentAcceleration.Y = 0;
+                acceleration.Y = 0;
             }
-            brentAcceleration.Y = brentAcceleration.Y / 2;
-            brentAcceleration.Y += .1f;
-            if (brentAcceleration.Y > 0)
+            acceleration.Y = acceleration.Y / 2;
+            acceleration.Y += .1f;
+            if (acceleration.Y > 0)
             {
-                brentAcceleration.Y = 0;
+                acceleration.Y = 0;
             }
 
-            brentMomentum = 0.0f;
+            momentum = 0.0f;
             if (CommandToLeft == true)
             {
-                if (brentVelocity.X > (-550.0f * Speed) && isOnGround == true)
+                if (velocity.X > (-550.0f * Speed) && isOnGround == true)
                 {
-                    brentAcceleration.X -= (7.5f * Speed);
+                    acceleration.X -= (7.5f * Speed);
 
-                    brentVelocity.X -= 50f * Agility;
+                    velocity.X -= 50f * Agility;
 
-                    if (brentAcceleration.X > 0.0f)
+                    if (acceleration.X > 0.0f)
                     {
-                        brentMomentum = -15.0f * Agility;
+                        momentum = -15.0f * Agility;
                     }
                 }
-                else if (brentVelocity.X > (-500.0f * ((Speed + Jump) / 2.0f)))
+                else if (velocity.X > (-500.0f * ((Speed + Jump) / 2.0f)))
                 {
-                    brentAcceleration.X -= (Jump * 1.5f);
-                    if (brentAcceleration.X > 0.0f)
+                    acceleration.X -= (Jump * 1.5f);
+                    if (acceleration.X > 0.0f)
                     {
-                        brentMomentum = -7.5f * (Agility + Jump);
+                        momentum = -7.5f * (Agility + Jump);
                     }
                 }
             }
             if (CommandToRight == true)
             {
-                if (brentVelocity.X < (550.0f * Speed) && isOnGround == true)
+                if (velocity.X < (550.0f * Speed) && isOnGround == true)
                 {
 
-                    brentAcceleration.X += (7.5f * Speed);
+                    acceleration.X += (7.5f * Speed);
 
-                    brentVelocity.X += 50f * Agility;
+                    velocity.X += 50f * Agility;
 
-                    if (brentAcceleration.X < 0.0f)
+                    if (acceleration.X < 0.0f)
                     {
-                        brentMomentum = 15.0f * Agility;
+                        momentum = 15.0f * Agility;
                     }
                 }
-                else if (brentVelocity.X < (500.0f * ((Speed + Jump) / 2.0f)))
+                else if (velocity.X < (500.0f * ((Speed + Jump) / 2.0f)))
                 {
-                    brentAcceleration.X += (Jump * 1.5f);
-                    if (brentAcceleration.X < 0.0f)
+                    acceleration.X += (Jump * 1.5f);
+                    if (acceleration.X < 0.0f)
                     {
-                        brentMomentum = 7.5f * (Agility + Jump);
+                        momentum = 7.5f * (Agility + Jump);
                     }
                 }
             }
             if (CommandToRight == false || CommandToLeft == false)
             {
-                if (brentAcceleration.X > -1.5f && brentAcceleration.X < 1.5f)
+                if (acceleration.X > -1.5f && acceleration.X < 1.5f)
                 {
-                    brentAcceleration.X = 0.0f;
+                    acceleration.X = 0.0f;
                 }
             }
 
-            if (brentAcceleration.X > 22.5f)
+            if (acceleration.X > 22.5f)
             {
-                brentAcceleration.X = 22.5f;
+                acceleration.X = 22.5f;
             }
-            if (brentAcceleration.X < -22.5f)
+            if (acceleration.X < -22.5f)
             {
-                brentAcceleration.X = -22.5f;
+                acceleration.X = -22.5f;
             }
             if (CommandToRight == false && CommandToLeft == false)
             {
-                brentAcceleration.X = 0.0f;
+                acceleration.X = 0.0f;
 
-                if (brentVelocity.X > 0)
+                if (velocity.X > 0)
                 {
-                    brentVelocity.X = (brentVelocity.X - 0.1f);
+                    velocity.X = (velocity.X - 0.1f);
                 }
-                if (brentVelocity.X < 0)
+                if (velocity.X < 0)
                 {
-                    brentVelocity.X = (brentVelocity.X + 0.1f);
+                    velocity.X = (velocity.X + 0.1f);
                 }
             }
 
@@ -2177,98 +2177,98 @@ namespace ObmeLia
             {
                 if (isOnGround == true)
                 {
-                    brentAcceleration.X = brentAcceleration.X / 2;
-                    brentAcceleration.Y = -(1500.0f + Jump * 100f);
+                    acceleration.X = acceleration.X / 2;
+                    acceleration.Y = -(1500.0f + Jump * 100f);
                 }
                 else
                 {
-                    brentAcceleration.Y -= (Jump * 10f);
+                    acceleration.Y -= (Jump * 10f);
                 }
             }
             else
             {
-                brentAcceleration.Y = 0;
+                acceleration.Y = 0;
             }
-            brentAcceleration.Y = brentAcceleration.Y / 2;
-            brentAcceleration.Y += .1f;
-            if (brentAcceleration.Y > 0)
+            acceleration.Y = acceleration.Y / 2;
+            acceleration.Y += .1f;
+            if (acceleration.Y > 0)
             {
-                brentAcceleration.Y = 0;
+                acceleration.Y = 0;
             }
 
-            brentMomentum = 0.0f;
+            momentum = 0.0f;
             if (CommandToLeft == true)
             {
-                if (brentVelocity.X > (-550.0f * Speed) && isOnGround == true)
+                if (velocity.X > (-550.0f * Speed) && isOnGround == true)
                 {
-                    brentAcceleration.X -= (7.5f * Speed);
+                    acceleration.X -= (7.5f * Speed);
 
-                    brentVelocity.X -= 50f * Agility;
+                    velocity.X -= 50f * Agility;
 
-                    if (brentAcceleration.X > 0.0f)
+                    if (acceleration.X > 0.0f)
                     {
-                        brentMomentum = -15.0f * Agility;
+                        momentum = -15.0f * Agility;
                     }
                 }
-                else if (brentVelocity.X > (-500.0f * ((Speed + Jump) / 2.0f)))
+                else if (velocity.X > (-500.0f * ((Speed + Jump) / 2.0f)))
                 {
-                    brentAcceleration.X -= (Jump * 1.5f);
-                    if (brentAcceleration.X > 0.0f)
+                    acceleration.X -= (Jump * 1.5f);
+                    if (acceleration.X > 0.0f)
                     {
-                        brentMomentum = -7.5f * (Agility + Jump);
+                        momentum = -7.5f * (Agility + Jump);
                     }
                 }
             }
             if (CommandToRight == true)
             {
-                if (brentVelocity.X < (550.0f * Speed) && isOnGround == true)
+                if (velocity.X < (550.0f * Speed) && isOnGround == true)
                 {
 
-                    brentAcceleration.X += (7.5f * Speed);
+                    acceleration.X += (7.5f * Speed);
 
-                    brentVelocity.X += 50f * Agility;
+                    velocity.X += 50f * Agility;
 
-                    if (brentAcceleration.X < 0.0f)
+                    if (acceleration.X < 0.0f)
                     {
-                        brentMomentum = 15.0f * Agility;
+                        momentum = 15.0f * Agility;
                     }
                 }
-                else if (brentVelocity.X < (500.0f * ((Speed + Jump) / 2.0f)))
+                else if (velocity.X < (500.0f * ((Speed + Jump) / 2.0f)))
                 {
-                    brentAcceleration.X += (Jump * 1.5f);
-                    if (brentAcceleration.X < 0.0f)
+                    acceleration.X += (Jump * 1.5f);
+                    if (acceleration.X < 0.0f)
                     {
-                        brentMomentum = 7.5f * (Agility + Jump);
+                        momentum = 7.5f * (Agility + Jump);
                     }
                 }
             }
             if (CommandToRight == false || CommandToLeft == false)
             {
-                if (brentAcceleration.X > -1.5f && brentAcceleration.X < 1.5f)
+                if (acceleration.X > -1.5f && acceleration.X < 1.5f)
                 {
-                    brentAcceleration.X = 0.0f;
+                    acceleration.X = 0.0f;
                 }
             }
 
-            if (brentAcceleration.X > 22.5f)
+            if (acceleration.X > 22.5f)
             {
-                brentAcceleration.X = 22.5f;
+                acceleration.X = 22.5f;
             }
-            if (brentAcceleration.X < -22.5f)
+            if (acceleration.X < -22.5f)
             {
-                brentAcceleration.X = -22.5f;
+                acceleration.X = -22.5f;
             }
             if (CommandToRight == false && CommandToLeft == false)
             {
-                brentAcceleration.X = 0.0f;
+                acceleration.X = 0.0f;
 
-                if (brentVelocity.X > 0)
+                if (velocity.X > 0)
                 {
-                    brentVelocity.X = (brentVelocity.X - 0.1f);
+                    velocity.X = (velocity.X - 0.1f);
                 }
-                if (brentVelocity.X < 0)
+                if (velocity.X < 0)
                 {
-                    brentVelocity.X = (brentVelocity.X + 0.1f);
+                    velocity.X = (velocity.X + 0.1f);
                 }
             }
 
@@ -2285,8 +2285,8 @@ namespace ObmeLia
         /// </summary>
         public void PlayerSet()
         {
-            brentVelocity = new Vector2(0,0);
-            brentAcceleration = new Vector2(0, 0);
+            velocity = new Vector2(0,0);
+            acceleration = new Vector2(0, 0);
             position = startPosition;
             cmdReset = false;
         }
