@@ -72,7 +72,7 @@ namespace ObmeLia
         string nextLevelTheme;
         
         /// <summary>
-        /// Transperency variable of the front menu
+        /// Transparency variable of the front menu
         /// </summary>
         byte blackTrans = 0;
 
@@ -92,9 +92,9 @@ namespace ObmeLia
         int MatchSetting;
 
         /// <summary>
-        /// Proper variant to display on the front menu
+        /// Opacity of the flickering front menu layer
         /// </summary>
-        public byte FrontMenuVariant;
+        public byte FrontMenuOpacity;
 
         /// <summary>
         /// The opacity of the content at the very beginning of the game
@@ -501,7 +501,7 @@ Fire, EnvironmentThumb;
         private object stateobj;
         private bool donedFix;
         private Level level;
-        private int menuCountX;
+        private int introFrameCount;
         /// <summary>
         /// The value 25 is the starting value of this field.
         /// </summary>

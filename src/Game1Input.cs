@@ -26,17 +26,17 @@ namespace ObmeLia
             // This is a frame counter, not a timer. splash2 fades in by 5 alpha per frame over
             // frames 351..401, 51 steps or 255 in all, which takes it from clear to fully opaque
             // if it starts at 0. Around frame 701 the intro moves to the start screen.
-            if (menuCountX > 700) 
+            if (introFrameCount > 700) 
             {
                 currentState = GameState.startScreen;
-                menuCountX = 0;
+                introFrameCount = 0;
             }
-            else if (menuCountX > 350 && menuCountX < 402) 
+            else if (introFrameCount > 350 && introFrameCount < 402) 
             {
                 introTransparency+= 5;
             }
 
-            menuCountX++;
+            introFrameCount++;
 
             spriteBatch.End();
         }
@@ -53,7 +53,7 @@ namespace ObmeLia
                 currentState = GameState.mainMenu;
 
                 menuCount = 0;
-                menuCountX = 0;
+                introFrameCount = 0;
 
                 origin = new Vector2(0, 500);
                 
@@ -306,7 +306,7 @@ namespace ObmeLia
             controls.Slot3Agl = Slot3Agl;
             controls.Slot4Agl = Slot4Agl;
 
-            menuCountX = 0;
+            introFrameCount = 0;
 
             music.Stop(AudioStopOptions.Immediate);
 
@@ -695,7 +695,7 @@ namespace ObmeLia
                 currentState = GameState.mainMenu;
 
                 menuCount = 0;
-                menuCountX = 0;
+                introFrameCount = 0;
 
                 origin = new Vector2(0, 500);
 

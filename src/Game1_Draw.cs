@@ -209,57 +209,57 @@ namespace ObmeLia
             // 255, which gives a flicker.
             if (newRand > 228)
             {
-                FrontMenuVariant = 51;
+                FrontMenuOpacity = 51;
             }
 
             else if (newRand > 220)
             {
-                FrontMenuVariant = 100;
+                FrontMenuOpacity = 100;
             }
 
-            if (newRand > 70 && FrontMenuVariant < 230)
+            if (newRand > 70 && FrontMenuOpacity < 230)
             {
-                FrontMenuVariant += 4;
+                FrontMenuOpacity += 4;
             }
 
             else if (newRand > 67)
             {
-                FrontMenuVariant = 255;
+                FrontMenuOpacity = 255;
             }
 
             else
             {
-                if (FrontMenuVariant < 25)
+                if (FrontMenuOpacity < 25)
                 {
-                    FrontMenuVariant = 255;
+                    FrontMenuOpacity = 255;
                 }
 
                 else if (newRand > 50)
                 {
-                    FrontMenuVariant--;
+                    FrontMenuOpacity--;
                 }
             }
 
             // Always drops by 2, then moves ±3 with even odds. The bounds checks at 250 and 5 keep
             // the byte alpha from wrapping in this step.
-            FrontMenuVariant -= 2;
+            FrontMenuOpacity -= 2;
 
             newRand = rand.Next(6);
 
-            if (newRand > 2 && FrontMenuVariant < 250)
+            if (newRand > 2 && FrontMenuOpacity < 250)
             {
-                FrontMenuVariant += 3;
+                FrontMenuOpacity += 3;
             }
 
-            else if (newRand < 3 && FrontMenuVariant > 5)
+            else if (newRand < 3 && FrontMenuOpacity > 5)
             {
-                FrontMenuVariant -= 3;
+                FrontMenuOpacity -= 3;
             }
 
             spriteBatch.Begin();
 
             spriteBatch.Draw(mainMenu, new Vector2(0, 0), Color.White);
-            spriteBatch.Draw(mainMenu2, new Vector2(0, 0), Color.White * (FrontMenuVariant / 255f));
+            spriteBatch.Draw(mainMenu2, new Vector2(0, 0), Color.White * (FrontMenuOpacity / 255f));
             if (Guide.IsTrialMode == true)
             {
                 spriteBatch.Draw(mainMenu3, new Vector2(0, 0), Color.White);

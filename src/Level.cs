@@ -324,7 +324,7 @@ namespace ObmeLia
             leftName = "FGround Left " + levelThemeA + " " + 1;
 
             // Raising this bound makes overlays rarer. Lowering it makes them more common.
-            if (overlayRoll < 10)//10 is a varible that can be changed for randomness of OVerlays
+            if (overlayRoll < 10)//10 is a variable that can be changed for randomness of overlays
             {
                 tilePick = false;
                 return LoadTile(levelThemeA + " Block", passable, null, topName, bottomName, rightName, leftName);

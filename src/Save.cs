@@ -2,7 +2,7 @@ namespace ObmeLia
 {
     public class Save
     {
-        /*CHAMPION SUAMRY*/
+        /*CHAMPION SUMMARY*/
         /*Champion Wins and Losses For Each Team*/
 
         public int natureWins;

@@ -518,19 +518,19 @@ namespace ObmeLia
             {
                 if (level.controls.Team1KeeperOption == 1)
                 {
-                    Player1Control(PlayerIndex.One);
+                    PlayerControl(PlayerIndex.One);
                 }
                 if (level.controls.Team1KeeperOption == 2)
                 {
-                    Player1Control(PlayerIndex.Two);
+                    PlayerControl(PlayerIndex.Two);
                 }
                 if (level.controls.Team1KeeperOption == 3)
                 {
-                    Player1Control(PlayerIndex.Three);
+                    PlayerControl(PlayerIndex.Three);
                 }
                 if (level.controls.Team1KeeperOption == 4)
                 {
-                    Player1Control(PlayerIndex.Four);
+                    PlayerControl(PlayerIndex.Four);
                 }
                 if (level.controls.Team1KeeperOption == 5)
                 {
@@ -549,19 +549,19 @@ namespace ObmeLia
             {
                 if (level.controls.Team1StrikerOption == 1)
                 {
-                    Player1Control(PlayerIndex.One);
+                    PlayerControl(PlayerIndex.One);
                 }
                 if (level.controls.Team1StrikerOption == 2)
                 {
-                    Player1Control(PlayerIndex.Two);
+                    PlayerControl(PlayerIndex.Two);
                 }
                 if (level.controls.Team1StrikerOption == 3)
                 {
-                    Player1Control(PlayerIndex.Three);
+                    PlayerControl(PlayerIndex.Three);
                 }
                 if (level.controls.Team1StrikerOption == 4)
                 {
-                    Player1Control(PlayerIndex.Four);
+                    PlayerControl(PlayerIndex.Four);
                 }
                 if (level.controls.Team1StrikerOption == 5)
                 {
@@ -580,19 +580,19 @@ namespace ObmeLia
             {
                 if (level.controls.Team2KeeperOption == 1)
                 {
-                    Player1Control(PlayerIndex.One);
+                    PlayerControl(PlayerIndex.One);
                 }
                 if (level.controls.Team2KeeperOption == 2)
                 {
-                    Player1Control(PlayerIndex.Two);
+                    PlayerControl(PlayerIndex.Two);
                 }
                 if (level.controls.Team2KeeperOption == 3)
                 {
-                    Player1Control(PlayerIndex.Three);
+                    PlayerControl(PlayerIndex.Three);
                 }
                 if (level.controls.Team2KeeperOption == 4)
                 {
-                    Player1Control(PlayerIndex.Four);
+                    PlayerControl(PlayerIndex.Four);
                 }
                 if (level.controls.Team2KeeperOption == 5)
                 {
@@ -611,19 +611,19 @@ namespace ObmeLia
             {
                 if (level.controls.Team2StrikerOption == 1)
                 {
-                    Player1Control(PlayerIndex.One);
+                    PlayerControl(PlayerIndex.One);
                 }
                 if (level.controls.Team2StrikerOption == 2)
                 {
-                    Player1Control(PlayerIndex.Two);
+                    PlayerControl(PlayerIndex.Two);
                 }
                 if (level.controls.Team2StrikerOption == 3)
                 {
-                    Player1Control(PlayerIndex.Three);
+                    PlayerControl(PlayerIndex.Three);
                 }
                 if (level.controls.Team2StrikerOption == 4)
                 {
-                    Player1Control(PlayerIndex.Four);
+                    PlayerControl(PlayerIndex.Four);
                 }
                 if (level.controls.Team2StrikerOption == 5)
                 {
@@ -1175,7 +1175,7 @@ namespace ObmeLia
         /// Reads one gamepad and turns it into Kick, Dribble, jump acceleration and horizontal
         /// movement. The F1 key works as a reset whichever pad is used.
         /// </summary>
-        public void Player1Control(PlayerIndex index)
+        public void PlayerControl(PlayerIndex index)
         {
             GamePadState gamePadState = GamePad.GetState(index);
             KeyboardState state = Keyboard.GetState();
