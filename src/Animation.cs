@@ -175,7 +175,7 @@ namespace ObmeLia
                     return new Vector2(this.Animation.FrameWidth / 2f, this.Animation.FrameHeight);
                 else // If an enemy is being animated, it uses the centered visual center of the animation frame texture
                 {
-                    return new Vector2(this.Animation.FrameWidth / 2f, this.Animation.FrameHeight / 2f); ;
+                    return new Vector2(this.Animation.FrameWidth / 2f, this.Animation.FrameHeight / 2f);
                 }
             }
 

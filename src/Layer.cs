@@ -57,7 +57,7 @@ namespace ObmeLia
             float currentCam = cameraPosition * ScrollRate;
 
             // The index of the texture-width tile that the scaled camera is in.
-            int whichTexture = (int)Math.Floor((float)(currentCam / width));
+            int whichTexture = (int)Math.Floor(currentCam / width);
 
             int nextTexture = whichTexture + 1;
 
