@@ -700,9 +700,6 @@ Fire, EnvironmentThumb;
                 // public parameterless constructor.
                 XmlSerializer serializer = new XmlSerializer(typeof(Save));
                 serializer.Serialize(stream, save1);
-                stream.Close();
-                //Close the container.
-                container.Dispose();
             }
             catch (Exception err)
             {

@@ -937,12 +937,7 @@ namespace ObmeLia
                     save.titanSemifinalScoreA = loaded.titanSemifinalScoreA;
                     save.titanSemifinalScoreB = loaded.titanSemifinalScoreB;
                     save.titanWins = loaded.titanWins;
-
-
-                    stream.Close();
                 }
-
-                Container.Dispose();
             }
             catch
             {
